@@ -69,13 +69,13 @@ namespace UnitFormAnbaustruktur {
         /// </summary>
         internal static readonly int constAnzahlTage = 31;
         
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormAnbaustruktur));
             this.pnlTage = new System.Windows.Forms.Panel();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.tt = new System.Windows.Forms.ToolTip(this.components);
             this.bmMain = new DevExpress.XtraBars.BarManager(this.components);
             this.bmain = new DevExpress.XtraBars.Bar();
@@ -287,15 +287,15 @@ namespace UnitFormAnbaustruktur {
             // label is set to black.
             this.SelectTag(Borland.Vcl.Units.DateUtils.Today());
             this.RemoveControls(this.pnlParzellen.Controls);
-            FirebirdSql.Data.Firebird.FbDataReader Parzellenreader = null;
-            FirebirdSql.Data.Firebird.FbDataReader Bebeiterreader = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader Parzellenreader = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader Bebeiterreader = null;
             System.Windows.Forms.Label lbl;
             int items;
             System.Windows.Forms.Panel pnlParzelle;
-            FirebirdSql.Data.Firebird.FbCommand Parzellenselect = null;
-            FirebirdSql.Data.Firebird.FbCommand Buchungenselect = null;
-            FirebirdSql.Data.Firebird.FbCommand Wartezeitselect = null;
-            FirebirdSql.Data.Firebird.FbDataReader PSMReader = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand Parzellenselect = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand Buchungenselect = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand Wartezeitselect = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader PSMReader = null;
             Borland.Vcl.TIniFile ini = null;
             byte R = 0;
             byte G = 0;
@@ -304,9 +304,9 @@ namespace UnitFormAnbaustruktur {
             try {
                 pclCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
                 ini = new Borland.Vcl.TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
-                Parzellenselect = new FirebirdSql.Data.Firebird.FbCommand();
+                Parzellenselect = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 Parzellenselect.Connection = this.fbCon;
-                Buchungenselect = new FirebirdSql.Data.Firebird.FbCommand();
+                Buchungenselect = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 Buchungenselect.Connection = this.fbCon;
                 Parzellenselect.CommandText = "SELECT ID, Nr, Bezeichnung, Flaeche FROM PARZELLEN WHERE AKTIV = 1;";
                 Buchungenselect.CommandText = @"SELECT Datum, SEL_BODENBEARBEITUNG, SEL_PFLANZUNG,SEL_DUENGUNG, SEL_PFLANZENSCHUTZ, SEL_ERNTE, P_GUELTIGAB,P_GUELTIGBIS, ID
@@ -325,18 +325,18 @@ ORDER BY B.QSID, " +
                 // ends in it or spans its start, and crop-protection bookings whose date plus
                 // waiting period falls in it or is still running at its start.
                 Buchungenselect.Prepare();
-                Buchungenselect.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-                Buchungenselect.Parameters.Add("@DATUMSTART", FirebirdSql.Data.Firebird.FbDbType.Date).Value = this.dStartDatum;
+                Buchungenselect.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+                Buchungenselect.Parameters.Add("@DATUMSTART", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = this.dStartDatum;
                 // The inclusive end is dStartDatum + 31, one day past the last labelled column
                 // (dStartDatum + 30).
-                Buchungenselect.Parameters.Add("@DATUMENDE", FirebirdSql.Data.Firebird.FbDbType.Date).Value = Borland.Vcl.Units.DateUtils.IncDay(this.dStartDatum, TFormAnbaustruktur.constAnzahlTage);
-                Wartezeitselect = new FirebirdSql.Data.Firebird.FbCommand();
+                Buchungenselect.Parameters.Add("@DATUMENDE", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = Borland.Vcl.Units.DateUtils.IncDay(this.dStartDatum, TFormAnbaustruktur.constAnzahlTage);
+                Wartezeitselect = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 Wartezeitselect.Connection = this.fbCon;
                 // Returns one waiting period per agent row of a crop-protection booking. This
                 // inner join keeps only agent rows that have a matching indication.
                 Wartezeitselect.CommandText = "SELECT PAKI.WARTEZEIT FROM BUCHUNGEN_PSM BP JOIN PSM_AA_KA_INDIKATIONEN PAKI ON (PAKI.PSMID = BP.PSMID AND PAKI.ANBAUARTID = BP.ANBAUARTID AND PAKI.KULTURARTID = BP.KULTURARTID AND PAKI.INDIKATIONID = BP.INDIKATIONID) WHERE BUCHUNGID = @ID";
                 Wartezeitselect.Prepare();
-                Wartezeitselect.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+                Wartezeitselect.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
                 Parzellenreader = Parzellenselect.ExecuteReader();
                 // Running y position for the next plot panel. Each panel is placed directly below
                 // the previous one.

@@ -47,21 +47,21 @@ namespace UnitFormArbeitsverfahrenEdit {
         private System.Data.DataTable dtMaschinen;
         private System.Data.DataColumn DataColumn8;
         private System.Data.DataColumn DataColumn9;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daPersonen;
-        private FirebirdSql.Data.Firebird.FbCommand comPersonen;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_PersonenUPDATE;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_PersonenDELETE;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daMaschinen;
-        private FirebirdSql.Data.Firebird.FbCommand comMaschinen;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daArbeitsverfahren_Personen;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_PersonenSELECT;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand8;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand9;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_PersonenINSERT;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daPersonen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comPersonen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_PersonenUPDATE;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_PersonenDELETE;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daMaschinen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comMaschinen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daArbeitsverfahren_Personen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_PersonenSELECT;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_PersonenINSERT;
         private GridControl gcArbeitsverfahren_Personen;
         private GridView gvArbeitsverfahren_Personen;
         private GridColumn colPersonID;
@@ -76,13 +76,13 @@ namespace UnitFormArbeitsverfahrenEdit {
         private RepositoryItemTextEdit RepositoryItemTextEdit2;
         private System.Data.DataColumn DataColumn10;
         private System.Data.DataColumn DataColumn11;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daArbeitsverfahren_Maschinen;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_MaschinenSELECT;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_MaschinenINSERT;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_MaschinenUPDATE;
-        private FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren_MaschinenDELETE;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daArbeitsverfahren_Maschinen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_MaschinenSELECT;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_MaschinenINSERT;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_MaschinenUPDATE;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren_MaschinenDELETE;
         
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         public int iID;
 
         public TFormArbeitsverfahrenEdit() {
@@ -104,7 +104,7 @@ namespace UnitFormArbeitsverfahrenEdit {
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
             this.cbAktiv = new DevExpress.XtraEditors.CheckEdit();
             this.cbMobil = new DevExpress.XtraEditors.CheckEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.Label5 = new System.Windows.Forms.Label();
             this.pnlHintergrund = new System.Windows.Forms.Panel();
             this.btnHintergrund = new DevExpress.XtraEditors.SimpleButton();
@@ -141,26 +141,26 @@ namespace UnitFormArbeitsverfahrenEdit {
             this.colStunden1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.RepositoryItemTextEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.ds = new System.Data.DataSet();
-            this.daPersonen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comPersonen = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comArbeitsverfahren_PersonenUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comArbeitsverfahren_PersonenDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.daMaschinen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comMaschinen = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.daArbeitsverfahren_Personen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comArbeitsverfahren_PersonenINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comArbeitsverfahren_PersonenSELECT = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.daArbeitsverfahren_Maschinen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comArbeitsverfahren_MaschinenDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comArbeitsverfahren_MaschinenINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comArbeitsverfahren_MaschinenSELECT = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comArbeitsverfahren_MaschinenUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daPersonen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comPersonen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comArbeitsverfahren_PersonenUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comArbeitsverfahren_PersonenDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.daMaschinen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comMaschinen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.daArbeitsverfahren_Personen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comArbeitsverfahren_PersonenINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comArbeitsverfahren_PersonenSELECT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.daArbeitsverfahren_Maschinen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comArbeitsverfahren_MaschinenDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comArbeitsverfahren_MaschinenINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comArbeitsverfahren_MaschinenSELECT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comArbeitsverfahren_MaschinenUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -618,17 +618,17 @@ namespace UnitFormArbeitsverfahrenEdit {
             // 
             this.comArbeitsverfahren_PersonenUPDATE.CommandText = "UPDATE ARBEITSVERFAHREN_PERSONEN SET PERSONID = @PERSONID, STUNDEN = @STUNDEN WHERE" +
                 " ARBEITSVERFAHRENID = @ARBEITSVERFAHRENID AND PERSONID = @PERSONID_OLD";
-            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ArbeitsverfahrenID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PERSONID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PERSONID_OLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Original, null));
-            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@STUNDEN", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ArbeitsverfahrenID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PERSONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PERSONID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Original, null));
+            this.comArbeitsverfahren_PersonenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@STUNDEN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
             // 
             // comArbeitsverfahren_PersonenDELETE
             // 
             this.comArbeitsverfahren_PersonenDELETE.CommandText = "DELETE FROM ARBEITSVERFAHREN_PERSONEN WHERE ARBEITSVERFAHRENID = @ARBEITSVERFAHRENI" +
                 "D AND PERSONID = @PERSONID";
-            this.comArbeitsverfahren_PersonenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ArbeitsverfahrenID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_PersonenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PERSONID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ArbeitsverfahrenID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PERSONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Current, null));
             // 
             // daMaschinen
             // 
@@ -649,15 +649,15 @@ namespace UnitFormArbeitsverfahrenEdit {
             // 
             this.comArbeitsverfahren_PersonenINSERT.CommandText = "INSERT INTO ARBEITSVERFAHREN_PERSONEN(ARBEITSVERFAHRENID, PERSONID, STUNDEN) VALU" +
                 "ES (@ARBEITSVERFAHRENID, @PERSONID, @STUNDEN) ";
-            this.comArbeitsverfahren_PersonenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PERSONID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_PersonenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@STUNDEN", FirebirdSql.Data.Firebird.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_PersonenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ArbeitsverfahrenID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PERSONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "PERSONID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@STUNDEN", FirebirdSql.Data.FirebirdClient.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_PersonenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ArbeitsverfahrenID", System.Data.DataRowVersion.Current, null));
             // 
             // comArbeitsverfahren_PersonenSELECT
             // 
             this.comArbeitsverfahren_PersonenSELECT.CommandText = "SELECT PERSONID, STUNDEN, ARBEITSVERFAHRENID FROM ARBEITSVERFAHREN_PERSONEN WHERE" +
                 " ARBEITSVERFAHRENID = @ARBEITSVERFAHRENID";
-            this.comArbeitsverfahren_PersonenSELECT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comArbeitsverfahren_PersonenSELECT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             // 
             // daArbeitsverfahren_Maschinen
             // 
@@ -670,32 +670,32 @@ namespace UnitFormArbeitsverfahrenEdit {
             // 
             this.comArbeitsverfahren_MaschinenDELETE.CommandText = "DELETE FROM ARBEITSVERFAHREN_MASCHINEN WHERE ARBEITSVERFAHRENID = @ARBEITSVERFAHRE" +
                 "NID AND MASCHINEID = @MASCHINEID";
-            this.comArbeitsverfahren_MaschinenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ARBEITSVERFAHRENID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_MaschinenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MASCHINEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ARBEITSVERFAHRENID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MASCHINEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Current, null));
             // 
             // comArbeitsverfahren_MaschinenINSERT
             // 
             this.comArbeitsverfahren_MaschinenINSERT.CommandText = "INSERT INTO ARBEITSVERFAHREN_MASCHINEN (ARBEITSVERFAHRENID, MASCHINEID, STUNDEN) V" +
                 "ALUES (@ARBEITSVERFAHRENID, @MASCHINEID, @STUNDEN) ";
-            this.comArbeitsverfahren_MaschinenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ARBEITSVERFAHRENID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_MaschinenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MASCHINEID", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_MaschinenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@STUNDEN", FirebirdSql.Data.Firebird.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ARBEITSVERFAHRENID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MASCHINEID", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@STUNDEN", FirebirdSql.Data.FirebirdClient.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
             // 
             // comArbeitsverfahren_MaschinenSELECT
             // 
             this.comArbeitsverfahren_MaschinenSELECT.CommandText = "SELECT ARBEITSVERFAHRENID, MASCHINEID, STUNDEN FROM ARBEITSVERFAHREN_MASCHINEN WH" +
                 "ERE ARBEITSVERFAHRENID = @ARBEITSVERFAHRENID";
-            this.comArbeitsverfahren_MaschinenSELECT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comArbeitsverfahren_MaschinenSELECT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             // 
             // comArbeitsverfahren_MaschinenUPDATE
             // 
             this.comArbeitsverfahren_MaschinenUPDATE.CommandText = "UPDATE ARBEITSVERFAHREN_MASCHINEN SET ARBEITSVERFAHRENID = @ARBEITSVERFAHRENID, M" +
                 "ASCHINEID = @MASCHINEID, STUNDEN = @STUNDEN WHERE ARBEITSVERFAHRENID = @ARBEITSV" +
                 "ERFAHRENID AND MASCHINEID = @MASCHINEID_OLD";
-            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ARBEITSVERFAHRENID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MASCHINEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Current, null));
-            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MASCHINEID_OLD", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Original, null));
-            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@STUNDEN", FirebirdSql.Data.Firebird.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ARBEITSVERFAHRENID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MASCHINEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Current, null));
+            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MASCHINEID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MASCHINEID", System.Data.DataRowVersion.Original, null));
+            this.comArbeitsverfahren_MaschinenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@STUNDEN", FirebirdSql.Data.FirebirdClient.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "STUNDEN", System.Data.DataRowVersion.Current, null));
             // 
             // TFormArbeitsverfahrenEdit
             // 
@@ -798,14 +798,14 @@ namespace UnitFormArbeitsverfahrenEdit {
                 return false;
             }
 
-            FirebirdSql.Data.Firebird.FbCommand com;
-            com = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand com;
+            com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             com.Connection = fbCon;
             com.CommandText = "SELECT COUNT(*) as CNT FROM Arbeitsverfahren WHERE ID <> @ID AND NR = @NR";
             com.Prepare();
-            com.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-            com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
-            FirebirdSql.Data.Firebird.FbDataReader rs;
+            com.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+            com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
+            FirebirdSql.Data.FirebirdClient.FbDataReader rs;
             rs = com.ExecuteReader();
 
             while (rs.Read()) {
@@ -845,15 +845,15 @@ namespace UnitFormArbeitsverfahrenEdit {
 
         protected void Save() {
 
-            FirebirdSql.Data.Firebird.FbCommand com;
-            com = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand com;
+            com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try {
                 com.Connection = fbCon;
 
                 if (iID == 0) {
 
                     com.CommandText = "SELECT GEN_ID(ID_Arbeitsverfahren, 1) AS ID FROM RDB$DATABASE";
-                    FirebirdSql.Data.Firebird.FbDataReader rs;
+                    FirebirdSql.Data.FirebirdClient.FbDataReader rs;
                     rs = com.ExecuteReader();
                     try {
                         if (rs.Read()) {
@@ -881,24 +881,24 @@ namespace UnitFormArbeitsverfahrenEdit {
                     com.Prepare();
                 }
 
-                com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
-                com.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-                com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBezeichnung.Text;
+                com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
+                com.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+                com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.Text;
 
                 if (cbAktiv.Checked) {
-                    com.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (byte)1;
+                    com.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (byte)1;
                 }
                 else {
-                    com.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (byte)0;
+                    com.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (byte)0;
                 }
 
                 if (cbMobil.Checked) {
-                    com.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (byte)1;
+                    com.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (byte)1;
                 }
                 else {
-                    com.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (byte)0;
+                    com.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (byte)0;
                 }
-                com.Parameters.Add("@HINTERGRUNDFARBE", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.RGB2Color(pnlHintergrund.BackColor.R, pnlHintergrund.BackColor.G, pnlHintergrund.BackColor.B);
+                com.Parameters.Add("@HINTERGRUNDFARBE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.RGB2Color(pnlHintergrund.BackColor.R, pnlHintergrund.BackColor.G, pnlHintergrund.BackColor.B);
 
 
                 com.ExecuteNonQuery();
@@ -920,8 +920,8 @@ namespace UnitFormArbeitsverfahrenEdit {
 
         internal void ShowData() {
 
-            FirebirdSql.Data.Firebird.FbDataReader rs = default;
-            FirebirdSql.Data.Firebird.FbCommand com;
+            FirebirdSql.Data.FirebirdClient.FbDataReader rs = default;
+            FirebirdSql.Data.FirebirdClient.FbCommand com;
 
             byte r = 0;
             byte g = 0;
@@ -934,14 +934,14 @@ namespace UnitFormArbeitsverfahrenEdit {
                 cbMobil.Checked = true;
             }
             else {
-                com = new FirebirdSql.Data.Firebird.FbCommand();
+                com = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
                 try {
                     com.Connection = fbCon;
                     com.CommandText = "SELECT NR, BEZEICHNUNG, AKTIV, MOBIL, HINTERGRUNDFARBE " +
                     "FROM Arbeitsverfahren WHERE ID = @ID";
                     com.Prepare();
-                    com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                    com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 
                     rs = com.ExecuteReader();
                     while (rs.Read()) {

@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
 using UnitDatumsauswahl;
 using UnitFormFortschritt;
@@ -47,11 +47,11 @@ namespace UnitFormAuswertungAnbaustruktur
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
 		private System.Data.DataColumn DataColumn7;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daParzellen;
-		private FirebirdSql.Data.Firebird.FbCommand comParzellen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daParzellen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comParzellen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.GridControl grdParzellen;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvParzellen;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
@@ -80,11 +80,11 @@ namespace UnitFormAuswertungAnbaustruktur
 		private System.Data.DataColumn DataColumn20;
 		private System.Data.DataColumn DataColumn21;
 		private System.Data.DataColumn DataColumn22;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private DevExpress.XtraGrid.GridControl grdKulturarten;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvKulturarten;
 		private DevExpress.XtraGrid.Columns.GridColumn colID1;
@@ -126,7 +126,7 @@ namespace UnitFormAuswertungAnbaustruktur
 			this.LabelControl2 = new DevExpress.XtraEditors.LabelControl();
 			this.LabelControl1 = new DevExpress.XtraEditors.LabelControl();
 			this.deVon = new DevExpress.XtraEditors.DateEdit();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.gcParzellen = new DevExpress.XtraEditors.GroupControl();
 			this.grdParzellen = new DevExpress.XtraGrid.GridControl();
 			this.dtParzellen = new System.Data.DataTable();
@@ -163,11 +163,11 @@ namespace UnitFormAuswertungAnbaustruktur
 			this.DataColumn20 = new System.Data.DataColumn();
 			this.DataColumn21 = new System.Data.DataColumn();
 			this.DataColumn22 = new System.Data.DataColumn();
-			this.daParzellen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comParzellen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daParzellen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.pnlTop = new System.Windows.Forms.Panel();
 			this.GroupControl3 = new DevExpress.XtraEditors.GroupControl();
 			this.txtQSID = new DevExpress.XtraEditors.TextEdit();
@@ -190,11 +190,11 @@ namespace UnitFormAuswertungAnbaustruktur
 			this.colErnteeinheitNr = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colErnteeinheitBezeichnung = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colAnbauart = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.daKulturarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturarten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.Panel1 = new System.Windows.Forms.Panel();
 			this.btnDrucken = new DevExpress.XtraEditors.SimpleButton();
 			this.btnVorschau = new DevExpress.XtraEditors.SimpleButton();
@@ -832,7 +832,7 @@ namespace UnitFormAuswertungAnbaustruktur
 #endregion
 
 		
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		public UnitDatumsauswahl.TDatumsauswahl F_Datumsauswahl;
 		
 		private void FormAuswertungAnbaustruktur_Load(object sender, System.EventArgs e)

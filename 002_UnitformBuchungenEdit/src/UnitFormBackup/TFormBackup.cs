@@ -4,7 +4,7 @@ namespace UnitFormBackup
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using DevExpress.XtraEditors;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;

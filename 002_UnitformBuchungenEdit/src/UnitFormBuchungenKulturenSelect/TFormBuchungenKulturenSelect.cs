@@ -7,7 +7,7 @@ using System.Data;
 using System.Globalization;
 
 using Borland.Delphi.System;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

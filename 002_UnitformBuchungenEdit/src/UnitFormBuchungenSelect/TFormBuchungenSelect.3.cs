@@ -6,7 +6,7 @@ namespace UnitFormBuchungenSelect
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraTab;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System;
     using System.Windows.Forms;
     using UnitFormArbeitsverfahrenSelect;

@@ -223,13 +223,13 @@ namespace UnitFormBuchungenSelect
 		{
 			if (SelectedBuchungID != 0) 
 			{
-				FirebirdSql.Data.Firebird.FbCommand spParzellen = new FirebirdSql.Data.Firebird.FbCommand();
-				FirebirdSql.Data.Firebird.FbDataReader dr = null;
+				FirebirdSql.Data.FirebirdClient.FbCommand spParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+				FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
 				try 
 				{
 					spParzellen.Connection = fbCon;
 					spParzellen.CommandText = "SELECT P.URL FROM BUCHUNGEN_PARZELLEN BP LEFT OUTER JOIN PARZELLEN P ON (P.ID = BP.PARZELLEID) WHERE BP.BUCHUNGID = @BUCHUNGID";
-					spParzellen.Parameters.Add("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = SelectedBuchungID;
+					spParzellen.Parameters.Add("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = SelectedBuchungID;
 					dr = spParzellen.ExecuteReader();
 					if (dr.Read()) 
 					{
@@ -280,18 +280,18 @@ namespace UnitFormBuchungenSelect
 		protected void RefreshBuchungen() 
 		{
 			DataRow dr;
-			FirebirdSql.Data.Firebird.FbDataReader dr1 = null;
-			FirebirdSql.Data.Firebird.FbCommand spMittel = new FirebirdSql.Data.Firebird.FbCommand();
-			FirebirdSql.Data.Firebird.FbCommand spParzellen = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr1 = null;
+			FirebirdSql.Data.FirebirdClient.FbCommand spMittel = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand spParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
 			try 
 			{
 				spMittel.Connection = fbCon;
 				spMittel.CommandText = "SELECT P.BEZEICHNUNG FROM BUCHUNGEN_PSM INNER JOIN PSM P ON (P.ID = BUCHUNGEN_PSM.PSMID) WHERE BUCHUNGID = @ID";
-				spMittel.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+				spMittel.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 				spParzellen.Connection = fbCon;
 				spParzellen.CommandText = "SELECT P.BEZEICHNUNG FROM BUCHUNGEN_PARZELLEN BP INNER JOIN PARZELLEN P ON (P.ID = BP.PARZELLEID) WHERE BP.BUCHUNGID = @ID";
-				spParzellen.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+				spParzellen.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 
 				dtBuchungen.Clear();
 				int i;

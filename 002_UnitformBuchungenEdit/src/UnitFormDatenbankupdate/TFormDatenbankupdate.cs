@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using UnitMibelioCommon;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitFormDatenbankupdate {
 [Borland.Delphi.TUnitName("UnitFormDatenbankupdate")]
@@ -22,7 +22,7 @@ public class TFormDatenbankupdate : TFormStandard {
 	public int iDatenbankversion;
 	private void InitializeComponent(  ) {
 		this.Label1 = new System.Windows.Forms.Label();
-		this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+		this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 		this.pgStatus = new System.Windows.Forms.ProgressBar();
 		this.lVersion = new System.Windows.Forms.Label();
 		this.SuspendLayout();

@@ -15,7 +15,7 @@ namespace UnitFormDuengemittelEdit
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Base;
 	using DevExpress.XtraGrid.Views.Grid;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	
 	[Borland.Delphi.TUnitNameAttribute("UnitFormDuengemittelEdit")]
 	public class TFormDuengemittelEdit : UnitFormStandard.TFormStandard
@@ -35,11 +35,11 @@ namespace UnitFormDuengemittelEdit
 		private System.Windows.Forms.Label Label5;
 		private DevExpress.XtraEditors.LookUpEdit cboEinheit;
 		private System.Data.DataSet dsEinheiten;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daEinheiten;
-		private FirebirdSql.Data.Firebird.FbCommand comEinheiten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daEinheiten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comEinheiten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Data.DataTable dtEinheiten;
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
@@ -49,11 +49,11 @@ namespace UnitFormDuengemittelEdit
 		private System.Windows.Forms.TabPage tpAllgemein;
 		private System.Windows.Forms.TabPage tpNaehrstoffe;
 		private System.Data.DataSet dsNaehrstoffe;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daNaehrstoffe;
-		private FirebirdSql.Data.Firebird.FbCommand comNaehrstoffe;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daNaehrstoffe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comNaehrstoffe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private System.Data.DataTable dtNaehrstoffe;
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
@@ -64,11 +64,11 @@ namespace UnitFormDuengemittelEdit
 		private System.Data.DataColumn DataColumn7;
 		private System.Data.DataColumn DataColumn8;
 		private System.Data.DataColumn DataColumn9;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daDuengemittelarten;
-		private FirebirdSql.Data.Firebird.FbCommand comDuengemittelarten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand8;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand9;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand10;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daDuengemittelarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comDuengemittelarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand10;
 		private DevExpress.XtraEditors.LookUpEdit cboDuengemittelart;
 		private System.Windows.Forms.Label Label6;
 		private DevExpress.XtraEditors.SimpleButton btnStammdatenDuengemittelarten;
@@ -77,7 +77,7 @@ namespace UnitFormDuengemittelEdit
 		private DevExpress.XtraGrid.Columns.GridColumn colNr;
 		private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung;
 		private UnitucToolbar.TucToolbar tbNaehrstoffe;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		public int iID;
 		
 		private void InitializeComponent()
@@ -86,17 +86,17 @@ namespace UnitFormDuengemittelEdit
 			pnlButtons = new System.Windows.Forms.Panel();
 			btnSpeichern = new DevExpress.XtraEditors.SimpleButton();
 			btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-			fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			dtEinheiten = new System.Data.DataTable();
 			DataColumn1 = new System.Data.DataColumn();
 			DataColumn2 = new System.Data.DataColumn();
 			DataColumn3 = new System.Data.DataColumn();
 			dsEinheiten = new System.Data.DataSet();
-			daEinheiten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comEinheiten = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			daEinheiten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comEinheiten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			tcDuengemittel = new System.Windows.Forms.TabControl();
 			tpAllgemein = new System.Windows.Forms.TabPage();
 			btnStammdatenDuengemittelarten = new DevExpress.XtraEditors.SimpleButton();
@@ -129,17 +129,17 @@ namespace UnitFormDuengemittelEdit
 			colBezeichnung = new DevExpress.XtraGrid.Columns.GridColumn();
 			tbNaehrstoffe = new UnitucToolbar.TucToolbar();
 			dsNaehrstoffe = new System.Data.DataSet();
-			daNaehrstoffe = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comNaehrstoffe = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			daNaehrstoffe = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comNaehrstoffe = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			dsDuengemittelarten = new System.Data.DataSet();
-			daDuengemittelarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comDuengemittelarten = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
+			daDuengemittelarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comDuengemittelarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			pnlButtons.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(dtEinheiten)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(dsEinheiten)).BeginInit();
@@ -603,7 +603,7 @@ namespace UnitFormDuengemittelEdit
 		/// </summary>
 		private void FormDuengemittelEdit_Load(object sender, System.EventArgs e)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader rs = default(FirebirdSql.Data.Firebird.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbDataReader rs = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
 			daEinheiten.SelectCommand.Connection = fbCon;
 			comNaehrstoffe.Connection = fbCon;
 			comDuengemittelarten.Connection = fbCon;
@@ -619,13 +619,13 @@ namespace UnitFormDuengemittelEdit
 			}
 			else
 			{
-				using (FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand())
+				using (FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand())
 				{
 					com.Connection = fbCon;
 					com.CommandText = "SELECT NR, BEZEICHNUNG, EINHEITID, AKTIV, MOBIL, DUENGEMITTELARTID FROM Duengemitte" +
 					"l WHERE ID = @ID";
 					com.Prepare();
-					com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 					rs = com.ExecuteReader();
 					// ID is the key, so at most one row is read. If none is found the fields keep
 					// their designer defaults.
@@ -774,12 +774,12 @@ namespace UnitFormDuengemittelEdit
 			// itself stays.
 			if ((i != null ? i.Length : 0) > 0 && MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 			{
-				using (FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand())
+				using (FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand())
 				{
 					com.Connection = fbCon;
 					com.CommandText = "DELETE FROM DUENGEMITTEL_NAEHRSTOFFE WHERE DUENGEMITTELID = @DUENGEMITTELID AND NAEHRSTOFFID = @NAEHRSTOFFID";
-					com.Parameters.Add("@DUENGEMITTELID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
-					com.Parameters.Add("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvNaehrstoffe, "ID");
+					com.Parameters.Add("@DUENGEMITTELID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
+					com.Parameters.Add("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvNaehrstoffe, "ID");
 					com.ExecuteNonQuery();
 					RefreshNaehrstoffe();
 				}
@@ -831,7 +831,7 @@ namespace UnitFormDuengemittelEdit
 		
 		protected bool CheckEingaben()
 		{
-			FirebirdSql.Data.Firebird.FbDataReader rs = default(FirebirdSql.Data.Firebird.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbDataReader rs = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
 			// Called before parsing; the parse below throws on text that is not an integer.
 			UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
 			if (Int32.Parse(txtNummer.Text) == 0)
@@ -843,13 +843,13 @@ namespace UnitFormDuengemittelEdit
 				}
 				return false;
 			}
-			using (FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand())
+			using (FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand())
 			{
 				com.Connection = fbCon;
 				com.CommandText = "SELECT COUNT(*) as CNT FROM Duengemittel WHERE ID <> @ID AND NR = @NR";
 				com.Prepare();
-				com.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = Int32.Parse(txtNummer.Text);
-				com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				com.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = Int32.Parse(txtNummer.Text);
+				com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				rs = com.ExecuteReader();
 				while (rs.Read())
 				{
@@ -884,8 +884,8 @@ namespace UnitFormDuengemittelEdit
 		
 		protected void Save()
 		{
-			FirebirdSql.Data.Firebird.FbDataReader rs = default(FirebirdSql.Data.Firebird.FbDataReader);
-			using (FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand())
+			FirebirdSql.Data.FirebirdClient.FbDataReader rs = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
+			using (FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand())
 			{
 				com.Connection = fbCon;
 				// iID 0 means a new record: insert and then fetch the key. Any other value updates
@@ -904,33 +904,33 @@ namespace UnitFormDuengemittelEdit
 					"KTIV = @AKTIV, MOBIL = @MOBIL, DUENGEMITTELARTID = @DUENGEMITTELARTID WHERE ID" +
 					" = @ID";
 					com.Prepare();
-					com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				}
-				com.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = Int32.Parse(txtNummer.Text);
-				com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBezeichnung.Text;
+				com.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = Int32.Parse(txtNummer.Text);
+				com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.Text;
 				// EditValue is null when nothing is chosen, so the parameter carries no value; the
 				// same holds for the fertiliser type below.
-				com.Parameters.Add("@EINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = cboEinheit.EditValue;
+				com.Parameters.Add("@EINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = cboEinheit.EditValue;
 				if (cbAktiv.Checked)
 				{
 					// Checked maps to 1 and unchecked to 0, matching the
 					// ValueChecked/ValueUnchecked bytes set on the check boxes and the == 1 test
 					// used when loading.
-					com.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(1));
+					com.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(1));
 				}
 				else
 				{
-					com.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(0));
+					com.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(0));
 				}
 				if (cbMobil.Checked)
 				{
-					com.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(1));
+					com.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(1));
 				}
 				else
 				{
-					com.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(0));
+					com.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(0));
 				}
-				com.Parameters.Add("@DUENGEMITTELARTID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = cboDuengemittelart.EditValue;
+				com.Parameters.Add("@DUENGEMITTELARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = cboDuengemittelart.EditValue;
 				// The statement returns no rows; the reader is closed at once so the same command
 				// can be reused for the generator query.
 				com.ExecuteReader().Close();
@@ -976,7 +976,7 @@ namespace UnitFormDuengemittelEdit
 		/// </summary>
 		protected void RefreshNaehrstoffe()
 		{
-			using (FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand())
+			using (FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand())
 			{
 				com.Connection = fbCon;
 				com.CommandText = "INSERT INTO DUENGEMITTEL_NAEHRSTOFFE (DUENGEMITTELID, NAEHRSTOFFID)" +
@@ -994,14 +994,14 @@ namespace UnitFormDuengemittelEdit
 				"                        N2.Nr >= 1 and" +
 				"                        N2.Nr <= 3" +
 				"                     )";
-				com.Parameters.Add("@DUENGEMITTELID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				com.Parameters.Add("@DUENGEMITTELID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				com.ExecuteNonQuery();
 			}
 			dsNaehrstoffe.Clear();
 			// Parameters are cleared first, because this method runs repeatedly and would
 			// otherwise add a second @DUENGEMITTELID each time.
 			comNaehrstoffe.Parameters.Clear();
-			comNaehrstoffe.Parameters.Add("@DUENGEMITTELID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+			comNaehrstoffe.Parameters.Add("@DUENGEMITTELID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 			daNaehrstoffe.Fill(dsNaehrstoffe, "Naehrstoffe");
 		}
 		

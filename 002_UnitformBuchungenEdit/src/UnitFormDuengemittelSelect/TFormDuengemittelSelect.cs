@@ -9,7 +9,7 @@ namespace UnitFormDuengemittelSelect
     using DevExpress.XtraGrid.Columns;
     using UnitFormReportViewer;
     using UnitFormDuengemittelEdit;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using Borland.Delphi;
     using Borland.Vcl;
     using Borland.Vcl.Units;
@@ -70,7 +70,7 @@ namespace UnitFormDuengemittelSelect
 {
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormDuengemittelSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtDuengemittel = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -79,11 +79,11 @@ namespace UnitFormDuengemittelSelect
 			this.DataColumn5 = new System.Data.DataColumn();
 			this.DataColumn6 = new System.Data.DataColumn();
 			this.DataColumn4 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdDuengemittel = new DevExpress.XtraGrid.GridControl();
 			this.gvDuengemittel = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colNR = new DevExpress.XtraGrid.Columns.GridColumn();

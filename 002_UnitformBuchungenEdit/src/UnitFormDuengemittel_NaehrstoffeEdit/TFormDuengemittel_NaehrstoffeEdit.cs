@@ -7,7 +7,7 @@ using Borland.Delphi;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

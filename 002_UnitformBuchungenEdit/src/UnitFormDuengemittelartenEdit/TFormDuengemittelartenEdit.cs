@@ -12,7 +12,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 namespace UnitFormDuengemittelartenEdit
 {
 	/// <summary>
@@ -34,7 +34,7 @@ namespace UnitFormDuengemittelartenEdit
 		/// Callers set fbCon and iID before showing the form. Load, CheckEingaben and Save all run
 		/// their commands on this connection.
 		/// </summary>
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		public int iID;
 		
 		/// <summary>
@@ -63,7 +63,7 @@ namespace UnitFormDuengemittelartenEdit
 			this.Label2 = new System.Windows.Forms.Label();
 			this.txtNummer = new DevExpress.XtraEditors.TextEdit();
 			this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.pnlButtons.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -176,7 +176,7 @@ namespace UnitFormDuengemittelartenEdit
 		
 		private void FormDuengemittelartenEdit_Load(System.Object sender, System.EventArgs e)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader rs = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader rs = null;
 			// iID 0 means a new record; any other value loads that row for editing.
 			if (iID == 0)
 			{
@@ -185,13 +185,13 @@ namespace UnitFormDuengemittelartenEdit
 			}
 			else
 			{
-				FirebirdSql.Data.Firebird.FbCommand SQLQuery = new FirebirdSql.Data.Firebird.FbCommand();
+				FirebirdSql.Data.FirebirdClient.FbCommand SQLQuery = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				try
 				{
 					SQLQuery.Connection = fbCon;
 					SQLQuery.CommandText = "SELECT NR, BEZEICHNUNG FROM Duengemittelarten WHERE ID = @ID";
 					SQLQuery.Prepare();
-					SQLQuery.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					SQLQuery.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 					rs = SQLQuery.ExecuteReader();
 					// If no row matches iID, both fields keep their designer defaults.
 					while (rs.Read())
@@ -211,8 +211,8 @@ namespace UnitFormDuengemittelartenEdit
 		
 		protected bool CheckEingaben()
 		{
-			FirebirdSql.Data.Firebird.FbDataReader rs = null;
-			FirebirdSql.Data.Firebird.FbCommand SQLQuery = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader rs = null;
+			FirebirdSql.Data.FirebirdClient.FbCommand SQLQuery = null;
 			bool Result = false;
 			
 			UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
@@ -227,14 +227,14 @@ namespace UnitFormDuengemittelartenEdit
 				return Result;
 			}
 			
-			SQLQuery = new FirebirdSql.Data.Firebird.FbCommand();
+			SQLQuery = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			SQLQuery.Connection = fbCon;
 			// When editing, "ID <> @ID" leaves out the record's own row, so keeping its current
 			// number is not reported as taken.
 			SQLQuery.CommandText = "SELECT COUNT(*) as CNT FROM Duengemittelarten WHERE ID <> @ID AND NR = @NR";
 			SQLQuery.Prepare();
-			SQLQuery.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-			SQLQuery.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+			SQLQuery.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+			SQLQuery.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 			rs = SQLQuery.ExecuteReader();
 			while (rs.Read())
 			{
@@ -265,7 +265,7 @@ namespace UnitFormDuengemittelartenEdit
 		
 		protected void Save()
 		{
-			FirebirdSql.Data.Firebird.FbCommand SQLQuery = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand SQLQuery = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			try
 			{
 				SQLQuery.Connection = fbCon;
@@ -280,10 +280,10 @@ namespace UnitFormDuengemittelartenEdit
 				{
 					SQLQuery.CommandText = "UPDATE Duengemittelarten SET NR = @NR, BEZEICHNUNG = @BEZEICHNUNG WHERE ID = @ID";
 					SQLQuery.Prepare();
-					SQLQuery.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					SQLQuery.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				}
-				SQLQuery.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-				SQLQuery.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBezeichnung.Text;
+				SQLQuery.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+				SQLQuery.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.Text;
 				SQLQuery.ExecuteNonQuery();
 			}
 			finally

@@ -14,7 +14,7 @@ namespace UnitFormDuengemittelartenSelect
 	using System.Data;
 	using System.Globalization;
 	using System.Resources;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	
 	[TUnitName("UnitFormDuengemittelartenSelect")]
 	public class TFormDuengemittelartenSelect : UnitFormStandard.TFormStandard

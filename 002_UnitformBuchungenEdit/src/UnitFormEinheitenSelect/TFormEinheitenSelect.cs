@@ -8,7 +8,7 @@ using CrystalDecisions.Windows.Forms;
 
 using Borland.Delphi;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Data;
 
 using DevExpress.XtraBars;

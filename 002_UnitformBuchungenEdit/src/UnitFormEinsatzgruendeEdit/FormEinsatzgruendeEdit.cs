@@ -1,4 +1,4 @@
-using System;using System.Collections;using System.ComponentModel;using System.Drawing;using System.Diagnostics;using System.Windows.Forms;using System.Runtime.CompilerServices;using Borland.Delphi;using Borland.Delphi.Units;using Borland.Vcl;using System.Data;using System.IO;using FirebirdSql.Data.Firebird;using System.Data.SqlClient;using DevExpress.Utils;using UnitFormStandard;
+using System;using System.Collections;using System.ComponentModel;using System.Drawing;using System.Diagnostics;using System.Windows.Forms;using System.Runtime.CompilerServices;using Borland.Delphi;using Borland.Delphi.Units;using Borland.Vcl;using System.Data;using System.IO;using FirebirdSql.Data.FirebirdClient;using System.Data.SqlClient;using DevExpress.Utils;using UnitFormStandard;
 using UnitFormEinsatzgruendeEdit.Units;
 using UnitCommon.Units;
 using System.Resources;
@@ -17,7 +17,7 @@ namespace UnitFormEinsatzgruendeEdit{	[TUnitName("UnitFormEinsatzgruendeEdit")]	
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
             this.cbAktiv = new DevExpress.XtraEditors.CheckEdit();
             this.cbMobil = new DevExpress.XtraEditors.CheckEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();

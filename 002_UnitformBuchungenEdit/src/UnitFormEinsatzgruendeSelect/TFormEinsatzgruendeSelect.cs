@@ -5,7 +5,7 @@ using Borland.Delphi.Units;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
@@ -411,7 +411,7 @@ namespace UnitFormEinsatzgruendeSelect
 		private void InitializeComponent()
 		{
 			 System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormEinsatzgruendeSelect));this.components = new System.ComponentModel.Container();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtEinsatzgruende = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -419,11 +419,11 @@ namespace UnitFormEinsatzgruendeSelect
 			this.DataColumn3 = new System.Data.DataColumn();
 			this.DataColumn5 = new System.Data.DataColumn();
 			this.DataColumn6 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdEinsatzgruende = new DevExpress.XtraGrid.GridControl();
 			this.gvEinsatzgruende = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors;
 
 namespace UnitFormGeschaeftspartnerEdit
@@ -102,7 +102,7 @@ namespace UnitFormGeschaeftspartnerEdit
 	        this.txtName = new DevExpress.XtraEditors.TextEdit( );
 	        this.cbKunde = new DevExpress.XtraEditors.CheckEdit( );
 	        this.cbLieferant = new DevExpress.XtraEditors.CheckEdit( );
-	        this.fbCon = new FirebirdSql.Data.Firebird.FbConnection( );
+	        this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection( );
 	        this.Label5 = new System.Windows.Forms.Label( );
 	        this.txtStrasse = new DevExpress.XtraEditors.TextEdit( );
 	        this.txtPLZ = new DevExpress.XtraEditors.TextEdit( );
@@ -125,11 +125,11 @@ namespace UnitFormGeschaeftspartnerEdit
 	        this.DataColumn11 = new System.Data.DataColumn( );
 	        this.DataColumn12 = new System.Data.DataColumn( );
 	        this.DataColumn13 = new System.Data.DataColumn( );
-	        this.daLaender = new FirebirdSql.Data.Firebird.FbDataAdapter( );
-	        this.comLaender = new FirebirdSql.Data.Firebird.FbCommand( );
-	        this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand( );
-	        this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand( );
-	        this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand( );
+	        this.daLaender = new FirebirdSql.Data.FirebirdClient.FbDataAdapter( );
+	        this.comLaender = new FirebirdSql.Data.FirebirdClient.FbCommand( );
+	        this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand( );
+	        this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand( );
+	        this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand( );
 	        this.leLand = new DevExpress.XtraEditors.LookUpEdit( );
 	        this.Label8 = new System.Windows.Forms.Label( );
 	        this.Label9 = new System.Windows.Forms.Label( );
@@ -159,11 +159,11 @@ namespace UnitFormGeschaeftspartnerEdit
 	        this.colEmail = new DevExpress.XtraGrid.Columns.GridColumn( );
 	        this.colInternet = new DevExpress.XtraGrid.Columns.GridColumn( );
 	        this.tbAP = new UnitucToolbar.TucToolbar( );
-	        this.daGeschaeftspartner_AP = new FirebirdSql.Data.Firebird.FbDataAdapter( );
-	        this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand( );
-	        this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand( );
-	        this.comGeschaeftspartner_AP = new FirebirdSql.Data.Firebird.FbCommand( );
-	        this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand( );
+	        this.daGeschaeftspartner_AP = new FirebirdSql.Data.FirebirdClient.FbDataAdapter( );
+	        this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand( );
+	        this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand( );
+	        this.comGeschaeftspartner_AP = new FirebirdSql.Data.FirebirdClient.FbCommand( );
+	        this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand( );
 
 	        this.pnlButtons.SuspendLayout( );
 	        ( ( System.ComponentModel.ISupportInitialize )( this.txtNummer.Properties ) ).BeginInit( );
@@ -695,7 +695,7 @@ namespace UnitFormGeschaeftspartnerEdit
 	        // 
 	        this.comGeschaeftspartner_AP.CommandText = "SELECT ID, NR, NAME, VORNAME, STELLUNG, TELEFON, MOBIL, FAX, EMAIL, INTERNET FROM " +
 		        "GESCHAEFTSPARTNER_AP WHERE GESCHAEFTSPARTNERID = @GPID";
-	        this.comGeschaeftspartner_AP.Parameters.Add( new FirebirdSql.Data.Firebird.FbParameter("@GPID", FirebirdSql.Data.Firebird.FbDbType.Integer) );
+	        this.comGeschaeftspartner_AP.Parameters.Add( new FirebirdSql.Data.FirebirdClient.FbParameter("@GPID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer) );
 
 	        this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 	        this.ClientSize = new System.Drawing.Size(554, 374);
@@ -754,7 +754,7 @@ namespace UnitFormGeschaeftspartnerEdit
             DialogResult = DialogResult.Cancel;
         }
 
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         public int iID;
 
         /// <summary>
@@ -784,15 +784,15 @@ namespace UnitFormGeschaeftspartnerEdit
             }
             else
             {
-                FirebirdSql.Data.Firebird.FbCommand aqquery = new FirebirdSql.Data.Firebird.FbCommand();
-                FirebirdSql.Data.Firebird.FbDataReader query = null;
+                FirebirdSql.Data.FirebirdClient.FbCommand aqquery = new FirebirdSql.Data.FirebirdClient.FbCommand();
+                FirebirdSql.Data.FirebirdClient.FbDataReader query = null;
                 try
                 {
                     aqquery.Connection = fbCon;
                     aqquery.CommandText = "SELECT NR, NAME, Strasse, PLZ, ORT, LANDID, KUNDE, LIEFERANT, TELEFON1, TELEFON2, MOBIL, FAX, EMAIL, INTERNET FROM Geschaeftspartner WHERE ID = @ID";
                     aqquery.Prepare();
                     // The parameter is added after Prepare, so its value is bound at execution.
-                    aqquery.Parameters.Add( "@ID", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = iID;
+                    aqquery.Parameters.Add( "@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = iID;
                     query = aqquery.ExecuteReader();
                     // ID selects at most one partner. If no row matches, the fields keep the
                     // values set in InitializeComponent.
@@ -910,13 +910,13 @@ namespace UnitFormGeschaeftspartnerEdit
             // from the database directly and the grid is reloaded from it.
             if ( ( gvAnsprechpartner.GetSelectedRows() != null ? gvAnsprechpartner.GetSelectedRows().Length : 0 ) > 0 && MessageBox.Show( this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
             {
-                FirebirdSql.Data.Firebird.FbCommand query = new FirebirdSql.Data.Firebird.FbCommand();
+                FirebirdSql.Data.FirebirdClient.FbCommand query = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try
                 {
                     query.Connection = fbCon;
                     query.CommandText = "DELETE FROM GESCHAEFTSPARTNER_AP WHERE ID = @ID";
                     query.Prepare();
-                    query.Parameters.Add( "@ID", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT( gvAnsprechpartner, "ID" );
+                    query.Parameters.Add( "@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT( gvAnsprechpartner, "ID" );
                     query.ExecuteNonQuery();
                     RefreshAP();
                 }
@@ -969,8 +969,8 @@ namespace UnitFormGeschaeftspartnerEdit
         /// </summary>
         protected bool CheckEingaben()
         {
-            FirebirdSql.Data.Firebird.FbCommand query;
-            FirebirdSql.Data.Firebird.FbDataReader qquery = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand query;
+            FirebirdSql.Data.FirebirdClient.FbDataReader qquery = null;
             UnitCommon.Units.UnitCommon.SetNull( ref this.txtNummer );
             // The numeric mask "######" limits the entry to at most six digits (0 to 999999), so
             // int.Parse stays within int range. A value of 0 counts as "no number".
@@ -985,15 +985,15 @@ namespace UnitFormGeschaeftspartnerEdit
                 return false;
             }
 
-            query = new FirebirdSql.Data.Firebird.FbCommand();
+            query = new FirebirdSql.Data.FirebirdClient.FbCommand();
             query.Connection = fbCon;
             // ID <> @ID leaves the partner's own row out of the count, so saving an existing
             // partner with its unchanged number is not reported as a duplicate. For a new partner
             // @ID is 0.
             query.CommandText = "SELECT COUNT(*) as CNT FROM Geschaeftspartner WHERE ID <> @ID AND NR = @NR";
             query.Prepare();
-            query.Parameters.Add( "@NR", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = int.Parse( this.txtNummer.Text );
-            query.Parameters.Add( "@ID", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = iID;
+            query.Parameters.Add( "@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = int.Parse( this.txtNummer.Text );
+            query.Parameters.Add( "@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = iID;
             qquery = query.ExecuteReader();
             while ( qquery.Read() )
             {
@@ -1031,8 +1031,8 @@ namespace UnitFormGeschaeftspartnerEdit
         protected void Save()
         {
 
-            FirebirdSql.Data.Firebird.FbCommand query = new FirebirdSql.Data.Firebird.FbCommand();
-            FirebirdSql.Data.Firebird.FbDataReader qquery = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand query = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbDataReader qquery = null;
             try
             {
                 query.Connection = fbCon;
@@ -1064,25 +1064,25 @@ namespace UnitFormGeschaeftspartnerEdit
 
                 // The parameters are added after Prepare and are shared by both statements. The
                 // INSERT uses @ID as the new key, and the UPDATE uses it only in its WHERE clause.
-                query.Parameters.Add( "@ID", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = iID;
-                query.Parameters.Add( "@NR", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = UnitCommon.Units.UnitCommon.ConvertInt( this.txtNummer.EditValue );
-                query.Parameters.Add( "@NAME", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtName.Text;
-                query.Parameters.Add( "@STRASSE", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtStrasse.Text;
-                query.Parameters.Add( "@PLZ", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtPLZ.Text;
-                query.Parameters.Add( "@Ort", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtOrt.Text;
+                query.Parameters.Add( "@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = iID;
+                query.Parameters.Add( "@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = UnitCommon.Units.UnitCommon.ConvertInt( this.txtNummer.EditValue );
+                query.Parameters.Add( "@NAME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtName.Text;
+                query.Parameters.Add( "@STRASSE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtStrasse.Text;
+                query.Parameters.Add( "@PLZ", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtPLZ.Text;
+                query.Parameters.Add( "@Ort", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtOrt.Text;
                 // EditValue is null when no country is chosen (the lookup then shows "-"), so
                 // LANDID receives whatever null the editor yields.
-                query.Parameters.Add( "@LANDID", FirebirdSql.Data.Firebird.FbDbType.Integer ).Value = this.leLand.EditValue;
+                query.Parameters.Add( "@LANDID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer ).Value = this.leLand.EditValue;
                 // KUNDE and LIEFERANT are stored as 1 or 0, matching the checkbox ValueChecked and
                 // ValueUnchecked bytes and the "== 1" test in the load code.
-                query.Parameters.Add( "@KUNDE", FirebirdSql.Data.Firebird.FbDbType.SmallInt ).Value = UnitCommon.Units.UnitCommon.IIF( this.cbKunde.Checked, ( byte )( 1 ), ( byte )( 0 ) );
-                query.Parameters.Add( "@LIEFERANT", FirebirdSql.Data.Firebird.FbDbType.SmallInt ).Value = UnitCommon.Units.UnitCommon.IIF( this.cbLieferant.Checked, ( byte )( 1 ), ( byte )( 0 ) );
-                query.Parameters.Add( "@TELEFON1", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtTelefon1.Text;
-                query.Parameters.Add( "@TELEFON2", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtTelefon2.Text;
-                query.Parameters.Add( "@MOBIL", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtMobil.Text;
-                query.Parameters.Add( "@FAX", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtFax.Text;
-                query.Parameters.Add( "@EMAIL", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtEmail.Text;
-                query.Parameters.Add( "@INTERNET", FirebirdSql.Data.Firebird.FbDbType.VarChar ).Value = this.txtInternet.Text;
+                query.Parameters.Add( "@KUNDE", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt ).Value = UnitCommon.Units.UnitCommon.IIF( this.cbKunde.Checked, ( byte )( 1 ), ( byte )( 0 ) );
+                query.Parameters.Add( "@LIEFERANT", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt ).Value = UnitCommon.Units.UnitCommon.IIF( this.cbLieferant.Checked, ( byte )( 1 ), ( byte )( 0 ) );
+                query.Parameters.Add( "@TELEFON1", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtTelefon1.Text;
+                query.Parameters.Add( "@TELEFON2", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtTelefon2.Text;
+                query.Parameters.Add( "@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtMobil.Text;
+                query.Parameters.Add( "@FAX", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtFax.Text;
+                query.Parameters.Add( "@EMAIL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtEmail.Text;
+                query.Parameters.Add( "@INTERNET", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtInternet.Text;
                 query.ExecuteNonQuery();
             }
             finally

@@ -14,11 +14,11 @@ namespace UnitFormGeschaeftspartnerSelect
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvGeschaeftspartner;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
 		private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -53,13 +53,13 @@ namespace UnitFormGeschaeftspartnerSelect
 		private DevExpress.XtraGrid.Columns.GridColumn colKunde;
 		private DevExpress.XtraGrid.Columns.GridColumn colLieferant;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit chkKunde;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormGeschaeftspartnerSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtGeschaeftspartner = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -71,11 +71,11 @@ namespace UnitFormGeschaeftspartnerSelect
 			this.DataColumn7 = new System.Data.DataColumn();
 			this.DataColumn8 = new System.Data.DataColumn();
 			this.DataColumn9 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdGeschaeftspartner = new DevExpress.XtraGrid.GridControl();
 			this.gvGeschaeftspartner = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -11,7 +11,7 @@ namespace UnitFormGeschaeftspartnerSelect
 	using UnitFormReportViewer;
 	using UnitMibelioCommon;
 	using System.Drawing.Imaging;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	using System.Drawing.Drawing2D;
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraNavBar;
@@ -90,7 +90,7 @@ namespace UnitFormGeschaeftspartnerSelect
 		
 		private void btnLoeschen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			FirebirdSql.Data.Firebird.FbCommand com;
+			FirebirdSql.Data.FirebirdClient.FbCommand com;
 			if ((this.gvGeschaeftspartner.GetSelectedRows() != null ? this.gvGeschaeftspartner.GetSelectedRows().Length : 0) > 0)
 			{
 				// The check runs before the confirmation prompt, so a refused deletion never asks
@@ -100,7 +100,7 @@ namespace UnitFormGeschaeftspartnerSelect
 					// No is the default button, and any answer other than No counts as consent.
 					if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.No)
 					{
-						com = new FirebirdSql.Data.Firebird.FbCommand();
+						com = new FirebirdSql.Data.FirebirdClient.FbCommand();
 						try
 						{
 							com.Connection = this.fbCon;
@@ -108,7 +108,7 @@ namespace UnitFormGeschaeftspartnerSelect
 							// The parameter is added after Prepare; the command executes once, and
 							// the reader is closed at once so the command can be freed.
 							com.Prepare();
-							com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (object)UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvGeschaeftspartner, "ID");
+							com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (object)UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvGeschaeftspartner, "ID");
 							com.ExecuteReader().Close();
 							this.RefreshGrid();
 						}

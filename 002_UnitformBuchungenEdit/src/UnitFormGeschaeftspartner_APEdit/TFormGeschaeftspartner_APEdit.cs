@@ -8,7 +8,7 @@ namespace UnitFormGeschaeftspartner_APEdit
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System.Windows.Forms;
     using UnitFormStandard;
     
@@ -74,7 +74,7 @@ namespace UnitFormGeschaeftspartner_APEdit
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnSpeichern = new DevExpress.XtraEditors.SimpleButton();
             this.btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.txtNummer = new DevExpress.XtraEditors.TextEdit();
             this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.Label2 = new System.Windows.Forms.Label();
@@ -349,7 +349,7 @@ namespace UnitFormGeschaeftspartner_APEdit
             }
             else
             {
-                FirebirdSql.Data.Firebird.FbCommand Cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                FirebirdSql.Data.FirebirdClient.FbCommand Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try
                 {
                     Cmd.Connection = this.fbCon;
@@ -411,7 +411,7 @@ namespace UnitFormGeschaeftspartner_APEdit
         /// </summary>
         internal bool CheckEingaben()
         {
-            FirebirdSql.Data.Firebird.FbDataReader DR = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader DR = null;
             FbCommand Cmd;
             bool Result = false;
             // ConvertInt turns the masked numeric text into an int; a number of 0 counts as not
@@ -434,7 +434,7 @@ namespace UnitFormGeschaeftspartner_APEdit
             }
             else
             {
-                Cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try
                 {
                     Cmd.Connection = this.fbCon;
@@ -476,8 +476,8 @@ namespace UnitFormGeschaeftspartner_APEdit
         /// </summary>
         internal void Save()
         {
-            FirebirdSql.Data.Firebird.FbDataReader DR = null;
-            FirebirdSql.Data.Firebird.FbCommand Cmd = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbDataReader DR = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
             Cmd.Connection = this.fbCon;
             try
             {

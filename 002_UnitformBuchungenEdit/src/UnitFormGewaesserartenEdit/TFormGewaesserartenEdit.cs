@@ -5,7 +5,7 @@ namespace UnitFormGewaesserartenEdit
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using UnitFormStandard;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
 
     [Borland.Delphi.TUnitName("UnitFormGewaesserartenEdit")]
     public class TFormGewaesserartenEdit : TFormStandard

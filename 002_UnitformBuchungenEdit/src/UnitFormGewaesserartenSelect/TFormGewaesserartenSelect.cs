@@ -13,7 +13,7 @@ using UnitCommon.Units;
 using UnitMibelioConst.Units;
 using UnitMibelioCommon;
 using UnitMibelioDataModule;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
@@ -41,11 +41,11 @@ namespace UnitFormGewaesserartenSelect
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private System.Data.DataColumn DataColumn3;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvGewaesserarten;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
 		private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -70,23 +70,23 @@ namespace UnitFormGewaesserartenSelect
 		private DevExpress.XtraBars.BarSubItem BarSubItem1;
 		private DevExpress.XtraBars.BarButtonItem btnVorschau;
 		private DevExpress.XtraBars.BarButtonItem btnDrucken;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormGewaesserartenSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtGewaesserarten = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdGewaesserarten = new DevExpress.XtraGrid.GridControl();
 			this.gvGewaesserarten = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -385,8 +385,8 @@ namespace UnitFormGewaesserartenSelect
 				// does not delete.
 				if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No)
 				{
-					FirebirdSql.Data.Firebird.FbCommand comDelete;
-					comDelete = new FirebirdSql.Data.Firebird.FbCommand();
+					FirebirdSql.Data.FirebirdClient.FbCommand comDelete;
+					comDelete = new FirebirdSql.Data.FirebirdClient.FbCommand();
 					try
 					{
 						comDelete.Connection = fbCon;
@@ -396,7 +396,7 @@ namespace UnitFormGewaesserartenSelect
 						comDelete.Prepare();
 						// The ID is read from the focused row, not from arrSelectedRows, so with
 						// several rows selected only the focused one is deleted.
-						comDelete.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvGewaesserarten, "ID");
+						comDelete.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvGewaesserarten, "ID");
 						// The reader is closed at once because the DELETE returns no rows, which
 						// frees the command before it is released below.
 						comDelete.ExecuteReader().Close();

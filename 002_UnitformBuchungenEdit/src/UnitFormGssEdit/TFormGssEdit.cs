@@ -5,7 +5,7 @@ namespace UnitFormGssEdit
   using System.Drawing;
   using System.Windows.Forms;
   using UnitFormStandard;
-  using FirebirdSql.Data.Firebird;
+  using FirebirdSql.Data.FirebirdClient;
   using UnitCommon;
   using DevExpress.XtraGrid;
   using DevExpress.XtraGrid.Columns;
@@ -73,22 +73,22 @@ namespace UnitFormGssEdit
       this.dtGss_Mappen = new System.Data.DataTable();
       this.DataColumn6 = new System.Data.DataColumn();
       this.DataColumn7 = new System.Data.DataColumn();
-      this.daRSS = new FirebirdSql.Data.Firebird.FbDataAdapter();
-      this.comRss = new FirebirdSql.Data.Firebird.FbCommand();
-      this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-      this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-      this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-      this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+      this.daRSS = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+      this.comRss = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
       this.grdMappen = new DevExpress.XtraGrid.GridControl();
       this.gvMappen = new DevExpress.XtraGrid.Views.Grid.GridView();
       this.colGSSID = new DevExpress.XtraGrid.Columns.GridColumn();
       this.colMappeID = new DevExpress.XtraGrid.Columns.GridColumn();
       this.RepositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-      this.daGSS_Mappen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-      this.comGSS_MappenDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-      this.comGSS_MappenINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-      this.comGSS_MAPPEN = new FirebirdSql.Data.Firebird.FbCommand();
-      this.comGSS_MappenUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+      this.daGSS_Mappen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+      this.comGSS_MappenDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.comGSS_MappenINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.comGSS_MAPPEN = new FirebirdSql.Data.FirebirdClient.FbCommand();
+      this.comGSS_MappenUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
       this.pnlButtons.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.txtSchlagwort.Properties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.leRSSID.Properties)).BeginInit();
@@ -307,27 +307,27 @@ namespace UnitFormGssEdit
       // comGSS_MappenDELETE
       // 
       this.comGSS_MappenDELETE.CommandText = "DELETE FROM GSS_MAPPEN WHERE GSSID = @GSSID AND MAPPEID = @MAPPEID";
-      this.comGSS_MappenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@GSSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Original, null));
-      this.comGSS_MappenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Original, null));
+      this.comGSS_MappenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@GSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Original, null));
+      this.comGSS_MappenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Original, null));
       // 
       // comGSS_MappenINSERT
       // 
       this.comGSS_MappenINSERT.CommandText = "INSERT INTO GSS_MAPPEN (GSSID, MAPPEID) VALUES (@GSSID, @MAPPEID)";
-      this.comGSS_MappenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@GSSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Current, null));
-      this.comGSS_MappenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Current, null));
+      this.comGSS_MappenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@GSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Current, null));
+      this.comGSS_MappenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Current, null));
       // 
       // comGSS_MAPPEN
       // 
       this.comGSS_MAPPEN.CommandText = "SELECT GSSID, MAPPEID FROM GSS_MAPPEN WHERE GSSID = @GSSID";
-      this.comGSS_MAPPEN.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@GSSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Current, null));
+      this.comGSS_MAPPEN.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@GSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Current, null));
       // 
       // comGSS_MappenUPDATE
       // 
       this.comGSS_MappenUPDATE.CommandText = "UPDATE GSS_MAPPEN SET GSSID = @GSSID, MAPPEID = @MAPPEID WHERE GSSID = @GSSID AND" +
         " MAPPEID = @MAPPEIDOLD";
-      this.comGSS_MappenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@GSSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Current, null));
-      this.comGSS_MappenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Current, null));
-      this.comGSS_MappenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEIDOLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Original, null));
+      this.comGSS_MappenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@GSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "GSSID", System.Data.DataRowVersion.Current, null));
+      this.comGSS_MappenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Current, null));
+      this.comGSS_MappenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEIDOLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Original, null));
       // 
       // TFormGssEdit
       // 

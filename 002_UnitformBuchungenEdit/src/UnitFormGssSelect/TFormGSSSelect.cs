@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
@@ -36,14 +36,14 @@ namespace UnitFormGssSelect
         private DevExpress.XtraGrid.Views.Grid.GridView gvGSS;
         private DevExpress.XtraGrid.Columns.GridColumn colID;
         private DevExpress.XtraGrid.Columns.GridColumn colSchlagwort;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daGSS;
-        private FirebirdSql.Data.Firebird.FbCommand comGSS;
-        private FirebirdSql.Data.Firebird.FbCommand comGSSInsert;
-        private FirebirdSql.Data.Firebird.FbCommand comGSSUpdate;
-        private FirebirdSql.Data.Firebird.FbCommand comGSSDelete;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGSS;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGSS;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGSSInsert;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGSSUpdate;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGSSDelete;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
         private System.Data.DataColumn DataColumn6;
         private DevExpress.XtraGrid.Columns.GridColumn colRSS;
         private DevExpress.XtraBars.BarManager bmMain;
@@ -61,13 +61,13 @@ namespace UnitFormGssSelect
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormGSSSelect));
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.ds = new System.Data.DataSet();
             this.dtGSS = new System.Data.DataTable();
             this.DataColumn1 = new System.Data.DataColumn();
@@ -79,14 +79,14 @@ namespace UnitFormGssSelect
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSchlagwort = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colRSS = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.daGSS = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comGSSDelete = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comGSSInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comGSS = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comGSSUpdate = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daGSS = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comGSSDelete = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comGSSInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comGSS = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comGSSUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.bmMain = new DevExpress.XtraBars.BarManager(this.components);
             this.bMain = new DevExpress.XtraBars.Bar();
             this.btnNeu = new DevExpress.XtraBars.BarButtonItem();
@@ -208,14 +208,14 @@ namespace UnitFormGssSelect
             // comGSSDelete
             // 
             this.comGSSDelete.CommandText = "DELETE FROM GSS WHERE GSS.ID = @ID";
-            this.comGSSDelete.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Original, null));
+            this.comGSSDelete.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Original, null));
             // 
             // comGSSInsert
             // 
             this.comGSSInsert.CommandText = "INSERT INTO GSS(ID, SCHLAGWORT, RSSID) VALUES (GEN_ID(ID_GSS, 1), @SCHLAGWORT, @R" +
                 "SSID)";
-            this.comGSSInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SCHLAGWORT", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "SCHLAGWORT", System.Data.DataRowVersion.Original, null));
-            this.comGSSInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@RSSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "RSSID", System.Data.DataRowVersion.Original, null));
+            this.comGSSInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SCHLAGWORT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "SCHLAGWORT", System.Data.DataRowVersion.Original, null));
+            this.comGSSInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@RSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "RSSID", System.Data.DataRowVersion.Original, null));
             // 
             // comGSS
             // 
@@ -226,9 +226,9 @@ namespace UnitFormGssSelect
             // comGSSUpdate
             // 
             this.comGSSUpdate.CommandText = "UPDATE GSS SET SCHLAGWORT = @SCHLAGWORT, RSSID = @RSSID WHERE ID = @ID";
-            this.comGSSUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Original, null));
-            this.comGSSUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SCHLAGWORT", FirebirdSql.Data.Firebird.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "SCHLAGWORT", System.Data.DataRowVersion.Original, null));
-            this.comGSSUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@RSSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "RSSID", System.Data.DataRowVersion.Original, null));
+            this.comGSSUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Original, null));
+            this.comGSSUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SCHLAGWORT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "SCHLAGWORT", System.Data.DataRowVersion.Original, null));
+            this.comGSSUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@RSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "RSSID", System.Data.DataRowVersion.Original, null));
             // 
             // bmMain
             // 
@@ -448,12 +448,12 @@ namespace UnitFormGssSelect
             {
                 // Deletes directly through its own command rather than through daGSS; the row is
                 // removed from the grid only by the RefreshGSS that follows.
-                using (FirebirdSql.Data.Firebird.FbCommand DelArtikel = new FirebirdSql.Data.Firebird.FbCommand("DELETE FROM GSS WHERE GSS.ID = @ID", fbCon))
+                using (FirebirdSql.Data.FirebirdClient.FbCommand DelArtikel = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM GSS WHERE GSS.ID = @ID", fbCon))
                 {
 
                     // The ID comes from the focused row, which is the one the user just confirmed
                     // in the message box.
-                    DelArtikel.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value =
+                    DelArtikel.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value =
                     UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvGSS, "ID");
                     DelArtikel.ExecuteNonQuery();
                     RefreshGSS();

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using Borland.Delphi;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitFormIndikationenEdit
 {
@@ -10,7 +10,7 @@ namespace UnitFormIndikationenEdit
     using System.Data;
     using UnitFormStandard;
     using System.Drawing;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System.Data.Common;
     using System.ComponentModel;
     using DevExpress.XtraEditors;
@@ -30,7 +30,7 @@ namespace UnitFormIndikationenEdit
         /// <summary>
         /// Every query in this form uses this connection as it is and never opens it.
         /// </summary>
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         /// <summary>
         /// 0 means a new entry; any other value is the ID of the row being edited.
         /// </summary>
@@ -46,7 +46,7 @@ namespace UnitFormIndikationenEdit
             this.Label2 = new System.Windows.Forms.Label();
             this.txtNummer = new DevExpress.XtraEditors.TextEdit();
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -155,7 +155,7 @@ namespace UnitFormIndikationenEdit
 
         private void FormIndikationenEdit_Load(object sender, System.EventArgs e)
         {
-            FirebirdSql.Data.Firebird.FbDataReader FbData = default(FirebirdSql.Data.Firebird.FbDataReader);
+            FirebirdSql.Data.FirebirdClient.FbDataReader FbData = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
             if (iID == 0)
             {
                 // A new entry starts with number 0, which CheckEingaben rejects until the user
@@ -165,13 +165,13 @@ namespace UnitFormIndikationenEdit
             }
             else
             {
-                FirebirdSql.Data.Firebird.FbCommand FbCommand = new FirebirdSql.Data.Firebird.FbCommand();
+                FirebirdSql.Data.FirebirdClient.FbCommand FbCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try
                 {
                     FbCommand.Connection = fbCon;
                     FbCommand.CommandText = "SELECT NR, BEZEICHNUNG FROM Indikationen WHERE ID = @ID";
                     FbCommand.Prepare();
-                    FbCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                    FbCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                     FbData = FbCommand.ExecuteReader();
                     // If no row has this ID, both fields keep their designer values.
                     while (FbData.Read())
@@ -208,8 +208,8 @@ namespace UnitFormIndikationenEdit
         /// </summary>
         protected bool CheckEingaben()
         {
-            FirebirdSql.Data.Firebird.FbDataReader FbData;
-            FirebirdSql.Data.Firebird.FbCommand FbCommand;
+            FirebirdSql.Data.FirebirdClient.FbDataReader FbData;
+            FirebirdSql.Data.FirebirdClient.FbCommand FbCommand;
             bool Result = false;
             UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
             try
@@ -225,7 +225,7 @@ namespace UnitFormIndikationenEdit
                     }
                     return Result;
                 }
-                FbCommand = new FirebirdSql.Data.Firebird.FbCommand();
+                FbCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 FbCommand.Connection = fbCon;
                 // The count skips the row whose ID equals iID, so an edited entry does not clash
                 // with its own number; a new entry (iID 0) is compared against every stored row.
@@ -274,7 +274,7 @@ namespace UnitFormIndikationenEdit
         /// </summary>
         protected void Save()
         {
-            FirebirdSql.Data.Firebird.FbCommand FbCommand = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand FbCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                 FbCommand.Connection = fbCon;
@@ -289,10 +289,10 @@ namespace UnitFormIndikationenEdit
                 {
                     FbCommand.CommandText = "UPDATE Indikationen SET NR = @NR, BEZEICHNUNG = @BEZEICHNUNG WHERE ID = @ID";
                     FbCommand.Prepare();
-                    FbCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                    FbCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                 }
-                FbCommand.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-                FbCommand.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBezeichnung.Text;
+                FbCommand.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+                FbCommand.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.Text;
                 FbCommand.ExecuteNonQuery();
             }
             finally

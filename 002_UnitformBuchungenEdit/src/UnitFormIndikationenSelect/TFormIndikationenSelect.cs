@@ -22,11 +22,11 @@ namespace UnitFormIndikationenSelect
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private System.Data.DataColumn DataColumn3;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvIndikationen;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
 		private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -46,7 +46,7 @@ namespace UnitFormIndikationenSelect
 		private DevExpress.XtraBars.BarButtonItem btnLetzter;
 		private DevExpress.XtraBars.BarButtonItem btnBeenden;
 		private System.Windows.Forms.ImageList ilBar;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		#region  Vom Windows Form Designer generierter Code 
 		//Erforderlich für die Unterstützung des Designers
@@ -54,17 +54,17 @@ namespace UnitFormIndikationenSelect
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormIndikationenSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtIndikationen = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdIndikationen = new DevExpress.XtraGrid.GridControl();
 			this.gvIndikationen = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -407,7 +407,7 @@ namespace UnitFormIndikationenSelect
 				// buttons, any result other than No is Yes.
 				if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No)
 				{
-					FirebirdSql.Data.Firebird.FbCommand comLoeschen = new FirebirdSql.Data.Firebird.FbCommand();
+					FirebirdSql.Data.FirebirdClient.FbCommand comLoeschen = new FirebirdSql.Data.FirebirdClient.FbCommand();
 					try
 					{
 						comLoeschen.Connection = this.fbCon;
@@ -415,7 +415,7 @@ namespace UnitFormIndikationenSelect
 						comLoeschen.Prepare();
 						// The ID comes from the focused row, not from the selection array checked
 						// above.
-						comLoeschen.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvIndikationen, "ID");
+						comLoeschen.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvIndikationen, "ID");
 						comLoeschen.ExecuteReader().Close();
 						// The grid is reloaded from the database, so the deleted row disappears
 						// from the list.

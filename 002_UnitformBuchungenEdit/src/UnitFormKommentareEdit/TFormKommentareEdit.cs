@@ -14,7 +14,7 @@ namespace UnitFormKommentareEdit
 	using DevExpress.XtraBars;
 	using DevExpress.XtraNavBar;
 
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 
 	using CrystalDecisions.Windows.Forms;
 	using CrystalDecisions.CrystalReports.Engine;
@@ -53,7 +53,7 @@ namespace UnitFormKommentareEdit
             this.Label2 = new System.Windows.Forms.Label();
             this.txtNummer = new DevExpress.XtraEditors.TextEdit();
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -168,7 +168,7 @@ namespace UnitFormKommentareEdit
 
         private void FormKommentareEdit_Load(object sender, System.EventArgs e)
         {
-            FirebirdSql.Data.Firebird.FbDataReader ds = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader ds = null;
 
             if (iID == 0)       // Neuer Datensatz -> nur initialisieren
             {
@@ -215,7 +215,7 @@ namespace UnitFormKommentareEdit
 		protected bool CheckEingaben()
 		{
             bool CheckEingaben_result = false;
-			FirebirdSql.Data.Firebird.FbDataReader ds;
+			FirebirdSql.Data.FirebirdClient.FbDataReader ds;
 			FbCommand Query;
 			
             // Null-Eingaben werden evt. zu 0

@@ -8,7 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 
@@ -33,15 +33,15 @@ namespace UnitFormKommentareSelect {
 
 		private System.Data.DataColumn DataColumn3;
 
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
 
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
 
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
 
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
 
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 
 		private DevExpress.XtraGrid.Views.Grid.GridView gvKommentare;
 
@@ -87,22 +87,22 @@ namespace UnitFormKommentareSelect {
 
 		private DevExpress.XtraBars.BarButtonItem btnVorschau;
 
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormKommentareSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtKommentare = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdKommentare = new DevExpress.XtraGrid.GridControl();
 			this.gvKommentare = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -489,7 +489,7 @@ namespace UnitFormKommentareSelect {
 						return;
 					else
 					{
-						FirebirdSql.Data.Firebird.FbCommand command = new FirebirdSql.Data.Firebird.FbCommand();
+						FirebirdSql.Data.FirebirdClient.FbCommand command = new FirebirdSql.Data.FirebirdClient.FbCommand();
 						try
 						{
 							command.Connection  = fbCon;
@@ -498,7 +498,7 @@ namespace UnitFormKommentareSelect {
 							// The ID is read again from the focused row rather than reused from
 							// the check above; both reads must point at the same row for the check
 							// to cover the deleted record.
-							command.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvKommentare, "ID");
+							command.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvKommentare, "ID");
 							// The delete is run through a reader that is closed at once; the grid
 							// is reloaded only if the statement does not throw.
 							command.ExecuteReader().Close();
@@ -603,18 +603,18 @@ namespace UnitFormKommentareSelect {
 
 		public bool CheckDelete(int iID)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader dr = null;
-			FirebirdSql.Data.Firebird.FbCommand command = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
+			FirebirdSql.Data.FirebirdClient.FbCommand command = null;
 			bool funcresult;
 			try
 			{
-				command = new FirebirdSql.Data.Firebird.FbCommand();
+				command = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				command.Connection  = fbCon;
 				// Counts bookings that still reference this comment; any count above zero blocks
 				// the delete and shows an error, so a comment in use is never removed.
 				command.CommandText = "SELECT COUNT(*) FROM BUCHUNGEN_KOMMENTARE WHERE KOMMENTARID = @ID";
 				command.Prepare();
-				command.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				command.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				dr = command.ExecuteReader();
 				// COUNT(*) yields a single row, so this loop makes at most one pass.
 				while (dr.Read())

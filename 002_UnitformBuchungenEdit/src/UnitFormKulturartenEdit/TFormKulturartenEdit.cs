@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
 using UnitFormEinheitenSelect;
 using UnitFormKulturenSelect;
@@ -49,20 +49,20 @@ namespace UnitFormKulturartenEdit
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private System.Data.DataColumn DataColumn3;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturen;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
-		public FirebirdSql.Data.Firebird.FbConnection fbcon;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbcon;
 		private DevExpress.XtraEditors.SimpleButton btnKulturStammdaten;
 		private DevExpress.XtraEditors.LookUpEdit cboKulturartImport;
 		private System.Data.DataSet dsKulturartenImport;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturartenImport;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturartenImport;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturartenImport;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturartenImport;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private System.Data.DataTable dtKulturartenImport;
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
@@ -76,11 +76,11 @@ namespace UnitFormKulturartenEdit
 		private System.Data.DataColumn DataColumn6;
 		private System.Data.DataColumn DataColumn7;
 		private System.Data.DataColumn DataColumn8;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daEinheiten;
-		private FirebirdSql.Data.Firebird.FbCommand comEinheiten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand8;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand9;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand10;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daEinheiten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comEinheiten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand10;
 		private System.Data.DataColumn DataColumn9;
 		private DevExpress.XtraEditors.LookUpEdit cboErnteeinheit;
 		private DevExpress.XtraEditors.SimpleButton btnStammdatenPflanzeinheit;
@@ -107,11 +107,11 @@ namespace UnitFormKulturartenEdit
 		private DevExpress.XtraGrid.Columns.GridColumn colEntzug;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit RepositoryItemTextEdit1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit RepositoryItemLookUpEdit1;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten_Entzug;
-		private FirebirdSql.Data.Firebird.FbCommand comKultuartarten_EntzugSELECT;
-		private FirebirdSql.Data.Firebird.FbCommand comKultuartarten_EntzugINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comKultuartarten_EntzugUPDATE;
-		private FirebirdSql.Data.Firebird.FbCommand comKultuartarten_EntzugDELETE;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten_Entzug;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKultuartarten_EntzugSELECT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKultuartarten_EntzugINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKultuartarten_EntzugUPDATE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKultuartarten_EntzugDELETE;
 
 		public TFormKulturartenEdit()
 		{
@@ -133,7 +133,7 @@ namespace UnitFormKulturartenEdit
 			this.cbAktiv = new DevExpress.XtraEditors.CheckEdit();
 			this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
 			this.txtAbkuerzung = new DevExpress.XtraEditors.TextEdit();
-			this.fbcon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbcon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.txtNummer = new DevExpress.XtraEditors.TextEdit();
 			this.cboKulturen = new DevExpress.XtraEditors.LookUpEdit();
 			this.dtKulturen = new System.Data.DataTable();
@@ -149,22 +149,22 @@ namespace UnitFormKulturartenEdit
 			this.DataColumn13 = new System.Data.DataColumn();
 			this.DataColumn14 = new System.Data.DataColumn();
 			this.DataColumn15 = new System.Data.DataColumn();
-			this.daKulturen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.btnKulturStammdaten = new DevExpress.XtraEditors.SimpleButton();
 			this.cboKulturartImport = new DevExpress.XtraEditors.LookUpEdit();
 			this.dtKulturartenImport = new System.Data.DataTable();
 			this.DataColumn4 = new System.Data.DataColumn();
 			this.DataColumn5 = new System.Data.DataColumn();
 			this.dsKulturartenImport = new System.Data.DataSet();
-			this.daKulturartenImport = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturartenImport = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturartenImport = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturartenImport = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.Label6 = new System.Windows.Forms.Label();
 			this.Label7 = new System.Windows.Forms.Label();
 			this.txtKulturdauer = new DevExpress.XtraEditors.TextEdit();
@@ -177,11 +177,11 @@ namespace UnitFormKulturartenEdit
 			this.DataColumn8 = new System.Data.DataColumn();
 			this.DataColumn9 = new System.Data.DataColumn();
 			this.dsEinheiten = new System.Data.DataSet();
-			this.daEinheiten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comEinheiten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daEinheiten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comEinheiten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.cboErnteeinheit = new DevExpress.XtraEditors.LookUpEdit();
 			this.btnStammdatenPflanzeinheit = new DevExpress.XtraEditors.SimpleButton();
 			this.btnStammdatenErnteeinheit = new DevExpress.XtraEditors.SimpleButton();
@@ -199,11 +199,11 @@ namespace UnitFormKulturartenEdit
 			this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.PanelControl1 = new DevExpress.XtraEditors.PanelControl();
 			this.LabelControl1 = new DevExpress.XtraEditors.LabelControl();
-			this.daKulturarten_Entzug = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKultuartarten_EntzugDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKultuartarten_EntzugINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKultuartarten_EntzugSELECT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKultuartarten_EntzugUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturarten_Entzug = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKultuartarten_EntzugDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKultuartarten_EntzugINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKultuartarten_EntzugSELECT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKultuartarten_EntzugUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.pnlButtons.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.cbAktiv.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -853,31 +853,31 @@ namespace UnitFormKulturartenEdit
 			// 
 			this.comKultuartarten_EntzugDELETE.CommandText = "DELETE FROM KULTURARTEN_ENTZUG WHERE KULTURARTID = @KULTURARTID AND NAEHRSTOFFID" +
 				" = @NAEHRSTOFFID";
-			this.comKultuartarten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Original, null));
-			this.comKultuartarten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
+			this.comKultuartarten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Original, null));
+			this.comKultuartarten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
 			// 
 			// comKultuartarten_EntzugINSERT
 			// 
 			this.comKultuartarten_EntzugINSERT.CommandText = "INSERT INTO KULTURARTEN_ENTZUG (KULTURARTID, NAEHRSTOFFID, ENTZUG) VALUES (@KULTU" +
 				"RARTID, @NAEHRSTOFFID, @ENTZUG)";
-			this.comKultuartarten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Current, null));
-			this.comKultuartarten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
-			this.comKultuartarten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ENTZUG", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
+			this.comKultuartarten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Current, null));
+			this.comKultuartarten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
+			this.comKultuartarten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ENTZUG", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
 			// 
 			// comKultuartarten_EntzugSELECT
 			// 
 			this.comKultuartarten_EntzugSELECT.CommandText = "SELECT KULTURARTID, NAEHRSTOFFID, ENTZUG FROM KULTURARTEN_ENTZUG WHERE KULTURARTI" +
 				"D = @KULTURARTID";
-			this.comKultuartarten_EntzugSELECT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comKultuartarten_EntzugSELECT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// comKultuartarten_EntzugUPDATE
 			// 
 			this.comKultuartarten_EntzugUPDATE.CommandText = @"UPDATE KULTURARTEN_ENTZUG SET KULTURARTID = @KULTURARTID, NAEHRSTOFFID = @NAEHRSTOFFID, ENTZUG = @ENTZUG WHERE KULTURARTID = @KULTURARTIDORIG AND NAEHRSTOFFID = @NAEHRSTOFFIDORIG";
-			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Current, null));
-			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTIDORIG", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Original, null));
-			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
-			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFIDORIG", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
-			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ENTZUG", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
+			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Current, null));
+			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTIDORIG", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Original, null));
+			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
+			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFIDORIG", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
+			this.comKultuartarten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ENTZUG", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
 			// 
 			// TFormKulturartenEdit
 			// 

@@ -16,24 +16,24 @@ namespace UnitFormKulturartenSelect
 		
 		
 		
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		private System.Data.DataSet dsGrid;
 			
 			
 		private DevExpress.XtraGrid.GridControl grdKulturarten;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Data.DataTable dtKulturarten;
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private System.Data.DataColumn DataColumn3;
 		private System.Data.DataColumn DataColumn4;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand1;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand1;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
 		private System.Data.DataSet dsKulturarten_Sorten;
 		private DevExpress.XtraGrid.GridControl grdSorten;
 		private System.Data.DataTable dtKS;
@@ -41,11 +41,11 @@ namespace UnitFormKulturartenSelect
 		private System.Data.DataColumn DataColumn6;
 		private System.Data.DataColumn DataColumn7;
 		private System.Windows.Forms.Panel pnlSorten;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daSorten;
-		private FirebirdSql.Data.Firebird.FbCommand comSorten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand8;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand9;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand10;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daSorten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comSorten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand10;
 		private System.Data.DataColumn ID;
 		private System.Windows.Forms.Label Label1;
 		private System.Windows.Forms.Splitter splt;
@@ -69,14 +69,14 @@ namespace UnitFormKulturartenSelect
 		private DevExpress.XtraGrid.Columns.GridColumn colAKTIV;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit RepositoryItemCheckEdit1;
 		private UnitucToolbar.TucToolbar tbSorten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand11;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand12;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand13;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand11;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand12;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand13;
 		private System.Windows.Forms.Panel Panel1;
 		
 		private void InitializeComponent()
 		{
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtKulturarten = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -86,14 +86,14 @@ namespace UnitFormKulturartenSelect
 			this.DataColumn8 = new System.Data.DataColumn();
 			this.DataColumn9 = new System.Data.DataColumn();
 			this.DataColumn10 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.dsKulturarten_Sorten = new System.Data.DataSet();
 			this.dtKS = new System.Data.DataTable();
 			this.ID = new System.Data.DataColumn();
@@ -111,11 +111,11 @@ namespace UnitFormKulturartenSelect
 			this.RepositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			this.tbSorten = new UnitucToolbar.TucToolbar();
 			this.Label1 = new System.Windows.Forms.Label();
-			this.daSorten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comSorten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daSorten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comSorten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.splt = new System.Windows.Forms.Splitter();
 			this.pnlKulturarten = new System.Windows.Forms.Panel();
 			this.grdKulturarten = new DevExpress.XtraGrid.GridControl();
@@ -128,9 +128,9 @@ namespace UnitFormKulturartenSelect
 			this.colKulturBezeichnung = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colKultuartartImport = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.tbKulturarten = new UnitucToolbar.TucToolbar();
-			this.FbCommand11 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand12 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand13 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.FbCommand11 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand12 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand13 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			((System.ComponentModel.ISupportInitialize) (this.dsGrid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.dtKulturarten)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.dsKulturarten_Sorten)).BeginInit();
@@ -366,7 +366,7 @@ namespace UnitFormKulturartenSelect
 			// 
 			this.comSorten.CommandText = "SELECT ID, NR, BEZEICHNUNG, AKTIV FROM KULTURARTEN_SORTEN WHERE KULTURARTID = @KU" +
 				"LTURARTID";
-            this.comSorten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comSorten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// splt
 			// 
@@ -648,7 +648,7 @@ namespace UnitFormKulturartenSelect
 				{
 					if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 					{
-						FirebirdSql.Data.Firebird.FbCommand aCommand = new FirebirdSql.Data.Firebird.FbCommand();
+						FirebirdSql.Data.FirebirdClient.FbCommand aCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
 						try
 						{
@@ -658,7 +658,7 @@ namespace UnitFormKulturartenSelect
 							// The ID is read again from the focused row instead of being passed
 							// down from the check, so focus must not move between CheckDelete and
 							// this point.
-							aCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvKulturarten, "ID");
+							aCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvKulturarten, "ID");
 							aCommand.ExecuteNonQuery();
 							// Reloading the upper grid moves the focused row, which through
 							// FocusedRowChanged also reloads the varieties.
@@ -762,14 +762,14 @@ namespace UnitFormKulturartenSelect
 			{
 				if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 				{
-					FirebirdSql.Data.Firebird.FbCommand aCommand = new FirebirdSql.Data.Firebird.FbCommand();
+					FirebirdSql.Data.FirebirdClient.FbCommand aCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
 					try
 					{
 						aCommand.Connection = this.fbCon;
 						aCommand.CommandText = "DELETE FROM KULTURARTEN_SORTEN WHERE ID = @ID";
 						aCommand.Prepare();
-						aCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvSorten, "ID");
+						aCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvSorten, "ID");
 						aCommand.ExecuteNonQuery();
 						this.RefreshSortenGrid();
 					}
@@ -852,15 +852,15 @@ namespace UnitFormKulturartenSelect
 		/// </summary>
 		protected bool CheckDelete(int iID)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader aDataReader = default(FirebirdSql.Data.Firebird.FbDataReader);
-			FirebirdSql.Data.Firebird.FbCommand aCommand = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbDataReader aDataReader = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbCommand aCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			bool bResult = false;
 
 			try
 			{
 				aCommand.Connection = this.fbCon;
 				aCommand.CommandText = "SELECT COUNT(*) AS CNT FROM PSM_AA_KULTURARTEN WHERE KULTURARTID = @ID";
-				aCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				aCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				aDataReader = aCommand.ExecuteReader();
 				// COUNT(*) always yields exactly one row, so this loop runs once and bResult ends
 				// up true only for a count of zero.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
 using UnitCommon.Units;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 namespace UnitFormKulturarten_SortenEdit
 {
 	[Borland.Delphi.TUnitNameAttribute("UnitFormKulturarten_SortenEdit")]
@@ -40,11 +40,11 @@ namespace UnitFormKulturarten_SortenEdit
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten_Sorten_Entzug;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_EntzugSELECT;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_EntzugINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_EntzugUPDATE;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_EntzugDELETE;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten_Sorten_Entzug;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_EntzugSELECT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_EntzugINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_EntzugUPDATE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_EntzugDELETE;
 		private DevExpress.XtraGrid.GridControl grdEntzug;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvEntzug;
 		private DevExpress.XtraGrid.Columns.GridColumn colNaehrstoffID;
@@ -52,7 +52,7 @@ namespace UnitFormKulturarten_SortenEdit
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit RepositoryItemLookUpEdit1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit RepositoryItemTextEdit1;
 		internal UnitMibelioCommon.TMibelioCommon F_PC;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		/// <summary>
 		/// ID of the variety being edited, or 0 for a new one; Save replaces 0 with the generated
 		/// ID.
@@ -76,7 +76,7 @@ namespace UnitFormKulturarten_SortenEdit
 			this.pnlButtons = new System.Windows.Forms.Panel();
 			this.btnSpeichern = new DevExpress.XtraEditors.SimpleButton();
 			this.btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.Label4 = new System.Windows.Forms.Label();
 			this.chkEntzug_aus_KA = new DevExpress.XtraEditors.CheckEdit();
 			this.tcMain = new DevExpress.XtraTab.XtraTabControl();
@@ -97,11 +97,11 @@ namespace UnitFormKulturarten_SortenEdit
 			this.colEntzug = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.ds = new System.Data.DataSet();
-			this.daKulturarten_Sorten_Entzug = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturarten_Sorten_EntzugDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten_Sorten_EntzugINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten_Sorten_EntzugSELECT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten_Sorten_EntzugUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturarten_Sorten_Entzug = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturarten_Sorten_EntzugDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten_Sorten_EntzugINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten_Sorten_EntzugSELECT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten_Sorten_EntzugUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.cbAktiv.Properties)).BeginInit();
@@ -388,33 +388,33 @@ namespace UnitFormKulturarten_SortenEdit
 			// 
 			this.comKulturarten_Sorten_EntzugDELETE.CommandText = "DELETE FROM KULTURARTEN_SORTEN_ENTZUG WHERE SORTEID = @SORTEID AND NAEHRSTOFFID" +
 				" = @NAEHRSTOFFID";
-			this.comKulturarten_Sorten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SORTEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SORTEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_EntzugDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
 			// 
 			// comKulturarten_Sorten_EntzugINSERT
 			// 
 			this.comKulturarten_Sorten_EntzugINSERT.CommandText = "INSERT INTO KULTURARTEN_SORTEN_ENTZUG (SORTEID, NAEHRSTOFFID, ENTZUG) VALUES (@S" +
 				"ORTEID, @NAEHRSTOFFID, @ENTZUG) ";
-			this.comKulturarten_Sorten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SORTEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Current, null));
-			this.comKulturarten_Sorten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
-			this.comKulturarten_Sorten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ENTZUG", FirebirdSql.Data.Firebird.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
+			this.comKulturarten_Sorten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SORTEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Current, null));
+			this.comKulturarten_Sorten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
+			this.comKulturarten_Sorten_EntzugINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ENTZUG", FirebirdSql.Data.FirebirdClient.FbDbType.Decimal, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
 			// 
 			// comKulturarten_Sorten_EntzugSELECT
 			// 
 			this.comKulturarten_Sorten_EntzugSELECT.CommandText = "SELECT SORTEID, NAEHRSTOFFID, ENTZUG FROM KULTURARTEN_SORTEN_ENTZUG WHERE SORTEI" +
 				"D = @SORTEID";
-			this.comKulturarten_Sorten_EntzugSELECT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SORTEID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comKulturarten_Sorten_EntzugSELECT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SORTEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// comKulturarten_Sorten_EntzugUPDATE
 			// 
 			this.comKulturarten_Sorten_EntzugUPDATE.CommandText = "UPDATE KULTURARTEN_SORTEN_ENTZUG SET SORTEID = @SORTEID, NAEHRSTOFFID = @NAEHRST" +
 				"OFFID, ENTZUG = @ENTZUG WHERE SORTEID = @SORTEIDORIG AND NAEHRSTOFFID = @NAEHRST" +
 				"OFFIDORIG";
-			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SORTEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Current, null));
-			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SORTEIDORIG", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
-			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NAEHRSTOFFIDORIG", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ENTZUG", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
+			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SORTEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Current, null));
+			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SORTEIDORIG", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SORTEID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Current, null));
+			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAEHRSTOFFIDORIG", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAEHRSTOFFID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_EntzugUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ENTZUG", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ENTZUG", System.Data.DataRowVersion.Current, null));
 			// 
 			// FormKulturarten_SortenEdit
 			// 

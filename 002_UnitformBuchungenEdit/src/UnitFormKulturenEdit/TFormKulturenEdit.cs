@@ -10,7 +10,7 @@ namespace UnitFormKulturenEdit
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Mask;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using UnitCommon.Units;
     using UnitFormStandard;
 

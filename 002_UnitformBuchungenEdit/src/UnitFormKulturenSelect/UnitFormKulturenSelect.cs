@@ -33,14 +33,14 @@ namespace UnitFormKulturenSelect
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private System.Data.DataColumn DataColumn3;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturen;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvKulturen;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
 		private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -63,7 +63,7 @@ namespace UnitFormKulturenSelect
 		private DevExpress.XtraBars.BarSubItem BarSubItem1;
 		private DevExpress.XtraBars.BarButtonItem btnDrucken;
 		private DevExpress.XtraBars.BarButtonItem btnVorschau;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		
 		static TFormKulturenSelect()
 		{
@@ -101,20 +101,20 @@ namespace UnitFormKulturenSelect
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormKulturenSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsKulturen = new System.Data.DataSet();
 			this.dtKulturen = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
-			this.daKulturen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdKulturen = new DevExpress.XtraGrid.GridControl();
 			this.gvKulturen = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -481,14 +481,14 @@ namespace UnitFormKulturenSelect
 				// Nothing is deleted unless the user answers Yes.
 				if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 				{
-					FirebirdSql.Data.Firebird.FbCommand DelCommand = new FirebirdSql.Data.Firebird.FbCommand();
+					FirebirdSql.Data.FirebirdClient.FbCommand DelCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 					try
 					{
 						DelCommand.Connection = fbCon;
 						DelCommand.CommandText = "DELETE FROM KULTUREN WHERE ID = @ID";
 						DelCommand.Prepare();
 						// The ID comes from the focused row, which is the row the user confirmed.
-						DelCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvKulturen, "ID");
+						DelCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvKulturen, "ID");
 						// The reader is closed at once; only the side effect of the DELETE is
 						// wanted before the grid reloads.
 						DelCommand.ExecuteReader().Close();

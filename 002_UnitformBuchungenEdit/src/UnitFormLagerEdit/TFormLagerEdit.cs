@@ -7,7 +7,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 
@@ -28,7 +28,7 @@ namespace UnitFormLagerEdit
 		private global::System.Windows.Forms.Label Label2;
 		private global::DevExpress.XtraEditors.TextEdit txtNummer;
 		private global::DevExpress.XtraEditors.TextEdit txtBezeichnung;
-		public global::FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public global::FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		public global::System.Int32 iID;
 
 		#endregion
@@ -44,7 +44,7 @@ namespace UnitFormLagerEdit
 			this.Label2 = new global::System.Windows.Forms.Label();
 			this.txtNummer = new global::DevExpress.XtraEditors.TextEdit();
 			this.txtBezeichnung = new global::DevExpress.XtraEditors.TextEdit();
-			this.fbCon = new global::FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new global::FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.pnlButtons.SuspendLayout();
 			((global::System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -151,7 +151,7 @@ namespace UnitFormLagerEdit
 		}
 		private void FormLagerEdit_Load(global::System.Object sender, global::System.EventArgs e)
 		{
-			global::FirebirdSql.Data.Firebird.FbDataReader rd = default(global::FirebirdSql.Data.Firebird.FbDataReader);
+			global::FirebirdSql.Data.FirebirdClient.FbDataReader rd = default(global::FirebirdSql.Data.FirebirdClient.FbDataReader);
 			// iID of 0 means a new record: the fields start with "0" and an empty text, and Save
 			// inserts a row. Any other value loads and updates that row.
 			if (iID == 0)
@@ -161,13 +161,13 @@ namespace UnitFormLagerEdit
 			}
 			else
 			{
-				global::FirebirdSql.Data.Firebird.FbCommand cmd = new global::FirebirdSql.Data.Firebird.FbCommand();
+				global::FirebirdSql.Data.FirebirdClient.FbCommand cmd = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
 				try
 				{
 					cmd.Connection = fbCon;
 					cmd.CommandText = "SELECT NR, BEZEICHNUNG FROM Lager WHERE ID = @ID";
 					cmd.Prepare();
-					cmd.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					cmd.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 					rd = cmd.ExecuteReader();
 					// If no row matches, the fields keep their previous text. If several match,
 					// the last one wins.
@@ -221,8 +221,8 @@ namespace UnitFormLagerEdit
 					// 0 are left out.
 					cmd.CommandText = "SELECT COUNT(*) as CNT FROM Lager WHERE ID <> @ID AND NR = @NR";
 					cmd.Prepare();
-					cmd.Parameters.Add("@NR", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-					cmd.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					cmd.Parameters.Add("@NR", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+					cmd.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 					rd = cmd.ExecuteReader();
 					while (rd.Read())
 					{
@@ -282,10 +282,10 @@ namespace UnitFormLagerEdit
 						"UPDATE Lager SET NR = @NR, BEZEICHNUNG = @BEZEICHNUNG " +
 						"WHERE ID = @ID";
 					cmd.Prepare();
-					cmd.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					cmd.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				}
-				cmd.Parameters.Add("@NR", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
-				cmd.Parameters.Add("@BEZEICHNUNG", global::FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBezeichnung.Text;
+				cmd.Parameters.Add("@NR", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(txtNummer.Text);
+				cmd.Parameters.Add("@BEZEICHNUNG", global::FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.Text;
 				cmd.ExecuteNonQuery();
 			}
 			finally

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitFormLagerEdit;
 using UnitFormStandard;
 using UnitMibelioCommon;
@@ -615,7 +615,7 @@ namespace UnitFormLagerSelect
 						// Deletes by the ID of the focused row. When a group row is focused, no
 						// move to a child row happens first, unlike the Mittel and Buchungen
 						// handlers.
-						comDelete.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvLager, "ID");
+						comDelete.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvLager, "ID");
 						// ExecuteReader is used for a statement that returns no rows; the reader
 						// is closed at once so the connection is free for the refresh.
 						comDelete.ExecuteReader().Close();

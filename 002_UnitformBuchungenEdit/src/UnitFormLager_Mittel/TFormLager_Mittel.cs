@@ -29,16 +29,16 @@ namespace UnitFormLager_Mittel
 		private global::System.Data.DataColumn DataColumn6;
 		private global::DevExpress.XtraEditors.LookUpEdit lePSM;
 		private global::DevExpress.XtraEditors.LookUpEdit leDuengemittel;
-		private global::FirebirdSql.Data.Firebird.FbDataAdapter daDuengemittel;
-		private global::FirebirdSql.Data.Firebird.FbCommand comDuengemittel;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand4;
-		private global::FirebirdSql.Data.Firebird.FbDataAdapter daPSM;
-		private global::FirebirdSql.Data.Firebird.FbCommand comPSM;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daDuengemittel;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand comDuengemittel;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
+		private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daPSM;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand comPSM;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		/// <summary>
 		/// Backing fields for LagerID, PSMID and DuengemittelID; 0 is the default when the caller
 		/// sets nothing.
@@ -46,7 +46,7 @@ namespace UnitFormLager_Mittel
 		internal int F_LagerID = 0;
 		internal int F_PSMID = 0;
 		internal int F_DUENGEMITTELID = 0;
-		internal global::FirebirdSql.Data.Firebird.FbConnection fbCon;
+		internal global::FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(global::UnitFormLager_Mittel.TFormLager_Mittel));
@@ -74,16 +74,16 @@ namespace UnitFormLager_Mittel
 			this.rbPSM = new global::System.Windows.Forms.RadioButton();
 			this.rbDuengemittel = new global::System.Windows.Forms.RadioButton();
 			this.ds = new global::System.Data.DataSet();
-			this.daDuengemittel = new global::FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comDuengemittel = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.daPSM = new global::FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comPSM = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new global::FirebirdSql.Data.Firebird.FbCommand();
+			this.daDuengemittel = new global::FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comDuengemittel = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.daPSM = new global::FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comPSM = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.pnlButtons.SuspendLayout();
 			((global::System.ComponentModel.ISupportInitialize)(this.GroupControl1)).BeginInit();
 			this.GroupControl1.SuspendLayout();
@@ -282,14 +282,14 @@ namespace UnitFormLager_Mittel
 			comPSM.Connection = fbCon;
 			RefreshDuengemittel();
 			RefreshPSM();
-			global::FirebirdSql.Data.Firebird.FbDataReader readDS = null;
-			global::FirebirdSql.Data.Firebird.FbCommand readDC = new global::FirebirdSql.Data.Firebird.FbCommand("SELECT NR, BEZEICHNUNG FROM LAGER WHERE ID = @ID", fbCon);
+			global::FirebirdSql.Data.FirebirdClient.FbDataReader readDS = null;
+			global::FirebirdSql.Data.FirebirdClient.FbCommand readDC = new global::FirebirdSql.Data.FirebirdClient.FbCommand("SELECT NR, BEZEICHNUNG FROM LAGER WHERE ID = @ID", fbCon);
 			try
 			{
 				// Prepare runs before the parameter is added; the same order is kept in
 				// CheckEingaben and Save.
 				readDC.Prepare();
-				readDC.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_LagerID;
+				readDC.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_LagerID;
 				readDS = readDC.ExecuteReader();
 				// An unknown F_LagerID leaves both text boxes empty without any message.
 				if (readDS.Read())
@@ -365,9 +365,9 @@ namespace UnitFormLager_Mittel
 		
 		internal bool CheckEingaben()
 		{
-			global::FirebirdSql.Data.Firebird.FbDataReader readLagerID = null;
+			global::FirebirdSql.Data.FirebirdClient.FbDataReader readLagerID = null;
 			bool ZuordnungAendern = false;
-			global::FirebirdSql.Data.Firebird.FbCommand checkLagerIDC = null;
+			global::FirebirdSql.Data.FirebirdClient.FbCommand checkLagerIDC = null;
 			bool Result = false;
 			if (rbPSM.Checked)
 			{
@@ -377,11 +377,11 @@ namespace UnitFormLager_Mittel
 				}
 				else
 				{
-					checkLagerIDC = new global::FirebirdSql.Data.Firebird.FbCommand("SELECT LAGERID FROM PSM WHERE ID = @ID", fbCon);
+					checkLagerIDC = new global::FirebirdSql.Data.FirebirdClient.FbCommand("SELECT LAGERID FROM PSM WHERE ID = @ID", fbCon);
 					try
 					{
 						checkLagerIDC.Prepare();
-						checkLagerIDC.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue);
+						checkLagerIDC.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue);
 						readLagerID = checkLagerIDC.ExecuteReader();
 						// If the product row no longer exists, Read returns false,
 						// ZuordnungAendern stays false and the dialog stays open without a
@@ -425,11 +425,11 @@ namespace UnitFormLager_Mittel
 				}
 				else
 				{
-					checkLagerIDC = new global::FirebirdSql.Data.Firebird.FbCommand("SELECT LAGERID FROM Duengemittel WHERE ID = @ID", fbCon);
+					checkLagerIDC = new global::FirebirdSql.Data.FirebirdClient.FbCommand("SELECT LAGERID FROM Duengemittel WHERE ID = @ID", fbCon);
 					try
 					{
 						checkLagerIDC.Prepare();
-						checkLagerIDC.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(leDuengemittel.EditValue);
+						checkLagerIDC.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(leDuengemittel.EditValue);
 						readLagerID = checkLagerIDC.ExecuteReader();
 						if (readLagerID.Read())
 						{
@@ -462,7 +462,7 @@ namespace UnitFormLager_Mittel
 		
 		internal void Save()
 		{
-			global::FirebirdSql.Data.Firebird.FbCommand saveC = new global::FirebirdSql.Data.Firebird.FbCommand("", fbCon);
+			global::FirebirdSql.Data.FirebirdClient.FbCommand saveC = new global::FirebirdSql.Data.FirebirdClient.FbCommand("", fbCon);
 			try
 			{
 				// The radio state at save time chooses the table; it matches the check because
@@ -473,15 +473,15 @@ namespace UnitFormLager_Mittel
 					saveC.Prepare();
 					// F_LagerID is the location set through LagerID before the dialog is shown;
 					// with the default 0 the product would be written as unassigned.
-					saveC.Parameters.Add("@LAGERID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_LagerID;
-					saveC.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(leDuengemittel.EditValue);
+					saveC.Parameters.Add("@LAGERID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_LagerID;
+					saveC.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(leDuengemittel.EditValue);
 				}
 				else
 				{
 					saveC.CommandText = "UPDATE PSM SET LAGERID = @LAGERID WHERE ID = @ID";
 					saveC.Prepare();
-					saveC.Parameters.Add("@LAGERID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_LagerID;
-					saveC.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue);
+					saveC.Parameters.Add("@LAGERID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_LagerID;
+					saveC.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue);
 				}
 				saveC.ExecuteNonQuery();
 			}
@@ -495,7 +495,7 @@ namespace UnitFormLager_Mittel
 		/// The connection is not opened or disposed here; the caller owns it and it must be usable
 		/// before Load runs.
 		/// </summary>
-		public TFormLager_Mittel(global::FirebirdSql.Data.Firebird.FbConnection con) : base()
+		public TFormLager_Mittel(global::FirebirdSql.Data.FirebirdClient.FbConnection con) : base()
 		{
 			//
 			// Required for Windows Form Designer support

@@ -48,11 +48,11 @@ namespace UnitFormListendesignerSelect
         private DevExpress.XtraBars.BarButtonItem btnBeenden;
         private ImageList ilBar;
         private DevExpress.XtraBars.BarDockControl BarDockControl1;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-        private FirebirdSql.Data.Firebird.FbCommand comGrid;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
         private DataTable dtListen;
         private DevExpress.XtraGrid.Columns.GridColumn colTab;
         private DataSet dsPrint;
@@ -68,7 +68,7 @@ namespace UnitFormListendesignerSelect
         /// Form listing the saved layouts of one table; con and Table are kept and used by every
         /// query and by the editor dialogs opened from here.
         /// </summary>
-        public TFormListendesignerSelect(FirebirdSql.Data.Firebird.FbConnection con, string Table)
+        public TFormListendesignerSelect(FirebirdSql.Data.FirebirdClient.FbConnection con, string Table)
         {
             InitializeComponent();
             F_Table = Table;
@@ -125,11 +125,11 @@ namespace UnitFormListendesignerSelect
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.BarDockControl1 = new DevExpress.XtraBars.BarDockControl();
             this.ilBar = new System.Windows.Forms.ImageList(this.components);
-            this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.dsPrint = new DataSet();
             this.dtListendesigner = new System.Data.DataTable();
             this.DataColumn4 = new System.Data.DataColumn();
@@ -367,7 +367,7 @@ namespace UnitFormListendesignerSelect
             // comGrid
             // 
             this.comGrid.CommandText = "SELECT ID, BEZEICHNUNG, TAB FROM LISTEN WHERE TAB = @TAB";
-            this.comGrid.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@TAB", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+            this.comGrid.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@TAB", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
             // 
             // dsPrint
             // 
@@ -418,7 +418,7 @@ namespace UnitFormListendesignerSelect
 
         #region user code
         internal string F_Table;
-        internal FirebirdSql.Data.Firebird.FbConnection F_fbCon;
+        internal FirebirdSql.Data.FirebirdClient.FbConnection F_fbCon;
         private void formListendesignerSelect_Load(object sender, EventArgs e)
         {
             // Runs on both Load and DockChanged, so the grid is re-queried whenever the form is
@@ -474,7 +474,7 @@ namespace UnitFormListendesignerSelect
                 // deletes.
                 if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No)
                 {
-                    FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand();
+                    FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand();
                     try
                     {
                         com.Connection = F_fbCon;
@@ -482,7 +482,7 @@ namespace UnitFormListendesignerSelect
                         // Prepare runs before the @ID parameter is added; the value is bound
                         // afterwards and sent on execute.
                         com.Prepare();
-                        com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvListen, "ID");
+                        com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvListen, "ID");
                         // The statement returns no rows; the reader is opened only to execute it
                         // and closed at once.
                         com.ExecuteReader().Close();

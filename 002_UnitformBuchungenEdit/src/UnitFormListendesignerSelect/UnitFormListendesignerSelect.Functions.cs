@@ -38,7 +38,7 @@ namespace UnitFormListendesignerSelect
         internal string GetSQL(int ListeID, Hashtable ht)
         {
             int i;
-            FirebirdSql.Data.Firebird.FbDataReader d = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader d = null;
 
             string Tab = "";
             string funs = "";
@@ -47,7 +47,7 @@ namespace UnitFormListendesignerSelect
 
             TFieldInfo tf = default(TFieldInfo);
 
-            FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                 com.Connection = F_fbCon;
@@ -60,7 +60,7 @@ namespace UnitFormListendesignerSelect
                 + "WHERE L.ID = @ID "
                 + "ORDER BY LF.POS";
                 com.Prepare();
-                com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = ListeID;
+                com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = ListeID;
                 i = 0;
                 d = com.ExecuteReader();
                 while (d.Read())
@@ -150,8 +150,8 @@ namespace UnitFormListendesignerSelect
         {
             dt.Clear();
             int c, j;
-            FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand(SQL, F_fbCon);
-            FirebirdSql.Data.Firebird.FbDataReader data = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand(SQL, F_fbCon);
+            FirebirdSql.Data.FirebirdClient.FbDataReader data = null;
             TFieldInfo fi = default(TFieldInfo);
             try
             {

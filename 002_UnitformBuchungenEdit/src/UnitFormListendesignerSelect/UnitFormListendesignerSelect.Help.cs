@@ -258,11 +258,11 @@ namespace UnitFormListendesignerSelect
         /// </summary>
         internal string GetTitel(int ListeID)
         {
-            FirebirdSql.Data.Firebird.FbCommand com;
+            FirebirdSql.Data.FirebirdClient.FbCommand com;
 
-            FirebirdSql.Data.Firebird.FbDataReader dr = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
             string res = "";
-            com = new FirebirdSql.Data.Firebird.FbCommand();
+            com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                 com.Connection = F_fbCon;
@@ -270,7 +270,7 @@ namespace UnitFormListendesignerSelect
                     +"FROM LISTEN L "
                     +"WHERE L.ID = @ID ";
                 com.Prepare();
-                com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = ListeID;
+                com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = ListeID;
                 dr = com.ExecuteReader();
                 if (dr.Read())
                 {
@@ -294,10 +294,10 @@ namespace UnitFormListendesignerSelect
         /// </summary>
         internal void GetFieldInfo(int ListeID, ref Hashtable ht)
         {
-            FirebirdSql.Data.Firebird.FbDataReader dr = null, dr2 = null;
-            FirebirdSql.Data.Firebird.FbCommand com, com2;
-            com = new FirebirdSql.Data.Firebird.FbCommand();
-            com2 = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbDataReader dr = null, dr2 = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand com, com2;
+            com = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            com2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
             ht.Clear();
 
@@ -318,8 +318,8 @@ namespace UnitFormListendesignerSelect
                     "  and t.rdb$field_name = 'RDB$FIELD_TYPE' " +
                     "  and f.rdb$field_name = @fieldname ";
                 com2.Prepare();
-                com2.Parameters.Add("@tablename", FirebirdSql.Data.Firebird.FbDbType.Char).Value = F_Table;
-                com2.Parameters.Add("@fieldname", FirebirdSql.Data.Firebird.FbDbType.Char); // fieldname wird in der Schleife gesetzt
+                com2.Parameters.Add("@tablename", FirebirdSql.Data.FirebirdClient.FbDbType.Char).Value = F_Table;
+                com2.Parameters.Add("@fieldname", FirebirdSql.Data.FirebirdClient.FbDbType.Char); // fieldname wird in der Schleife gesetzt
 
 
                 com.Connection = F_fbCon;
@@ -336,7 +336,7 @@ namespace UnitFormListendesignerSelect
                     + "WHERE LISTEID = @ID "
                     + "ORDER BY POS";
                 com.Prepare();
-                com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = ListeID;
+                com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = ListeID;
                 dr = com.ExecuteReader();
                 i = 0;
                 while (dr.Read())

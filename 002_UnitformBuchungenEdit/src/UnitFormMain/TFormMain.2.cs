@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Threading;
 using Microsoft.Win32;
 using Borland.VclRtl;
@@ -35,8 +35,8 @@ namespace UnitFormMain
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormMain));
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.stbMain = new System.Windows.Forms.StatusBar();
 			this.pnlDatum = new System.Windows.Forms.StatusBarPanel();
 			this.stbBenutzer = new System.Windows.Forms.StatusBarPanel();
@@ -54,7 +54,7 @@ namespace UnitFormMain
 			this.nbgMenukarte = new DevExpress.XtraNavBar.NavBarGroup();
 			this.spltNavBar = new System.Windows.Forms.Splitter();
 			this.tmrErinnerungen = new System.Windows.Forms.Timer(this.components);
-			this.comErinnerungen = new FirebirdSql.Data.Firebird.FbCommand();
+			this.comErinnerungen = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.bmMain = new DevExpress.XtraBars.BarManager(this.components);
 			this.bMain = new DevExpress.XtraBars.Bar();
 			this.btnDatei = new DevExpress.XtraBars.BarSubItem();

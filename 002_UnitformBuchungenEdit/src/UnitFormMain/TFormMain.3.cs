@@ -57,7 +57,7 @@ using UnitFormBackup;
 using UnitRSSReader;
 using Borland.Vcl;
 using Borland.Delphi;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.Data.Filtering;

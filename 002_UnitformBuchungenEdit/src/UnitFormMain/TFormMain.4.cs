@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
 using unitFormAuswertungErnte;
 using unitFormAuswertungMaschineneinsatz;

@@ -3,7 +3,7 @@ namespace UnitFormMain
   #region Using directives
 
   using System ;
-  using FirebirdSql.Data.Firebird ;
+  using FirebirdSql.Data.FirebirdClient ;
   using SimpleRSS_NET ;
   using DevExpress.XtraEditors ;
   using UnitNavBarControl ;

@@ -7,7 +7,7 @@ using DevExpress.XtraNavBar;
 
 using UnitRSSReader;
 using UnitWeather;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Borland.Delphi;
 using DevExpress.XtraBars;
 

@@ -31,7 +31,7 @@ namespace UnitFormMaschinenEdit {
         ///<summary>
         ///Variablen
         ///</summary>
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         public int iID; 
 
         private void InitializeComponent()
@@ -48,7 +48,7 @@ namespace UnitFormMaschinenEdit {
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
             this.cbAktiv = new DevExpress.XtraEditors.CheckEdit();
             this.cbMobil = new DevExpress.XtraEditors.CheckEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -204,7 +204,7 @@ namespace UnitFormMaschinenEdit {
         
         private void FormMaschinenEdit_Load(object sender, System.EventArgs e)
         {
-            FirebirdSql.Data.Firebird.FbDataReader reader = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader reader = null;
             
             // A new record starts with number 0. The check rejects 0, so the user must enter a
             // real number before saving.
@@ -215,13 +215,13 @@ namespace UnitFormMaschinenEdit {
                 this.cbMobil.Checked = true;
             }
             else {
-                FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try {
                     cmd.Connection = fbCon;
                     cmd.CommandText = @"SELECT NR, BEZEICHNUNG, AKTIV, MOBIL FROM Maschinen WHERE ID = @ID";
                     cmd.Prepare();
                     
-                    cmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                    cmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                     
                     reader = cmd.ExecuteReader();
                     
@@ -271,8 +271,8 @@ namespace UnitFormMaschinenEdit {
         /// </summary>
         protected bool CheckEingaben()
         {
-            FirebirdSql.Data.Firebird.FbDataReader reader;
-            FirebirdSql.Data.Firebird.FbCommand cmd;
+            FirebirdSql.Data.FirebirdClient.FbDataReader reader;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd;
             bool result = false;
             
             UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
@@ -288,15 +288,15 @@ namespace UnitFormMaschinenEdit {
                     return result;
                 }
                 //Prüfen ob Nummer bereits vorhanden ist:
-                cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 cmd.Connection = fbCon;
                 // The current record is excluded, so saving an edited row with its own unchanged
                 // number is not reported as a duplicate.
                 cmd.CommandText = @"SELECT COUNT(*) as CNT FROM Maschinen WHERE ID <> @ID AND NR = @NR";
                 cmd.Prepare();
                 
-                cmd.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(this.txtNummer.Text);
-                cmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                cmd.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(this.txtNummer.Text);
+                cmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                 
                 reader = cmd.ExecuteReader();
                 
@@ -335,7 +335,7 @@ namespace UnitFormMaschinenEdit {
         
         protected void Save()
         {
-            FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try {
                 cmd.Connection = fbCon;
                 
@@ -351,25 +351,25 @@ namespace UnitFormMaschinenEdit {
                     cmd.CommandText = "UPDATE Maschinen SET NR = @NR, BEZEICHNUNG = @BEZEICHNUNG, AKTIV = @AKTIV, MOBIL = @MOBIL " + "WHERE ID = @ID";
                     cmd.Prepare();
                     
-                    cmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                    cmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                 }
                 
                 // The same parameters serve both statements. Only UPDATE also needs @ID.
-                cmd.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = int.Parse(this.txtNummer.Text);
+                cmd.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = int.Parse(this.txtNummer.Text);
                 // The editor limits the description to 35 characters.
-                cmd.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = this.txtBezeichnung.Text;
+                cmd.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = this.txtBezeichnung.Text;
                 if (this.cbAktiv.Checked == true) {
                     // Flags are stored as 1 or 0, matching how the load step reads them.
-                    cmd.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(1));
+                    cmd.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(1));
                 }
                 else {
-                    cmd.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(0));
+                    cmd.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(0));
                 }
                 if (this.cbMobil.Checked == true) {
-                    cmd.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(1));
+                    cmd.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(1));
                 }
                 else {
-                    cmd.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = ((byte)(0));
+                    cmd.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(0));
                 }
                 
                 cmd.ExecuteReader().Close();

@@ -20,11 +20,11 @@ namespace UnitFormMaschinenSelect
 		private System.Data.DataColumn DataColumn3;
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvMaschinen;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
 		private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -50,13 +50,13 @@ namespace UnitFormMaschinenSelect
 		private DevExpress.XtraBars.BarSubItem BarSubItem1;
 		private DevExpress.XtraBars.BarButtonItem btnDrucken;
 		private DevExpress.XtraBars.BarButtonItem btnVorschau;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormMaschinenSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtMaschinen = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -64,11 +64,11 @@ namespace UnitFormMaschinenSelect
 			this.DataColumn3 = new System.Data.DataColumn();
 			this.DataColumn5 = new System.Data.DataColumn();
 			this.DataColumn6 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdMaschinen = new DevExpress.XtraGrid.GridControl();
 			this.gvMaschinen = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -461,13 +461,13 @@ namespace UnitFormMaschinenSelect
 				{
 					if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.No)
 					{
-						FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand();
+						FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand();
 						try
 						{
 							com.Connection = this.fbCon;
 							com.CommandText = "DELETE FROM Maschinen WHERE ID = @ID";
 							com.Prepare();
-							com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvMaschinen, "ID");
+							com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvMaschinen, "ID");
 							com.ExecuteReader().Close();
 							this.RefreshGrid();
 						}
@@ -489,15 +489,15 @@ namespace UnitFormMaschinenSelect
 		public bool CheckDelete(int iID)
 		{
 			bool result;
-			FirebirdSql.Data.Firebird.FbDataReader reader = default(FirebirdSql.Data.Firebird.FbDataReader);
-			FirebirdSql.Data.Firebird.FbCommand com = default(FirebirdSql.Data.Firebird.FbCommand);
+			FirebirdSql.Data.FirebirdClient.FbDataReader reader = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbCommand com = default(FirebirdSql.Data.FirebirdClient.FbCommand);
 			try
 			{
-				com = new FirebirdSql.Data.Firebird.FbCommand();
+				com = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				com.Connection = this.fbCon;
 				com.CommandText = "SELECT COUNT(*) FROM BUCHUNGEN_MASCHINEN WHERE MASCHINEID = @ID";
 				com.Prepare();
-				com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				reader = com.ExecuteReader();
 				while (reader.Read())
 				{

@@ -2,7 +2,7 @@ namespace UnitFormMeinMibelioDateiEdit
 {
 	using System;
 	using System.Data;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	using System.Windows.Forms;
 	using System.ComponentModel; // for "Container"
 
@@ -37,18 +37,18 @@ namespace UnitFormMeinMibelioDateiEdit
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private FbDataAdapter daMappen;
-		private FirebirdSql.Data.Firebird.FbCommand comMappen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comMappen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Data.DataTable dtDateien_Mappen;
 		private System.Data.DataColumn DataColumn3;
 		private System.Data.DataColumn DataColumn4;
 		private FbDataAdapter daDateien_Mappen;
-		private FirebirdSql.Data.Firebird.FbCommand comDateien_MappenSELECT;
-		private FirebirdSql.Data.Firebird.FbCommand comDateien_MappenINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comDateien_MappenUPDATE;
-		private FirebirdSql.Data.Firebird.FbCommand comDateien_MappenDELETE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comDateien_MappenSELECT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comDateien_MappenINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comDateien_MappenUPDATE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comDateien_MappenDELETE;
 		private DevExpress.XtraGrid.GridControl GridControl1;
 		private DevExpress.XtraGrid.Views.Grid.GridView GridView1;
 		private DevExpress.XtraGrid.Columns.GridColumn colMappeID;
@@ -77,7 +77,7 @@ namespace UnitFormMeinMibelioDateiEdit
 			this.txtLink = new DevExpress.XtraEditors.TextEdit();
 			this.lBezeichnung = new Label();
 			this.Label1 = new Label();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.btnDateiWaehlen = new DevExpress.XtraEditors.SimpleButton();
 			this.ofd = new OpenFileDialog();
 			this.sfd = new SaveFileDialog();
@@ -93,16 +93,16 @@ namespace UnitFormMeinMibelioDateiEdit
 			this.dtDateien_Mappen = new System.Data.DataTable();
 			this.DataColumn3 = new System.Data.DataColumn();
 			this.DataColumn4 = new System.Data.DataColumn();
-			this.daMappen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comMappen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.daDateien_Mappen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comDateien_MappenDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comDateien_MappenINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comDateien_MappenSELECT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comDateien_MappenUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daMappen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comMappen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.daDateien_Mappen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comDateien_MappenDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comDateien_MappenINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comDateien_MappenSELECT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comDateien_MappenUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.colMappeID = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.RepositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.pnlButtons.SuspendLayout();
@@ -623,9 +623,9 @@ namespace UnitFormMeinMibelioDateiEdit
 
 		internal string ExtractFile(System.String sFile = "")
 		{
-			FirebirdSql.Data.Firebird.FbDataReader dr = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
 			System.Int64 iSize = 0;
-			FirebirdSql.Data.Firebird.FbCommand command = null;
+			FirebirdSql.Data.FirebirdClient.FbCommand command = null;
 			var fsOut = null as System.IO.FileStream;
 			byte[] buffer = null;
 			string sTarget = null;

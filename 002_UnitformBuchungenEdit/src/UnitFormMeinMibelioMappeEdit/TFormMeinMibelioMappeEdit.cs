@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitFormMeinMibelioMappeEdit
 {
@@ -243,21 +243,21 @@ namespace UnitFormMeinMibelioMappeEdit
             this.colText1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colURL1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ds = new System.Data.DataSet();
-            this.daTermine = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comTermine = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.daRss = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comRss = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.daNotizen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comNotizen = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daTermine = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comTermine = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.daRss = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comRss = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.daNotizen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comNotizen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tcMain)).BeginInit();
             this.tcMain.SuspendLayout();
@@ -776,7 +776,7 @@ namespace UnitFormMeinMibelioMappeEdit
             // comTermine
             //
             this.comTermine.CommandText = "select\r\n    T.ID,\r\n    T.Beginn,\r\n    T.Ende,\r\n    T.Betreff,\r\n    T.PersonID,\r\n    P.Nr as PersonNR,\r\n    P.name as PersonName,\r\n    P.Vorname as PersonVorname,\r\n    T.ArbeitsverfahrenID,\r\n    A.Nr as ArbeitsverfahrenNr,\r\n    A.Bezeichnung as ArbeitsverfahrenBezeichnung,\r\n    T.Erinnerung,\r\n    T.ErinnerungZeit,\r\n    T.GeschaeftspartnerID,\r\n    G.Nr as GeschaeftspartnerNr,\r\n    G.Name as GeschaeftspartnerName,\r\n    T.AnsprechpartnerID,\r\n    AP.Nr as AnsprechpartnerNr,\r\n    AP.name as AnsprechpartnerName\r\nfrom termine_mappen TM\r\nleft outer join Termine T on (t.ID = tm.TerminID)\r\nleft outer join personen P on (p.ID = T.PersonID)\r\nleft outer join arbeitsverfahren A on (A.ID = T.ArbeitsverfahrenID)\r\nleft outer join Geschaeftspartner G on (g.ID = T.GeschaeftspartnerID)\r\nleft outer join geschaeftspartner_AP AP on (AP.ID = T.AnsprechpartnerID)\r\nWhere tm.MappeID = @MappeID";
-            this.comTermine.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comTermine.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             //
             // daRss
             //
@@ -785,7 +785,7 @@ namespace UnitFormMeinMibelioMappeEdit
             // comRss
             //
             this.comRss.CommandText = "select\r\n    N.ID,\r\n    N.Datum,\r\n    N.Text,\r\n    N.URL\r\nfrom notizen_Mappen NP\r\nleft outer join notizen N on (n.ID = NP.NotizID)\r\nwhere NP.MappeID = @MappeID\r\n  and n.url <> \'\' and not (n.url is null)";
-            this.comRss.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MappeID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comRss.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MappeID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             //
             // daNotizen
             //
@@ -794,7 +794,7 @@ namespace UnitFormMeinMibelioMappeEdit
             // comNotizen
             //
             this.comNotizen.CommandText = "select\r\n    N.ID,\r\n    N.Datum,\r\n    N.Text,\r\n    N.URL\r\nfrom notizen_Mappen NP\r\nleft outer join notizen N on (n.ID = NP.NotizID)\r\nwhere NP.MappeID = @MappeID\r\n  and (n.url = \'\' or (n.url is null))";
-            this.comNotizen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comNotizen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             //
             // TFormMeinMibelioMappeEdit
             //
@@ -832,7 +832,7 @@ namespace UnitFormMeinMibelioMappeEdit
         }
         #endregion
         [System.ComponentModel.Browsable(false)]
-        public FirebirdSql.Data.Firebird.FbConnection Con 
+        public FirebirdSql.Data.FirebirdClient.FbConnection Con 
         {
             get
             {
@@ -907,8 +907,8 @@ namespace UnitFormMeinMibelioMappeEdit
         
         internal void setID([System.Runtime.InteropServices.In] int Value)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r = null;
-            FirebirdSql.Data.Firebird.FbCommand c = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand c = null;
             
             // F_ID is stored before anything is loaded, because the Refresh methods and Save read
             // it.
@@ -924,10 +924,10 @@ namespace UnitFormMeinMibelioMappeEdit
             {
                 // Con must be assigned before ID, because this command and the Refresh calls use
                 // F_fbCon.
-                c = new FirebirdSql.Data.Firebird.FbCommand("SELECT ID, BEZEICHNUNG, BEMERKUNG FROM MAPPEN WHERE ID = @ID", F_fbCon);
+                c = new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT ID, BEZEICHNUNG, BEMERKUNG FROM MAPPEN WHERE ID = @ID", F_fbCon);
                 try
                 {
-                   c.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_ID;
+                   c.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_ID;
                     r = c.ExecuteReader();
                     try
                     {
@@ -979,9 +979,9 @@ namespace UnitFormMeinMibelioMappeEdit
         
         internal void Save()
         {
-            FirebirdSql.Data.Firebird.FbCommand com = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand com = null;
             
-            com = new FirebirdSql.Data.Firebird.FbCommand();
+            com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                     com.Connection = F_fbCon;
@@ -1001,11 +1001,11 @@ namespace UnitFormMeinMibelioMappeEdit
                     // Prepare is called before the parameters are added. Both statements take @ID,
                     // @BEZEICHNUNG and @BEMERKUNG, so one set of parameters serves either branch.
                     com.Prepare();
-               com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_ID;
+               com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_ID;
                // EditValue is passed as it stands, so an untouched remarks box can send a null
                // value rather than an empty string.
-               com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBezeichnung.EditValue;
-               com.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtBemerkung.EditValue;
+               com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.EditValue;
+               com.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBemerkung.EditValue;
                     com.ExecuteNonQuery();
             }
             finally
@@ -1107,9 +1107,9 @@ namespace UnitFormMeinMibelioMappeEdit
         
         internal void RefreshDateien()
         {
-            FirebirdSql.Data.Firebird.FbDataReader r = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r = null;
             TPageData page = default(TPageData);
-            FirebirdSql.Data.Firebird.FbCommand c = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand c = null;
             string ex = "";
             
             // All existing file-type pages are freed and the table is emptied first. This makes
@@ -1120,10 +1120,10 @@ namespace UnitFormMeinMibelioMappeEdit
             {
                 (entry.Value as TPageData).F_dt.Clear();
             }
-            c = new FirebirdSql.Data.Firebird.FbCommand("SELECT D.ID, D.BEZEICHNUNG, D.TYP, D.LINK, D.DATUM FROM DATEIEN_MAPPEN DM LEFT OUTER JOIN DATEIEN D ON (D.ID = DM.DATEIID) WHERE DM.MAPPEID = @MAPPEID", F_fbCon);
+            c = new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT D.ID, D.BEZEICHNUNG, D.TYP, D.LINK, D.DATUM FROM DATEIEN_MAPPEN DM LEFT OUTER JOIN DATEIEN D ON (D.ID = DM.DATEIID) WHERE DM.MAPPEID = @MAPPEID", F_fbCon);
             try
             {
-               c.Parameters.Add("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_ID;
+               c.Parameters.Add("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_ID;
                 r = c.ExecuteReader();
                 try
                 {
@@ -1193,7 +1193,7 @@ namespace UnitFormMeinMibelioMappeEdit
         /// The three designer commands get the connection here because their adapters have none of
         /// their own. Without this step Fill would run on a command with no connection.
         /// </summary>
-        public void setCon([System.Runtime.InteropServices.In] FirebirdSql.Data.Firebird.FbConnection Value)
+        public void setCon([System.Runtime.InteropServices.In] FirebirdSql.Data.FirebirdClient.FbConnection Value)
         {
             F_fbCon = Value;
             comTermine.Connection = F_fbCon;

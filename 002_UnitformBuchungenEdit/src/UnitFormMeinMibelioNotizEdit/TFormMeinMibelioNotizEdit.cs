@@ -11,12 +11,12 @@ namespace UnitFormMeinMibelioNotizEdit
 		private System.Windows.Forms.Panel pnlButtons;
 		private DevExpress.XtraEditors.SimpleButton btnSpeichern;
 		private DevExpress.XtraEditors.SimpleButton btnAbbrechen;
-		private FirebirdSql.Data.Firebird.FbCommand comMappen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comMappen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private DevExpress.XtraEditors.MemoEdit memText;
 		private DevExpress.XtraEditors.TextEdit txtURL;
 		private DevExpress.XtraEditors.SimpleButton btnOpenURL;
@@ -32,17 +32,17 @@ namespace UnitFormMeinMibelioNotizEdit
 		private System.Data.DataTable dtNotizen_Mappen;
 		private System.Data.DataColumn DataColumn3;
 		private System.Data.DataColumn DataColumn4;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daMappen;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daMappen;
 		private DevExpress.XtraGrid.GridControl GridControl1;
 		private DevExpress.XtraGrid.Views.Grid.GridView GridView1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit RepositoryItemLookUpEdit1;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daNotizen_Mappen;
-		private FirebirdSql.Data.Firebird.FbCommand comNotizen_MappenSELECT;
-		private FirebirdSql.Data.Firebird.FbCommand comNotizen_MappenINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comNotizen_MappenUpdate;
-		private FirebirdSql.Data.Firebird.FbCommand comNotizen_MappenDELETE;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daNotizen_Mappen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comNotizen_MappenSELECT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comNotizen_MappenINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comNotizen_MappenUpdate;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comNotizen_MappenDELETE;
 		private DevExpress.XtraGrid.Columns.GridColumn colMappeID;
-		public FirebirdSql.Data.Firebird.FbConnection fbcon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbcon;
 		public int iID;
 		public Borland.Delphi.TDateTime dDefaultDateTimeBeginn;
 		private void InitializeComponent()
@@ -51,13 +51,13 @@ namespace UnitFormMeinMibelioNotizEdit
 			this.pnlButtons = new System.Windows.Forms.Panel();
 			this.btnSpeichern = new DevExpress.XtraEditors.SimpleButton();
 			this.btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-			this.fbcon = new FirebirdSql.Data.Firebird.FbConnection();
-			this.comMappen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.fbcon = new FirebirdSql.Data.FirebirdClient.FbConnection();
+			this.comMappen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.memText = new DevExpress.XtraEditors.MemoEdit();
 			this.txtURL = new DevExpress.XtraEditors.TextEdit();
 			this.btnOpenURL = new DevExpress.XtraEditors.SimpleButton();
@@ -77,12 +77,12 @@ namespace UnitFormMeinMibelioNotizEdit
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.ds = new System.Data.DataSet();
-			this.daMappen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.daNotizen_Mappen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comNotizen_MappenDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comNotizen_MappenINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comNotizen_MappenSELECT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comNotizen_MappenUpdate = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daMappen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.daNotizen_Mappen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comNotizen_MappenDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comNotizen_MappenINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comNotizen_MappenSELECT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comNotizen_MappenUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.pnlButtons.SuspendLayout();
 			this.memText.Properties.BeginInit();
 			this.txtURL.Properties.BeginInit();
@@ -310,27 +310,27 @@ namespace UnitFormMeinMibelioNotizEdit
 			// comNotizen_MappenDELETE
 			// 
 			this.comNotizen_MappenDELETE.CommandText = "DELETE FROM NOTIZEN_MAPPEN WHERE NOTIZID = @NOTIZID AND MAPPEID = @MAPPEID";
-			this.comNotizen_MappenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NOTIZID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NotizID", System.Data.DataRowVersion.Current, null));
-			this.comNotizen_MappenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MappeID", System.Data.DataRowVersion.Current, null));
+			this.comNotizen_MappenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOTIZID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NotizID", System.Data.DataRowVersion.Current, null));
+			this.comNotizen_MappenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MappeID", System.Data.DataRowVersion.Current, null));
 			// 
 			// comNotizen_MappenINSERT
 			// 
 			this.comNotizen_MappenINSERT.CommandText = "INSERT INTO NOTIZEN_MAPPEN(NOTIZID, MAPPEID) VALUES (@NOTIZID, @MAPPEID)";
-			this.comNotizen_MappenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NOTIZID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NotizID", System.Data.DataRowVersion.Current, null));
-			this.comNotizen_MappenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MappeID", System.Data.DataRowVersion.Current, null));
+			this.comNotizen_MappenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOTIZID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NotizID", System.Data.DataRowVersion.Current, null));
+			this.comNotizen_MappenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MappeID", System.Data.DataRowVersion.Current, null));
 			// 
 			// comNotizen_MappenSELECT
 			// 
 			this.comNotizen_MappenSELECT.CommandText = "SELECT NOTIZID, MAPPEID FROM NOTIZEN_MAPPEN WHERE NOTIZID = @NOTIZID";
-			this.comNotizen_MappenSELECT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NOTIZID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comNotizen_MappenSELECT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOTIZID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// comNotizen_MappenUpdate
 			// 
 			this.comNotizen_MappenUpdate.CommandText = "UPDATE NOTIZEN_MAPPEN SET MAPPEID = @MAPPEID WHERE NOTIZID = @NOTIZID AND MAPPEID" +
 				" = @MAPPEID_OLD";
-			this.comNotizen_MappenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NOTIZID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NotizID", System.Data.DataRowVersion.Current, null));
-			this.comNotizen_MappenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MappeID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MappeID", System.Data.DataRowVersion.Current, null));
-			this.comNotizen_MappenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MAPPEID_OLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Original, null));
+			this.comNotizen_MappenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NOTIZID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "NotizID", System.Data.DataRowVersion.Current, null));
+			this.comNotizen_MappenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MappeID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MappeID", System.Data.DataRowVersion.Current, null));
+			this.comNotizen_MappenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MAPPEID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MAPPEID", System.Data.DataRowVersion.Original, null));
 			// 
 			// TFormMeinMibelioNotizEdit
 			// 
@@ -376,7 +376,7 @@ namespace UnitFormMeinMibelioNotizEdit
 			RefreshMappen();
 			RefreshNotizen_Mappen();
 			
-			FirebirdSql.Data.Firebird.FbDataReader fbDR = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader fbDR = null;
 			// iID 0 means a new note; any other value is the note to load and later update.
 			if (iID == 0)
 			{
@@ -385,13 +385,13 @@ namespace UnitFormMeinMibelioNotizEdit
 			}
 			else
 			{
-				FirebirdSql.Data.Firebird.FbCommand @fbCom = new FirebirdSql.Data.Firebird.FbCommand();
+				FirebirdSql.Data.FirebirdClient.FbCommand @fbCom = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				try
 				{
 					@fbCom.Connection = fbcon;
 					@fbCom.CommandText = "SELECT TEXT, URL FROM Notizen WHERE ID = @ID";
 					@fbCom.Prepare();
-					@fbCom.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					@fbCom.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 					fbDR = @fbCom.ExecuteReader();
 					// ID is expected to be unique; with several rows the last one would win, with
 					// none the fields keep their designer defaults.
@@ -490,7 +490,7 @@ namespace UnitFormMeinMibelioNotizEdit
 		
 		protected void Save()
 		{
-			FirebirdSql.Data.Firebird.FbCommand @fbCom = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand @fbCom = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			try
 			{
 				@fbCom.Connection = fbcon;
@@ -505,7 +505,7 @@ namespace UnitFormMeinMibelioNotizEdit
 					@fbCom.CommandText = "INSERT INTO Notizen (ID, DATUM, TEXT, URL) VALUES (@ID, @DATUM, @TEXT, @URL)";
 					@fbCom.Prepare();
 					// DATUM is set only on insert; an update keeps the stored date.
-					@fbCom.Parameters.Add("@DATUM", FirebirdSql.Data.Firebird.FbDbType.Date).Value = dDefaultDateTimeBeginn;
+					@fbCom.Parameters.Add("@DATUM", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = dDefaultDateTimeBeginn;
 				}
 				else
 				{
@@ -514,9 +514,9 @@ namespace UnitFormMeinMibelioNotizEdit
 				}
 				// Parameters are added after Prepare and bound by name, so their order here need
 				// not match the SQL.
-				@fbCom.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
-				@fbCom.Parameters.Add("@TEXT", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = memText.Text;
-				@fbCom.Parameters.Add("@URL", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = txtURL.Text;
+				@fbCom.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
+				@fbCom.Parameters.Add("@TEXT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = memText.Text;
+				@fbCom.Parameters.Add("@URL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtURL.Text;
 				@fbCom.ExecuteNonQuery();
 				
 				int iRow = 0;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Borland.Delphi.System;
 using Borland.Delphi.Classes;
 using Borland.Vcl;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
@@ -106,7 +106,7 @@ private void btnSuchen_Buchung_ItemClick(System.Object sender, DevExpress.XtraBa
   UnitFormBuchungenSelect.TFormBuchungenSelect F;
   FbCommand FbC;
   int i;
-  FirebirdSql.Data.Firebird.FbDataReader FbR;
+  FirebirdSql.Data.FirebirdClient.FbDataReader FbR;
   DevExpress.XtraScheduler.Appointment Appointment;
   UnitCommon.TAppointmentInfo Tmp;
   
@@ -116,11 +116,11 @@ private void btnSuchen_Buchung_ItemClick(System.Object sender, DevExpress.XtraBa
   try {
     F.fbCon = this.fbCon;
     if (F.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
-      FbC = new FirebirdSql.Data.Firebird.FbCommand();
+      FbC = new FirebirdSql.Data.FirebirdClient.FbCommand();
       FbC.Connection = this.fbCon;
       // The date is looked up first so the calendar can jump to it before searching.
       FbC.CommandText = "SELECT DATUM FROM BUCHUNGEN WHERE ID = @ID";
-      FbC.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F.SelectedBuchungID;
+      FbC.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F.SelectedBuchungID;
       FbR = FbC.ExecuteReader();
       if (FbR.Read()) {
         // The search below runs only after the jump. It can only find the booking if the storage
@@ -194,7 +194,7 @@ private void sched_CustomDrawAppointmentBackground(System.Object sender, DevExpr
 private void btnSuchenDokument_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
   UnitFormMeinPaulDateiSelect.TFormMeinPaulDateiSelect F;
   FbCommand FbC;
-  FirebirdSql.Data.Firebird.FbDataReader FbR;
+  FirebirdSql.Data.FirebirdClient.FbDataReader FbR;
   int i;
   DevExpress.XtraScheduler.Appointment Appointment;
   UnitCommon.TAppointmentInfo Tmp;
@@ -203,10 +203,10 @@ private void btnSuchenDokument_ItemClick(System.Object sender, DevExpress.XtraBa
   try {
     F.fbCon = this.fbCon;
     if (F.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
-      FbC = new FirebirdSql.Data.Firebird.FbCommand();
+      FbC = new FirebirdSql.Data.FirebirdClient.FbCommand();
       FbC.Connection = this.fbCon;
       FbC.CommandText = "SELECT DATUM FROM DATEIEN WHERE ID = @ID";
-      FbC.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F.SelectedDateiID;
+      FbC.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F.SelectedDateiID;
       FbR = FbC.ExecuteReader();
       if (FbR.Read()) {
         this.sched.GoToDate(FbR.GetDateTime(0));
@@ -233,7 +233,7 @@ private void btnSuchenDokument_ItemClick(System.Object sender, DevExpress.XtraBa
 private void btnSuchenNotiz_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
   UnitFormMeinPaulNotizSelect.TFormMeinPaulNotizSelect F;
   FbCommand FbC;
-  FirebirdSql.Data.Firebird.FbDataReader FbR;
+  FirebirdSql.Data.FirebirdClient.FbDataReader FbR;
   int i;
   DevExpress.XtraScheduler.Appointment Appointment;
   UnitCommon.TAppointmentInfo Tmp;
@@ -242,10 +242,10 @@ private void btnSuchenNotiz_ItemClick(System.Object sender, DevExpress.XtraBars.
   try {
     F.fbCon = this.fbCon;
     if (F.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
-      FbC = new FirebirdSql.Data.Firebird.FbCommand();
+      FbC = new FirebirdSql.Data.FirebirdClient.FbCommand();
       FbC.Connection = this.fbCon;
       FbC.CommandText = "SELECT DATUM FROM NOTIZEN WHERE ID = @ID";
-      FbC.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F.SelectedNotizID;
+      FbC.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F.SelectedNotizID;
       FbR = FbC.ExecuteReader();
       if (FbR.Read()) {
         this.sched.GoToDate(FbR.GetDateTime(0));
@@ -272,7 +272,7 @@ private void btnSuchenNotiz_ItemClick(System.Object sender, DevExpress.XtraBars.
 private void btnSuchenTermin_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
   UnitFormMeinPaulTerminSelect.TFormMeinPaulTerminSelect F;
   FbCommand FbC;
-  FirebirdSql.Data.Firebird.FbDataReader FbR;
+  FirebirdSql.Data.FirebirdClient.FbDataReader FbR;
   int i;
   DevExpress.XtraScheduler.Appointment Appointment;
   UnitCommon.TAppointmentInfo Tmp;
@@ -281,11 +281,11 @@ private void btnSuchenTermin_ItemClick(System.Object sender, DevExpress.XtraBars
   try {
     F.fbCon = this.fbCon;
     if (F.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
-      FbC = new FirebirdSql.Data.Firebird.FbCommand();
+      FbC = new FirebirdSql.Data.FirebirdClient.FbCommand();
       FbC.Connection = this.fbCon;
       // Appointments are positioned by their start, BEGINN. Files and notes use DATUM.
       FbC.CommandText = "SELECT BEGINN FROM TERMINE WHERE ID = @ID";
-      FbC.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F.SelectedTerminID;
+      FbC.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F.SelectedTerminID;
       FbR = FbC.ExecuteReader();
       if (FbR.Read()) {
         this.sched.GoToDate(FbR.GetDateTime(0));

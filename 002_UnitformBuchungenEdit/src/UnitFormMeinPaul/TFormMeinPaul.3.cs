@@ -11,7 +11,7 @@ namespace UnitFormMeinPaul
     using DevExpress.XtraGrid;
     using DevExpress.XtraNavBar;
     using DevExpress.XtraScheduler;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System.Windows.Forms;
     using System.Drawing;
     
@@ -27,9 +27,9 @@ namespace UnitFormMeinPaul
         /// </summary>
         protected void LoadAppointments(Borland.Delphi.TDateTime dDateStart, Borland.Delphi.TDateTime dDateEnd)
         {
-            FirebirdSql.Data.Firebird.FbDataReader Qry = default(FirebirdSql.Data.Firebird.FbDataReader);
+            FirebirdSql.Data.FirebirdClient.FbDataReader Qry = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
             DevExpress.XtraScheduler.Appointment apt;
-            FirebirdSql.Data.Firebird.FbCommand cmd;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd;
             // The same ai struct is reused for every row of every query. Fields not set for a row
             // keep their earlier value. For files with a null name, sToolTip keeps the previous
             // row's text. bIsFET is never set here and keeps its default.
@@ -40,7 +40,7 @@ namespace UnitFormMeinPaul
             string s;
             if ((this.fbCon.State != System.Data.ConnectionState.Closed))
             {
-                cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try
                 {
                     cmd.Connection = this.fbCon;
@@ -50,8 +50,8 @@ namespace UnitFormMeinPaul
                             "LEFT OUTER JOIN ARBEITSVERFAHREN AV ON (AV.ID = T.ARBEITSVERFAHRENID)  " +
                             "WHERE (BEGINN >= @BEGINN AND BEGINN <= @ENDE) OR (ENDE >= @BEGINN AND ENDE <= @ENDE)";
                         cmd.Prepare();
-                        cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dDateStart;
-                        cmd.Parameters.Add("@ENDE", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dDateEnd;
+                        cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateStart;
+                        cmd.Parameters.Add("@ENDE", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateEnd;
                         Qry = cmd.ExecuteReader();
                         while (Qry.Read())
                         {
@@ -94,8 +94,8 @@ namespace UnitFormMeinPaul
                         // entries.
                         cmd.Parameters.Clear();
                         cmd.Prepare();
-                        cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dDateStart;
-                        cmd.Parameters.Add("@ENDE", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dDateEnd;
+                        cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateStart;
+                        cmd.Parameters.Add("@ENDE", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateEnd;
                         Qry = cmd.ExecuteReader();
                         while (Qry.Read())
                         {
@@ -132,8 +132,8 @@ namespace UnitFormMeinPaul
                         cmd.CommandText = "SELECT ID, DATUM, BEZEICHNUNG, LINK FROM DATEIEN WHERE DATUM >= @BEGINN AND DATUM <= @ENDE";
                         cmd.Parameters.Clear();
                         cmd.Prepare();
-                        cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dDateStart;
-                        cmd.Parameters.Add("@ENDE", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dDateEnd;
+                        cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateStart;
+                        cmd.Parameters.Add("@ENDE", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateEnd;
                         Qry = cmd.ExecuteReader();
                         while (Qry.Read())
                         {
@@ -371,7 +371,7 @@ namespace UnitFormMeinPaul
             UnitCommon.TAppointmentInfo ai;
             // Cmd starts as null and is only created in a matching branch. The finally block must
             // therefore cope with Cmd still being null when no branch ran.
-            FirebirdSql.Data.Firebird.FbCommand Cmd = default(FirebirdSql.Data.Firebird.FbCommand);
+            FirebirdSql.Data.FirebirdClient.FbCommand Cmd = default(FirebirdSql.Data.FirebirdClient.FbCommand);
             try
             {
                 if ((apt.Tag is UnitCommon.TAppointmentInfo))
@@ -379,23 +379,23 @@ namespace UnitFormMeinPaul
                     ai = ((UnitCommon.TAppointmentInfo)(apt.Tag));
                     if ((ai.at == UnitCommon.TAppointmentType.atNotiz))
                     {
-                        Cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                        Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                         Cmd.Connection = this.fbCon;
                         Cmd.CommandText = "UPDATE NOTIZEN SET DATUM = @DATUM WHERE ID = @ID";
                         Cmd.Prepare();
-                        Cmd.Parameters.Add("@DATUM", FirebirdSql.Data.Firebird.FbDbType.Date).Value = dNewDate;
-                        Cmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = ai.iID;
+                        Cmd.Parameters.Add("@DATUM", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = dNewDate;
+                        Cmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = ai.iID;
                         Cmd.ExecuteNonQuery();
                         this.sched_VisibleIntervalChanged(this.sched, null);
                     }
                     if ((ai.at == UnitCommon.TAppointmentType.atDatei))
                     {
-                        Cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                        Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                         Cmd.Connection = this.fbCon;
                         Cmd.CommandText = "UPDATE DATEIEN SET DATUM = @DATUM WHERE ID = @ID";
                         Cmd.Prepare();
-                        Cmd.Parameters.Add("@DATUM", FirebirdSql.Data.Firebird.FbDbType.Date).Value = dNewDate;
-                        Cmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = ai.iID;
+                        Cmd.Parameters.Add("@DATUM", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = dNewDate;
+                        Cmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = ai.iID;
                         Cmd.ExecuteNonQuery();
                         this.sched_VisibleIntervalChanged(this.sched, null);
                     }
@@ -417,14 +417,14 @@ namespace UnitFormMeinPaul
                         }
                         else
                         {
-                            Cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                            Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                             Cmd.Connection = this.fbCon;
                             // DATUM and P_GUELTIGAB both take the same @DATUM value, so after a
                             // move the two columns always hold the same date.
                             Cmd.CommandText = "UPDATE BUCHUNGEN SET DATUM = @DATUM, P_GUELTIGAB = @DATUM WHERE ID = @ID";
                             Cmd.Prepare();
-                            Cmd.Parameters.Add("@DATUM", FirebirdSql.Data.Firebird.FbDbType.Date).Value = dNewDate;
-                            Cmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = ai.iID;
+                            Cmd.Parameters.Add("@DATUM", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = dNewDate;
+                            Cmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = ai.iID;
                             Cmd.ExecuteNonQuery();
                             // Recomputes the dependent earliest-harvest entry for this booking. It
                             // must run after the UPDATE so that it sees the new date.

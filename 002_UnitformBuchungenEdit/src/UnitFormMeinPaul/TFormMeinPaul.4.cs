@@ -22,9 +22,9 @@ namespace UnitFormMeinPaul
 		/// </summary>
 		protected void LoadBuchungen ([TDate] TDateTime dStart, [TDate] TDateTime dEnde, UnitCommon.TTaetigkeiten t, bool FET = false)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader q = default(FirebirdSql.Data.Firebird.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbDataReader q = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
 			DevExpress.XtraScheduler.Appointment a;
-			FirebirdSql.Data.Firebird.FbCommand cmd = default(FirebirdSql.Data.Firebird.FbCommand);
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = default(FirebirdSql.Data.FirebirdClient.FbCommand);
 			UnitCommon.TAppointmentInfo ai = default(UnitCommon.TAppointmentInfo);
 			TIniFile f = default(TIniFile);
 			// Filled by Color2RGB from the integer stored in the ini file, or from the default
@@ -34,7 +34,7 @@ namespace UnitFormMeinPaul
 			try {
 				f = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 				
-				cmd = new FirebirdSql.Data.Firebird.FbCommand();
+				cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				cmd.Connection = fbCon;
 				
 				switch (t) {
@@ -86,8 +86,8 @@ namespace UnitFormMeinPaul
 				// single ExecuteReader.
 				cmd.Parameters.Clear();
 				cmd.Prepare();
-				cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dStart;
-				cmd.Parameters.Add("@ENDE", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = dEnde;
+				cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dStart;
+				cmd.Parameters.Add("@ENDE", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dEnde;
 				q = cmd.ExecuteReader();
 				while (q.Read()) {
 					ai.iID = q.GetInt32(0);
@@ -384,15 +384,15 @@ namespace UnitFormMeinPaul
 		{
 			int i = 0;
 			DevExpress.XtraNavBar.NavBarGroup nbg = default(DevExpress.XtraNavBar.NavBarGroup);
-			FirebirdSql.Data.Firebird.FbDataReader q1 = default(FirebirdSql.Data.Firebird.FbDataReader);
-			FirebirdSql.Data.Firebird.FbDataReader q2 = default(FirebirdSql.Data.Firebird.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbDataReader q1 = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
+			FirebirdSql.Data.FirebirdClient.FbDataReader q2 = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
 			int ShowDataAnzahl = 0;
 			int ShowDataZeit = 0;
 			int ShowDataArt = 0;
 			bool b;
-			FirebirdSql.Data.Firebird.FbCommand cmdq1 = new FirebirdSql.Data.Firebird.FbCommand();
-			FirebirdSql.Data.Firebird.FbCommand cmdhistory = new FirebirdSql.Data.Firebird.FbCommand();
-			FirebirdSql.Data.Firebird.FbCommand cmdnewer = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmdq1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmdhistory = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmdnewer = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			TIniFile f = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 			DevExpress.XtraNavBar.NavBarItem nbi = default(DevExpress.XtraNavBar.NavBarItem);
 			tRssData td;
@@ -409,13 +409,13 @@ namespace UnitFormMeinPaul
 				
 				cmdnewer.Connection = fbCon;
 				cmdnewer.CommandText = "SELECT TITLE, DESCRIPTION, LINK, DATUM, RSSID, ID FROM RSSFEEDS WHERE RSSID = @ID AND DATUM >= @DATUM ORDER BY DATUM";
-				cmdnewer.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-				cmdnewer.Parameters.Add("@DATUM", FirebirdSql.Data.Firebird.FbDbType.TimeStamp);
+				cmdnewer.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+				cmdnewer.Parameters.Add("@DATUM", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp);
 				
 				cmdhistory.Connection = fbCon;
 				cmdhistory.CommandText = "SELECT FIRST @ANZAHL TITLE, DESCRIPTION, LINK, DATUM, RSSID, ID FROM RSSFEEDS WHERE RSSID = @ID ORDER BY ID DESC";
-				cmdhistory.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-				cmdhistory.Parameters.Add("@ANZAHL", FirebirdSql.Data.Firebird.FbDbType.Integer);
+				cmdhistory.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+				cmdhistory.Parameters.Add("@ANZAHL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 				
 				q1 = cmdq1.ExecuteReader();
 				while (q1.Read()) {

@@ -1,6 +1,6 @@
 using System;
 using UnitFormStandard;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Borland.Vcl.Units;
 using Borland.Vcl;
 using Borland.Delphi;

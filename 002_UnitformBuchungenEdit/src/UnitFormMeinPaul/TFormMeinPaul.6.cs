@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
 using UnitFormStandard;
 using UnitGlobals.Units;
@@ -34,9 +34,9 @@ namespace UnitFormMeinPaul
 		{
 			// The reader is declared here so the finally block can release it even when the query
 			// fails before it is opened.
-			FirebirdSql.Data.Firebird.FbDataReader reader = default;
+			FirebirdSql.Data.FirebirdClient.FbDataReader reader = default;
 			global::DevExpress.XtraScheduler.Appointment a;
-			FirebirdSql.Data.Firebird.FbCommand cmd;
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd;
 			// This is a struct, so each assignment to a.Tag boxes a copy. Reusing ai for every row
 			// does not alter appointments already added.
 			global::UnitCommon.TAppointmentInfo ai = default;
@@ -44,7 +44,7 @@ namespace UnitFormMeinPaul
 			// The settings file is opened once per call and released in the finally block. It
 			// supplies the colour for this activity.
 			ini_paul = new global::Borland.Vcl.TIniFile(global::UnitCommon.Units.UnitCommon.GetIniFilename());
-			cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			byte r = default, g = default, b = default;
 			try
 			{
@@ -94,8 +94,8 @@ namespace UnitFormMeinPaul
 				cmd.Prepare();
 				// Both bounds are inclusive, so bookings dated exactly on dStart or dEnde are
 				// loaded. RemoveBuchungenAppointments uses the same inclusive range.
-				cmd.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter(@"@BEGINN", FirebirdSql.Data.Firebird.FbDbType.TimeStamp)).Value = dStart;
-				cmd.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter(@"@ENDE", FirebirdSql.Data.Firebird.FbDbType.TimeStamp)).Value = dEnde;
+				cmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter(@"@BEGINN", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp)).Value = dStart;
+				cmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter(@"@ENDE", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp)).Value = dEnde;
 				reader = cmd.ExecuteReader();
 				// One appointment is created per booking-machine row. A booking with several
 				// machines therefore appears once per machine.
@@ -259,13 +259,13 @@ namespace UnitFormMeinPaul
 		internal void LoadMappen()
 		{
 			global::DevExpress.XtraNavBar.NavBarItem item;
-			FirebirdSql.Data.Firebird.FbDataReader reader;
-			FirebirdSql.Data.Firebird.FbCommand cmd;
+			FirebirdSql.Data.FirebirdClient.FbDataReader reader;
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd;
 			// The list is cleared first, so repeated calls replace the folders instead of
 			// appending duplicates.
 			this.nbMappen.Items.Clear();
 			// Folders are listed in alphabetical order of their name.
-			cmd = new FirebirdSql.Data.Firebird.FbCommand(@"SELECT ID, BEZEICHNUNG, BEMERKUNG FROM MAPPEN ORDER BY BEZEICHNUNG", this.fbCon);
+			cmd = new FirebirdSql.Data.FirebirdClient.FbCommand(@"SELECT ID, BEZEICHNUNG, BEMERKUNG FROM MAPPEN ORDER BY BEZEICHNUNG", this.fbCon);
 			try
 			{
 				reader = cmd.ExecuteReader();

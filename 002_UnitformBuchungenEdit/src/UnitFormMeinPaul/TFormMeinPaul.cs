@@ -85,8 +85,8 @@ namespace UnitFormMeinPaul
 			this.btnMappeNeu = new DevExpress.XtraEditors.SimpleButton();
 			this.SplitterControl1 = new DevExpress.XtraEditors.SplitterControl();
 			this.nbRSS = new DevExpress.XtraNavBar.NavBarControl();
-			this.fbConRSS = new FirebirdSql.Data.Firebird.FbConnection();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbConRSS = new FirebirdSql.Data.FirebirdClient.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			((System.ComponentModel.ISupportInitialize)(this.stor)).BeginInit();
 			this.pnlSched.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.sched)).BeginInit();

@@ -8,7 +8,7 @@ using UnitCommon.Units;
 using System.Data;
 using DevExpress.XtraGrid.Views.Base;
 using Borland.Delphi;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid.Columns;
 using Borland.Vcl.Units;
 
@@ -87,7 +87,7 @@ namespace UnitFormMeinPaulDateiSelect
 			this.Label13 = new System.Windows.Forms.Label();
 			this.Label3 = new System.Windows.Forms.Label();
 			this.Label2 = new System.Windows.Forms.Label();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.ds = new System.Data.DataSet();
 			this.dtDateien = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -100,11 +100,11 @@ namespace UnitFormMeinPaulDateiSelect
 			this.colDatum = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colBezeichnung = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colLink = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.daDateien = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comDateien = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daDateien = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comDateien = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.pnlButtons.SuspendLayout();
 			this.pnlKriterien.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();

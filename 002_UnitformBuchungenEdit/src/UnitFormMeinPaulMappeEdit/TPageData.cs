@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Borland.Delphi;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using XtraGrid = DevExpress.XtraGrid;
 using XtraTab = DevExpress.XtraTab;
 

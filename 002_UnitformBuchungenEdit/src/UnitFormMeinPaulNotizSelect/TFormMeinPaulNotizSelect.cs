@@ -16,7 +16,7 @@ namespace UnitFormMeinPaulNotizSelect
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using UnitCommon.Units;
     using UnitFormMeinPaulNotizEdit;
     using UnitFormStandard;

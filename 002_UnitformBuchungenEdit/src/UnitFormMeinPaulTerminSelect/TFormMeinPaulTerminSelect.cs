@@ -39,11 +39,11 @@ namespace UnitFormMeinPaulTerminSelect
 		private DevExpress.XtraGrid.GridControl grdTermine;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvTermine;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daTermine;
-		private FirebirdSql.Data.Firebird.FbCommand comTermine;
-		private FirebirdSql.Data.Firebird.FbCommand comPersonen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daTermine;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comTermine;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPersonen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Windows.Forms.Label Label4;
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
@@ -62,7 +62,7 @@ namespace UnitFormMeinPaulTerminSelect
 		private DevExpress.XtraEditors.DateEdit deEndeVon;
 		private System.Windows.Forms.Label Label6;
 		private System.Windows.Forms.Label Label7;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daPersonen;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daPersonen;
 		private System.Data.DataTable dtPersonen;
 		private System.Data.DataColumn DataColumn10;
 		private System.Data.DataColumn DataColumn11;
@@ -71,7 +71,7 @@ namespace UnitFormMeinPaulTerminSelect
 		private DevExpress.XtraEditors.LookUpEdit lePerson;
 		private System.Windows.Forms.Label Label8;
 		internal int FSelectedTerminID;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		
 		private void InitializeComponent()
 		{
@@ -103,7 +103,7 @@ namespace UnitFormMeinPaulTerminSelect
 			this.Label13 = new System.Windows.Forms.Label();
 			this.Label3 = new System.Windows.Forms.Label();
 			this.Label2 = new System.Windows.Forms.Label();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.ds = new System.Data.DataSet();
 			this.dtTermine = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -123,12 +123,12 @@ namespace UnitFormMeinPaulTerminSelect
 			this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colVorname = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colBezeichnungArbeitsverfahren = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.daTermine = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comTermine = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPersonen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.daPersonen = new FirebirdSql.Data.Firebird.FbDataAdapter();
+			this.daTermine = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comTermine = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPersonen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.daPersonen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
 			this.pnlButtons.SuspendLayout();
 			this.pnlKriterien.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.lePerson.Properties)).BeginInit();

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
@@ -28,7 +28,7 @@ namespace UnitFormNaehrstoffeEdit
 		/// Callers must set this to an open connection before the form loads; every query here runs
 		/// on it.
 		/// </summary>
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		/// <summary>
 		/// Zero means a new entry; any other value is the ID of the row being edited.
 		/// </summary>
@@ -55,7 +55,7 @@ namespace UnitFormNaehrstoffeEdit
 			this.Label2 = new System.Windows.Forms.Label();
 			this.txtNummer = new DevExpress.XtraEditors.TextEdit();
 			this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			 this.pnlButtons.SuspendLayout();
 			this.txtNummer.Properties.BeginInit();
 			this.txtBezeichnung.Properties.BeginInit();

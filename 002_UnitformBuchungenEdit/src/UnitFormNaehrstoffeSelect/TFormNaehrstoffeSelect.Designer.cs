@@ -11,17 +11,17 @@ namespace UnitFormNaehrstoffeSelect {
 		{
 			this.components = new global::System.ComponentModel.Container();
 			global::System.Resources.ResourceManager rm = new global::System.Resources.ResourceManager(typeof(TFormNaehrstoffeSelect));
-			this.fbCon = new global::FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new global::FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new global::System.Data.DataSet();
 			this.dtNaehrstoffe = new global::System.Data.DataTable();
 			this.DataColumn1 = new global::System.Data.DataColumn();
 			this.DataColumn2 = new global::System.Data.DataColumn();
 			this.DataColumn3 = new global::System.Data.DataColumn();
-			this.daGrid = new global::FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new global::FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new global::FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdNaehrstoffe = new global::DevExpress.XtraGrid.GridControl();
 			this.gvNaehrstoffe = new global::DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new global::DevExpress.XtraGrid.Columns.GridColumn();
@@ -199,7 +199,7 @@ namespace UnitFormNaehrstoffeSelect {
 			base.Dispose(Disposing);
 		}
 
-		public global::FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public global::FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		private void formNaehrstoffeSelect_Load(object sender, global::System.EventArgs e)
 		{
@@ -249,12 +249,12 @@ namespace UnitFormNaehrstoffeSelect {
 			int[] selection = this.gvNaehrstoffe.GetSelectedRows();
 			if (((selection != null ? selection.Length : 0) > 0) && (bool)(Check(global::UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvNaehrstoffe, "ID"), true))) {
 				if (global::System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button2) != global::System.Windows.Forms.DialogResult.No) {
-					global::FirebirdSql.Data.Firebird.FbCommand objCommand = new global::FirebirdSql.Data.Firebird.FbCommand();
+					global::FirebirdSql.Data.FirebirdClient.FbCommand objCommand = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
 					try {
 						objCommand.Connection = this.fbCon;
 						objCommand.CommandText = "DELETE FROM Naehrstoffe WHERE ID = @ID";
 						objCommand.Prepare();
-						objCommand.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvNaehrstoffe, "ID");
+						objCommand.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = global::UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvNaehrstoffe, "ID");
 						objCommand.ExecuteReader().Close();
 						RefreshGrid();
 					} finally {
@@ -291,14 +291,14 @@ namespace UnitFormNaehrstoffeSelect {
 
 		internal bool Check(global::System.Int32 iID, global::System.Boolean bCheckDuengemittel)
 		{
-			global::FirebirdSql.Data.Firebird.FbCommand objCommand = new global::FirebirdSql.Data.Firebird.FbCommand();
-			global::FirebirdSql.Data.Firebird.FbDataReader objDataReader = default(global::FirebirdSql.Data.Firebird.FbDataReader);
+			global::FirebirdSql.Data.FirebirdClient.FbCommand objCommand = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			global::FirebirdSql.Data.FirebirdClient.FbDataReader objDataReader = default(global::FirebirdSql.Data.FirebirdClient.FbDataReader);
 			bool Result = true;
 			try {
 
 				objCommand.Connection = this.fbCon;
 				objCommand.CommandText = "SELECT NR FROM NAEHRSTOFFE WHERE ID = @ID";
-				objCommand.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				objCommand.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				objDataReader = objCommand.ExecuteReader();
 				if (objDataReader.Read() && objDataReader.GetInt32(0) <= 3) {
 					global::System.Windows.Forms.MessageBox.Show(this, "Die Nährstoffe N, P, K können nicht gelöscht oder geändert werden!", "Fehler", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Error);
@@ -308,7 +308,7 @@ namespace UnitFormNaehrstoffeSelect {
 				if (Result && bCheckDuengemittel) {
 					objCommand.CommandText = "SELECT COUNT(*) FROM DUENGEMITTEL_NAEHRSTOFFE WHERE NAEHRSTOFFID = @ID";
 					objCommand.Parameters.Clear();
-					objCommand.Parameters.Add("@ID", global::FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+					objCommand.Parameters.Add("@ID", global::FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 					objDataReader = objCommand.ExecuteReader();
 					if (objDataReader.Read()) {
 						if (objDataReader.GetInt32(0) > 0) {
@@ -332,11 +332,11 @@ namespace UnitFormNaehrstoffeSelect {
 		private global::System.Data.DataColumn DataColumn1;
 		private global::System.Data.DataColumn DataColumn2;
 		private global::System.Data.DataColumn DataColumn3;
-		private global::FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		private global::FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private global::DevExpress.XtraGrid.Views.Grid.GridView gvNaehrstoffe;
 		private global::DevExpress.XtraGrid.Columns.GridColumn colID;
 		private global::DevExpress.XtraGrid.Columns.GridColumn colNR;

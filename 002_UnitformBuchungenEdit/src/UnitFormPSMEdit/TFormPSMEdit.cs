@@ -7,7 +7,7 @@ namespace UnitFormPSMEdit
 	using System.Windows.Forms;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	
 	[global::Borland.Delphi.TUnitNameAttribute("UnitFormPSMEdit")]
 	public class TFormPSMEdit : UnitFormStandard.TFormStandard
@@ -361,38 +361,38 @@ namespace UnitFormPSMEdit
 			this.pnlButtons = new System.Windows.Forms.Panel();
 			this.btnSpeichern = new DevExpress.XtraEditors.SimpleButton();
 			this.btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsEinheiten = new System.Data.DataSet();
 			this.dtEinheiten = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
-			this.daEinheiten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comEinheiten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daEinheiten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comEinheiten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.dtWirkstoffbereiche = new System.Data.DataTable();
 			this.DataColumn4 = new System.Data.DataColumn();
 			this.DataColumn5 = new System.Data.DataColumn();
 			this.DataColumn6 = new System.Data.DataColumn();
 			this.dsWirkstoffbereiche = new System.Data.DataSet();
-			this.daWirkstoffbereiche = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comWirkstoffbereiche = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daWirkstoffbereiche = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comWirkstoffbereiche = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.dsAnbauarten = new System.Data.DataSet();
 			this.dtAnbauarten = new System.Data.DataTable();
 			this.DataColumn7 = new System.Data.DataColumn();
 			this.DataColumn8 = new System.Data.DataColumn();
 			this.DataColumn9 = new System.Data.DataColumn();
-			this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand11 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand12 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand13 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand11 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand12 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand13 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.tcMain = new System.Windows.Forms.TabControl();
 			this.tpAllgemein = new System.Windows.Forms.TabPage();
 			this.chkVorSaat = new DevExpress.XtraEditors.CheckEdit();
@@ -502,27 +502,27 @@ namespace UnitFormPSMEdit
 			this.dsWirkstoffe = new System.Data.DataSet();
 			this.dsIndikationen = new System.Data.DataSet();
 			this.dsKulturarten = new System.Data.DataSet();
-			this.daWirkstoffe = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comWirkstoffe = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand14 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand15 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand16 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.daKulturarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturarten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand17 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand18 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand19 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.daIndikationen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comIndikationen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand20 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand21 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand22 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daWirkstoffe = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comWirkstoffe = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand14 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand15 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand16 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.daKulturarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand17 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand18 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand19 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.daIndikationen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comIndikationen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand20 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand21 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand22 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.dsStati = new System.Data.DataSet();
-			this.daStati = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comStati = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand23 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand24 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand25 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daStati = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comStati = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand23 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand24 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand25 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.pnlButtons.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dsEinheiten)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dtEinheiten)).BeginInit();
@@ -1757,7 +1757,7 @@ namespace UnitFormPSMEdit
 				"    EHoechstmenge.Bezeichnung As BEZEICHNUNG_HOECHSTMENGE\r\nFROM\r\n    PSM_WIRKSTOFFE PW\r\n" +
 				"LEFT OUTER JOIN EINHEITEN EMenge on (EMenge.Id = PW.mengeeinheitid)\r\n" +
 				"LEFT OUTER JOIN EINHEITEN EHoechstmenge on (EHoechstmenge.ID = PW.zulaessigehoechstmengeeinheitid) WHERE PW.PSMID = @PSMID";
-			this.comWirkstoffe.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comWirkstoffe.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// daKulturarten
 			// 
@@ -1766,7 +1766,7 @@ namespace UnitFormPSMEdit
 			// comKulturarten
 			// 
 			this.comKulturarten.CommandText = "select ID, Nr, Bezeichnung from Kulturarten";
-			this.comKulturarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comKulturarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// daIndikationen
 			// 

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using IdFTP;
 using IdComponent;
 using IdTCPConnection;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon;
 using UnitFormStandard;
 using UnitPSMImportTools;
@@ -28,30 +28,30 @@ namespace UnitFormPSMImport
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(UnitFormPSMImport.TFormPSMImport));
 			this.pgImport = new System.Windows.Forms.ProgressBar();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
-			this.comPSM = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSMInsert = new FirebirdSql.Data.Firebird.FbCommand();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
+			this.comPSM = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSMInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.lStatus = new System.Windows.Forms.Label();
 			this.lstMeldungen = new System.Windows.Forms.ListBox();
 			this.btnClose = new DevExpress.XtraEditors.SimpleButton();
-			this.comKulturartenImport = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturartenImportInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comWirkstoffbereiche = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSMUpdate = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSMID = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AnbauartenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_Anbauarten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AA_Kulturarten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AA_KulturartenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AA_KA_Indikationen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comIndikationen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comIndikationenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comIndikationenID = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AA_KA_IndikationenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comStati = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comStatiInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comStatiID = new FirebirdSql.Data.Firebird.FbCommand();
+			this.comKulturartenImport = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturartenImportInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comWirkstoffbereiche = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSMUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSMID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AnbauartenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_Anbauarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AA_Kulturarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AA_KulturartenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AA_KA_Indikationen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comIndikationen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comIndikationenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comIndikationenID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AA_KA_IndikationenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comStati = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comStatiInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comStatiID = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.GroupBox1 = new System.Windows.Forms.GroupBox();
 			this.lLetzterImportAckerbau = new System.Windows.Forms.Label();
 			this.chkAckerbau = new DevExpress.XtraEditors.CheckEdit();
@@ -68,22 +68,22 @@ namespace UnitFormPSMImport
 			this.btnImport = new DevExpress.XtraEditors.SimpleButton();
 			this.ofd = new System.Windows.Forms.OpenFileDialog();
 			this.Label1 = new System.Windows.Forms.Label();
-			this.comEinheiten = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comEinheitenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comEinheitenID = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_Wirkstoffe = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_WIRKSTOFFEINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_WirkstoffeUpdate = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AA_KA_IndikationenUpdate = new FirebirdSql.Data.Firebird.FbCommand();
+			this.comEinheiten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comEinheitenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comEinheitenID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_Wirkstoffe = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_WIRKSTOFFEINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_WirkstoffeUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AA_KA_IndikationenUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.tbTemp = new System.Windows.Forms.TextBox();
 			this.memHinweise = new DevExpress.XtraEditors.MemoEdit();
-			this.comKulturartInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturartID = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKultuartMaxNr = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturartenImportID = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comWirkstoffbereicheInsert = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comGetWirkstoffbereichID = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comPSM_AA_KULTURARTENUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+			this.comKulturartInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturartID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKultuartMaxNr = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturartenImportID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comWirkstoffbereicheInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comGetWirkstoffbereichID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comPSM_AA_KULTURARTENUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.GroupBox1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize) this.chkAckerbau.Properties).BeginInit();
 			((System.ComponentModel.ISupportInitialize) this.chkWeinbau.Properties).BeginInit();
@@ -105,7 +105,7 @@ namespace UnitFormPSMImport
 			//comPSM
 			//
 			this.comPSM.CommandText = "SELECT ID FROM PSM WHERE UPPER(BEZEICHNUNG) = UPPER(@BEZEICHNUNG)";
-			this.comPSM.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comPSM.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comPSMInsert
 			//
@@ -141,22 +141,22 @@ namespace UnitFormPSMImport
 			//comKulturartenImport
 			//
 			this.comKulturartenImport.CommandText = "SELECT ID FROM KULTURARTENIMPORT WHERE BEZEICHNUNG = @BEZEICHNUNG";
-			this.comKulturartenImport.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comKulturartenImport.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comKulturartenImportInsert
 			//
 			this.comKulturartenImportInsert.CommandText = "INSERT INTO KULTURARTENIMPORT (ID, BEZEICHNUNG) VALUES (GEN_ID(ID_KULTURARTENIMPORT,1), @BEZEICHNUNG)";
-			this.comKulturartenImportInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comKulturartenImportInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comKulturarten
 			//
 			this.comKulturarten.CommandText = "SELECT ID FROM KULTURARTEN WHERE KULTURARTIMPORTID = @ID";
-			this.comKulturarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comKulturarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comWirkstoffbereiche
 			//
 			this.comWirkstoffbereiche.CommandText = "SELECT ID FROM WIRKSTOFFBEREICHE WHERE UPPER(BEZEICHNUNG) = UPPER(@BEZEICHNUNG)";
-			this.comWirkstoffbereiche.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comWirkstoffbereiche.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comPSMUpdate
 			//
@@ -173,41 +173,41 @@ namespace UnitFormPSMImport
 			//comPSM_Anbauarten
 			//
 			this.comPSM_Anbauarten.CommandText = "SELECT COUNT(*) AS CNT FROM PSM_ANBAUARTEN WHERE PSMID = @PSMID AND ANBAUARTID = @ANBAUARTID";
-			this.comPSM_Anbauarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_Anbauarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_Anbauarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_Anbauarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comPSM_AA_Kulturarten
 			//
 			this.comPSM_AA_Kulturarten.CommandText = "SELECT COUNT(*) FROM PSM_AA_KULTURARTEN WHERE PSMID=@PSMID AND ANBAUARTID = @ANBAUARTID and KULTURARTID = @KULTURARTID";
-			this.comPSM_AA_Kulturarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_Kulturarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_Kulturarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Numeric));
+			this.comPSM_AA_Kulturarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_Kulturarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_Kulturarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
 			//
 			//comPSM_AA_KulturartenInsert
 			//
 			this.comPSM_AA_KulturartenInsert.CommandText = "INSERT INTO PSM_AA_Kulturarten (PSMID, ANBAUARTID, KULTURARTID, KULTURARTIMPORTID) VALUES (@PSMID, @ANBAUARTID, @KULTURARTID, @KULTURARTIMPORTID)";
-			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTIMPORTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KulturartenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTIMPORTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comPSM_AA_KA_Indikationen
 			//
 			this.comPSM_AA_KA_Indikationen.CommandText = "SELECT COUNT(*) AS CNT FROM PSM_AA_KA_Indikationen where PSMID = @PSMID AND ANBAUARTID = @ANBAUARTID and KULTURARTID = @KULTURARTID AND INDIKATIONID = @INDIKATIONID";
-			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@INDIKATIONID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_Indikationen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@INDIKATIONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comIndikationen
 			//
 			this.comIndikationen.CommandText = "SELECT ID FROM INDIKATIONEN WHERE UPPER(BEZEICHNUNG) = UPPER(@BEZEICHNUNG)";
-			this.comIndikationen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comIndikationen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comIndikationenInsert
 			//
 			this.comIndikationenInsert.CommandText = "INSERT INTO INDIKATIONEN (ID, NR, BEZEICHNUNG) VALUES (GEN_ID(ID_INDIKATIONEN, 1), (SELECT (CASE WHEN (SELECT MAX(NR) + 1 FROM INDIKATIONEN) IS NULL THEN 1 ELSE (SELECT MAX(NR) + 1 FROM INDIKATIONEN) END) FROM RDB$DATABASE), @BEZEICHNUNG)";
-			this.comIndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comIndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comIndikationenID
 			//
@@ -216,42 +216,42 @@ namespace UnitFormPSMImport
 			//comPSM_AA_KA_IndikationenInsert
 			//
 			this.comPSM_AA_KA_IndikationenInsert.CommandText = "INSERT INTO PSM_AA_KA_Indikationen \r\n  (PSMID, ANBAUARTID, KulturartID, IndikationID,\r\n    LATEINISCH,\r\n    BIOLOGIE,\r\n    ANWENDUNGSTERMIN,\r\n    ANWENDUNGSHAEUFIGKEIT,\r\n    AUFWANDMENGE,\r\n    AUFWANDMENGEEINHEITID,\r\n    WARTEZEIT,\r\n    WARTEZEITEINHEITID,\r\n    AUFLAGEN,\r\n    GEFAHRENKENNZEICHEN,\r\n    BIENENGEFAEHRLICHKEIT,\r\n    ZULASSUNGVON,\r\n    ZULASSUNGBIS,\r\n    STATUSID,\r\n    ABSTANDAUF,\r\n    ANWENDUNG,\r\n    LISTE,\r\n    BLAND,\r\n    KOMMENTAR,\r\n    BEMERKUNG,\r\n    AKT_DAT,\r\n    QUELLE,\r\n    GEPRUEFT,\r\n    AUFWANDART)\r\nVALUES \r\n  (@PSMID, @ANBAUARTID, @KulturartID, @IndikationID,\r\n    @LATEINISCH,\r\n    @BIOLOGIE,\r\n    @ANWENDUNGSTERMIN,\r\n    @ANWENDUNGSHAEUFIGKEIT,\r\n    @AUFWANDMENGE,\r\n    @AUFWANDMENGEEINHEITID,\r\n    @WARTEZEIT,\r\n    @WARTEZEITEINHEITID,\r\n    @AUFLAGEN,\r\n    @GEFAHRENKENNZEICHEN,\r\n    @BIENENGEFAEHRLICHKEIT,\r\n    @ZULASSUNGVON,\r\n    @ZULASSUNGBIS,\r\n    @STATUSID,\r\n    @ABSTANDAUF,\r\n    @ANWENDUNG,\r\n    @LISTE,\r\n    @BLAND,\r\n    @KOMMENTAR,\r\n    @BEMERKUNG,\r\n    @AKT_DAT,\r\n    'mittelliste.de',\r\n    0,\r\n    1)";
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@INDIKATIONID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LATEINISCH", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BIOLOGIE", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AUFWANDMENGE", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WARTEZEIT", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WARTEZEITEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AUFLAGEN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZULASSUNGVON", FirebirdSql.Data.Firebird.FbDbType.Date));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZULASSUNGBIS", FirebirdSql.Data.Firebird.FbDbType.Date));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@STATUSID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ABSTANDAUF", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LISTE", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BLAND", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KOMMENTAR", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEMERKUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AKT_DAT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("ANWENDUNGSTERMIN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@INDIKATIONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LATEINISCH", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BIOLOGIE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AUFWANDMENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WARTEZEIT", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WARTEZEITEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AUFLAGEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZULASSUNGVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZULASSUNGBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@STATUSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ABSTANDAUF", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LISTE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BLAND", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KOMMENTAR", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AKT_DAT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comStati
 			//
 			this.comStati.CommandText = "select ID from stati where bezeichnung = @bezeichnung";
-			this.comStati.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comStati.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comStatiInsert
 			//
 			this.comStatiInsert.CommandText = "INSERT INTO STATI (ID, BEZEICHNUNG) VALUES (GEN_ID(ID_STATI, 1), @BEZEICHNUNG)";
-			this.comStatiInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comStatiInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comStatiID
 			//
@@ -412,13 +412,13 @@ namespace UnitFormPSMImport
 			//comEinheiten
 			//
 			this.comEinheiten.CommandText = "select ID from Einheiten where BEZEICHNUNG = @BEZEICHNUNG";
-			this.comEinheiten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comEinheiten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comEinheitenInsert
 			//
 			this.comEinheitenInsert.CommandText = "INSERT INTO EINHEITEN (ID, BEZEICHNUNG, EINHEIT) VALUES (GEN_ID(ID_EINHEITEN, 1), @BEZEICHNUNG, @EINHEIT)";
-			this.comEinheitenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comEinheitenInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@EINHEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comEinheitenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comEinheitenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@EINHEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comEinheitenID
 			//
@@ -427,59 +427,59 @@ namespace UnitFormPSMImport
 			//comPSM_Wirkstoffe
 			//
 			this.comPSM_Wirkstoffe.CommandText = "SELECT WIRKSTOFFID FROM PSM_WIRKSTOFFE WHERE PSMID = @PSMID AND WIRKSTOFF = @WIRKSTOFF";
-			this.comPSM_Wirkstoffe.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_Wirkstoffe.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WIRKSTOFF", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comPSM_Wirkstoffe.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_Wirkstoffe.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WIRKSTOFF", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comPSM_WIRKSTOFFEINSERT
 			//
 			this.comPSM_WIRKSTOFFEINSERT.CommandText = "INSERT INTO PSM_WIRKSTOFFE (PSMID, WIRKSTOFFID, WIRKSTOFF,  MENGE, MENGEEINHEITID, ZULAESSIGEHOECHSTMENGE, ZULAESSIGEHOECHSTMENGEEINHEITID) VALUES (@PSMID, GEN_ID(ID_PSM_WIRKSTOFFE, 1), @WIRKSTOFF,  @MENGE, @MENGEEINHEITID, @ZULAESSIGEHOECHSTMENGE, @ZULAESSIGEHOECHSTMENGEEINHEITID)";
-			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WIRKSTOFF", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MENGE", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MENGEEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZULAESSIGEHOECHSTMENGE", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZULAESSIGEHOECHSTMENGEEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WIRKSTOFF", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MENGEEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZULAESSIGEHOECHSTMENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comPSM_WIRKSTOFFEINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZULAESSIGEHOECHSTMENGEEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comPSM_WirkstoffeUpdate
 			//
 			this.comPSM_WirkstoffeUpdate.CommandText = "UPDATE PSM_WIRKSTOFFE SET Wirkstoff = @WIRKSTOFF, Menge = @Menge, MengeEinheitID = @MengeEinheitID, ZulaessigeHoechstMengeEinheitID = @ZulaessigeHoechstMengeEinheitID WHERE PSMID = @PSMID and WirkstoffID = @WirkstoffID";
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WIRKSTOFFID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@Wirkstoff", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@Menge", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MengeEinheitID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZulaessigeHoechstMenge", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZulaessigeHoechstMengeEinheitID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WIRKSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@Wirkstoff", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@Menge", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MengeEinheitID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZulaessigeHoechstMenge", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZulaessigeHoechstMengeEinheitID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comPSM_AA_KA_IndikationenUpdate
 			//
 			this.comPSM_AA_KA_IndikationenUpdate.CommandText = "Update PSM_AA_KA_Indikationen\r\n  set\r\n    LATEINISCH = @LATEINISCH,\r\n    BIOLOGIE = @BIOLOGIE,\r\n    ANWENDUNGSTERMIN = @ANWENDUNGSTERMIN,\r\n    ANWENDUNGSHAEUFIGKEIT = @ANWENDUNGSHAEUFIGKEIT,\r\n    AUFWANDMENGE = @AUFWANDMENGE,\r\n    AUFWANDMENGEEINHEITID = @AUFWANDMENGEEINHEITID,\r\n    WARTEZEIT = @WARTEZEIT,\r\n    WARTEZEITEINHEITID = @WARTEZEITEINHEITID,\r\n    AUFLAGEN = @AUFLAGEN,\r\n    GEFAHRENKENNZEICHEN = @GEFAHRENKENNZEICHEN,\r\n    BIENENGEFAEHRLICHKEIT = @BIENENGEFAEHRLICHKEIT,\r\n    ZULASSUNGVON = @ZULASSUNGVON,\r\n    ZULASSUNGBIS = @ZULASSUNGBIS,\r\n    STATUSID = @STATUSID,\r\n    ABSTANDAUF = @ABSTANDAUF,\r\n    ANWENDUNG = @ANWENDUNG,\r\n    LISTE = @LISTE,\r\n    BLAND = @BLAND,\r\n    KOMMENTAR = @KOMMENTAR,\r\n    BEMERKUNG = @BEMERKUNG,\r\n    AKT_DAT = @AKT_DAT\r\n  where\r\n    PSMID = @PSMID AND\r\n    ANBAUARTID = @ANBAUARTID AND\r\n    KulturartID = @KulturartID AND\r\n    IndikationID = @IndikationID";
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LATEINISCH", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BIOLOGIE", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AUFWANDMENGE", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WARTEZEIT", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@WARTEZEITEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AUFLAGEN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZULASSUNGVON", FirebirdSql.Data.Firebird.FbDbType.Date));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ZULASSUNGBIS", FirebirdSql.Data.Firebird.FbDbType.Date));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@STATUSID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ABSTANDAUF", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LISTE", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BLAND", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KOMMENTAR", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEMERKUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AKT_DAT", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KulturartID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@IndikationID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LATEINISCH", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BIOLOGIE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AUFWANDMENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WARTEZEIT", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WARTEZEITEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AUFLAGEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZULASSUNGVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ZULASSUNGBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@STATUSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ABSTANDAUF", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LISTE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BLAND", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KOMMENTAR", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AKT_DAT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KulturartID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@IndikationID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//tbTemp
 			//
@@ -501,10 +501,10 @@ namespace UnitFormPSMImport
 			//comKulturartInsert
 			//
 			this.comKulturartInsert.CommandText = "INSERT INTO KULTURARTEN (ID, NR, BEZEICHNUNG, KULTURARTIMPORTID, ABKUERZUNG) VALUES (GEN_ID(ID_KULTURARTEN,1), @NR, @BEZEICHNUNG, @KULTURARTIMPORTID, @ABKUERZUNG)";
-			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTIMPORTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ABKUERZUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
+			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTIMPORTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comKulturartInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ABKUERZUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comKulturartID
 			//
@@ -521,8 +521,8 @@ namespace UnitFormPSMImport
 			//comWirkstoffbereicheInsert
 			//
 			this.comWirkstoffbereicheInsert.CommandText = "INSERT INTO WIRKSTOFFBEREICHE\r\n    (ID, NR, BEZEICHNUNG)\r\nVALUES\r\n    (@ID,\r\n    IIF( (SELECT MAX(NR) FROM WIRKSTOFFBEREICHE) IS NULL, 1, (SELECT MAX(NR) FROM WIRKSTOFFBEREICHE) + 1),\r\n    @BEZEICHNUNG)";
-			this.comWirkstoffbereicheInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar));
-			this.comWirkstoffbereicheInsert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comWirkstoffbereicheInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
+			this.comWirkstoffbereicheInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comGetWirkstoffbereichID
 			//
@@ -531,10 +531,10 @@ namespace UnitFormPSMImport
 			//comPSM_AA_KULTURARTENUPDATE
 			//
 			this.comPSM_AA_KULTURARTENUPDATE.CommandText = "UPDATE PSM_AA_Kulturarten SET KULTURARTIMPORTID = @KULTURARTIMPORTID WHERE PSMID = @PSMID AND ANBAUARTID = @ANBAUARTID AND KULTURARTID =  @KULTURARTID";
-			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTIMPORTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comPSM_AA_KULTURARTENUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTIMPORTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//TFormPSMImport
 			//
@@ -567,29 +567,29 @@ namespace UnitFormPSMImport
 		}
 		
 		private System.Windows.Forms.ProgressBar pgImport;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM;
-		private FirebirdSql.Data.Firebird.FbCommand comPSMInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSMInsert;
 		private System.Windows.Forms.Label lStatus;
 		private System.Windows.Forms.ListBox lstMeldungen;
 		private DevExpress.XtraEditors.SimpleButton btnClose;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturartenImport;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturartenImportInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten;
-		private FirebirdSql.Data.Firebird.FbCommand comWirkstoffbereiche;
-		private FirebirdSql.Data.Firebird.FbCommand comPSMUpdate;
-		private FirebirdSql.Data.Firebird.FbCommand comPSMID;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AnbauartenInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_Anbauarten;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AA_Kulturarten;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AA_KulturartenInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AA_KA_Indikationen;
-		private FirebirdSql.Data.Firebird.FbCommand comIndikationen;
-		private FirebirdSql.Data.Firebird.FbCommand comIndikationenInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comIndikationenID;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AA_KA_IndikationenInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comStati;
-		private FirebirdSql.Data.Firebird.FbCommand comStatiInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comStatiID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturartenImport;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturartenImportInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comWirkstoffbereiche;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSMUpdate;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSMID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AnbauartenInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_Anbauarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AA_Kulturarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AA_KulturartenInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AA_KA_Indikationen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comIndikationen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comIndikationenInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comIndikationenID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AA_KA_IndikationenInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comStati;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comStatiInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comStatiID;
 		private System.Windows.Forms.GroupBox GroupBox1;
 		private DevExpress.XtraEditors.CheckEdit chkObstbau;
 		private DevExpress.XtraEditors.CheckEdit chkGemuesebau;
@@ -600,30 +600,30 @@ namespace UnitFormPSMImport
 		private System.Windows.Forms.PictureBox PictureBox1;
 		private System.Windows.Forms.PictureBox PictureBox2;
 		private System.Windows.Forms.Label Label1;
-		private FirebirdSql.Data.Firebird.FbCommand comEinheiten;
-		private FirebirdSql.Data.Firebird.FbCommand comEinheitenInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comEinheitenID;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_Wirkstoffe;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_WIRKSTOFFEINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_WirkstoffeUpdate;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AA_KA_IndikationenUpdate;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comEinheiten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comEinheitenInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comEinheitenID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_Wirkstoffe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_WIRKSTOFFEINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_WirkstoffeUpdate;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AA_KA_IndikationenUpdate;
 		private DevExpress.XtraEditors.CheckEdit chkWeinbau;
 		private System.Windows.Forms.TextBox tbTemp;
 		private System.Windows.Forms.Label lletzterImportObstbau;
 		private System.Windows.Forms.Label lLetzterImportGemuesebau;
 		private System.Windows.Forms.Label lLetzterImportWeinbau;
 		private DevExpress.XtraEditors.MemoEdit memHinweise;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturartInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturartID;
-		private FirebirdSql.Data.Firebird.FbCommand comKultuartMaxNr;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturartenImportID;
-		private FirebirdSql.Data.Firebird.FbCommand comWirkstoffbereicheInsert;
-		private FirebirdSql.Data.Firebird.FbCommand comGetWirkstoffbereichID;
-		private FirebirdSql.Data.Firebird.FbCommand comPSM_AA_KULTURARTENUPDATE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturartInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturartID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKultuartMaxNr;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturartenImportID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comWirkstoffbereicheInsert;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGetWirkstoffbereichID;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comPSM_AA_KULTURARTENUPDATE;
 		private DevExpress.XtraEditors.CheckEdit chkAckerbau;
 		private System.Windows.Forms.Label lLetzterImportAckerbau;
 		public string sFile;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		/// <summary>
 		/// Checkboxes are enabled according to the licence and are only pre-checked when both the
@@ -1576,10 +1576,10 @@ namespace UnitFormPSMImport
 				// Parameters are rebuilt on every call because the designer defined none for this
 				// command.
 				this.comPSMInsert.Parameters.Clear();
-				this.comPSMInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = ((TStrings) tsLine).get_Strings(8);
-				this.comPSMInsert.Parameters.Add("@WirkstoffbereichID", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = iWirkstoffbereich;
-				this.comPSMInsert.Parameters.Add("@AKTIV", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (byte) 1;
-				this.comPSMInsert.Parameters.Add("@MOBIL", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (byte) 1;
+				this.comPSMInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = ((TStrings) tsLine).get_Strings(8);
+				this.comPSMInsert.Parameters.Add("@WirkstoffbereichID", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = iWirkstoffbereich;
+				this.comPSMInsert.Parameters.Add("@AKTIV", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (byte) 1;
+				this.comPSMInsert.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (byte) 1;
 				this.comPSMInsert.ExecuteNonQuery();
 				
 				// The PSM ID is read back with GEN_ID(ID_PSM, 0), which returns the generator's
@@ -1599,9 +1599,9 @@ namespace UnitFormPSMImport
 			else
 			{
 				this.comPSMUpdate.Parameters.Clear();
-				this.comPSMUpdate.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = ((TStrings) tsLine).get_Strings(8);
-				this.comPSMUpdate.Parameters.Add("@WirkstoffbereichID", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = iWirkstoffbereich;
-				this.comPSMUpdate.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iPSM;
+				this.comPSMUpdate.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = ((TStrings) tsLine).get_Strings(8);
+				this.comPSMUpdate.Parameters.Add("@WirkstoffbereichID", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = iWirkstoffbereich;
+				this.comPSMUpdate.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iPSM;
 				this.comPSMUpdate.ExecuteNonQuery();
 			}
 			
@@ -1632,8 +1632,8 @@ namespace UnitFormPSMImport
 			if (bInsertAnbauarten)
 			{
 				this.comPSM_AnbauartenInsert.Parameters.Clear();
-				this.comPSM_AnbauartenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iPSM;
-				this.comPSM_AnbauartenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = psmArt;
+				this.comPSM_AnbauartenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iPSM;
+				this.comPSM_AnbauartenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = psmArt;
 				this.comPSM_AnbauartenInsert.ExecuteNonQuery();
 			}
 			

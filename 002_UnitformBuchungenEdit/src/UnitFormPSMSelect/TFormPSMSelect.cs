@@ -27,7 +27,7 @@ namespace UnitFormPSMSelect
 	using DevExpress.XtraEditors.Registrator;
 	using DevExpress.XtraEditors.Repository;
 	using UnitFormStandard;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	using UnitFormReportViewer;
 	using UnitMibelioCommon;
 	using UnitMibelioConst;
@@ -181,7 +181,7 @@ namespace UnitFormPSMSelect
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(UnitFormPSMSelect.TFormPSMSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dtPSM = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
@@ -233,11 +233,11 @@ namespace UnitFormPSMSelect
 			this.DataColumn46 = new System.Data.DataColumn();
 			this.DataColumn47 = new System.Data.DataColumn();
 			this.DataColumn48 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdPSM = new DevExpress.XtraGrid.GridControl();
 			this.gvPSM = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();

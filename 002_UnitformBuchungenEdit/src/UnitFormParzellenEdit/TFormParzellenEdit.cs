@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using UnitFormStandard;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 using Borland.Vcl;
 using Borland.Delphi;
@@ -36,11 +36,11 @@ namespace UnitFormParzellenEdit
 		private DevExpress.XtraEditors.TextEdit txtFlaeche;
 		private System.Windows.Forms.Label Label6;
 		private DevExpress.XtraEditors.LookUpEdit cboBetrieb;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daBetriebe;
-		private FirebirdSql.Data.Firebird.FbCommand comBetriebe;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daBetriebe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comBetriebe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Data.DataSet dsBetriebe;
 		private System.Data.DataTable dtBetriebe;
 		private System.Data.DataColumn DataColumn1;
@@ -53,11 +53,11 @@ namespace UnitFormParzellenEdit
 		private DevExpress.XtraGrid.Views.Grid.GridView gvProduktionsarten;
 		private System.Data.DataSet dsProduktionsarten;
 		private System.Data.DataTable dtProduktionsarten;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daProduktionsarten;
-		private FirebirdSql.Data.Firebird.FbCommand comProduktionsarten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daProduktionsarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comProduktionsarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
@@ -99,7 +99,7 @@ namespace UnitFormParzellenEdit
 			txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
 			cbAktiv = new DevExpress.XtraEditors.CheckEdit();
 			cbMobil = new DevExpress.XtraEditors.CheckEdit();
-			fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			Label5 = new System.Windows.Forms.Label();
 			txtFlaeche = new DevExpress.XtraEditors.TextEdit();
 			Label6 = new System.Windows.Forms.Label();
@@ -108,11 +108,11 @@ namespace UnitFormParzellenEdit
 			DataColumn1 = new System.Data.DataColumn();
 			DataColumn2 = new System.Data.DataColumn();
 			DataColumn3 = new System.Data.DataColumn();
-			daBetriebe = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comBetriebe = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			daBetriebe = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comBetriebe = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			dsBetriebe = new System.Data.DataSet();
 			btnStammdatenBetriebe = new DevExpress.XtraEditors.SimpleButton();
 			Panel1 = new System.Windows.Forms.Panel();
@@ -129,11 +129,11 @@ namespace UnitFormParzellenEdit
 			colGueltigBis = new DevExpress.XtraGrid.Columns.GridColumn();
 			tbProduktionsarten = new UnitucToolbar.TucToolbar();
 			dsProduktionsarten = new System.Data.DataSet();
-			daProduktionsarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comProduktionsarten = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			daProduktionsarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comProduktionsarten = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			Label7 = new System.Windows.Forms.Label();
 			txtURL = new DevExpress.XtraEditors.TextEdit();
 			btnOpenURL = new DevExpress.XtraEditors.SimpleButton();
@@ -481,7 +481,7 @@ namespace UnitFormParzellenEdit
 			// comProduktionsarten
 			//
 			comProduktionsarten.CommandText = "SELECT PP.ID, PA.Bezeichnung, PP.GueltigVon, PP.GueltigBis FROM PARZELLEN_PRODUKTIONSARTEN PP LEFT OUTER JOIN PRODUKTIONSARTEN PA ON (PA.ID = PP.ProduktionsartID) WHERE PP.PARZELLEID = @PARZELLEID";
-			comProduktionsarten.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PARZELLEID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			comProduktionsarten.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PARZELLEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			// Label7
 			//

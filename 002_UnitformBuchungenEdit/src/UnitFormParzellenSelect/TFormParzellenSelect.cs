@@ -19,16 +19,16 @@ namespace UnitFormParzellenSelect
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
 		private System.Data.DataColumn DataColumn6;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
 		/// <summary>
 		/// The free area is FLAECHE minus the summed FLAECHE of the parcel's v_belegungen rows. The
 		/// CASE turns a NULL sum (no bookings) into 0, so the full area shows instead of NULL.
 		/// Example: 2.5 with bookings 1.0 and 0.75 gives 0.75; with no bookings it gives 2.5.
 		/// </summary>
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Data.DataColumn DataColumn7;
 		private System.Data.DataColumn DataColumn8;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvParzellen;
@@ -75,19 +75,19 @@ namespace UnitFormParzellenSelect
 		private System.Data.DataColumn DataColumn15;
 		private System.Data.DataColumn DataColumn16;
 		private System.Data.DataColumn DataColumn17;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daReport;
-		private FirebirdSql.Data.Firebird.FbCommand comParzellen;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daReport;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comParzellen;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
 		private System.Data.DataTable dtRepBetriebe;
 		private System.Data.DataColumn DataColumn18;
 		private System.Data.DataColumn DataColumn19;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daReportBetriebe;
-		private FirebirdSql.Data.Firebird.FbCommand comReportBetriebe;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand8;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand9;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand10;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daReportBetriebe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comReportBetriebe;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand10;
 		private System.Data.DataColumn DataColumn20;
 		private System.Data.DataColumn DataColumn21;
 		private System.Data.DataColumn DataColumn22;
@@ -108,13 +108,13 @@ namespace UnitFormParzellenSelect
 
 		internal bool FSelection;
 		internal TParzelleResultType FResultType;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormParzellenSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtParzellen = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -126,11 +126,11 @@ namespace UnitFormParzellenSelect
 			this.DataColumn7 = new System.Data.DataColumn();
 			this.DataColumn8 = new System.Data.DataColumn();
 			this.DataColumn9 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdParzellen = new DevExpress.XtraGrid.GridControl();
 			this.gvParzellen = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -192,16 +192,16 @@ namespace UnitFormParzellenSelect
 			this.DataColumn30 = new System.Data.DataColumn();
 			this.DataColumn31 = new System.Data.DataColumn();
 			this.DataColumn32 = new System.Data.DataColumn();
-			this.daReport = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comParzellen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.daReportBetriebe = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comReportBetriebe = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daReport = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.daReportBetriebe = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comReportBetriebe = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			((System.ComponentModel.ISupportInitialize) (this.dsGrid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.dtParzellen)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.grdParzellen)).BeginInit();
@@ -831,13 +831,13 @@ Group by
 				// No is the default button. Any answer other than No deletes.
 				if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.No)
 				{
-					FirebirdSql.Data.Firebird.FbCommand comDelete = new FirebirdSql.Data.Firebird.FbCommand();
+					FirebirdSql.Data.FirebirdClient.FbCommand comDelete = new FirebirdSql.Data.FirebirdClient.FbCommand();
 					try
 					{
 						comDelete.Connection = fbCon;
 						comDelete.CommandText = "DELETE FROM PARZELLEN WHERE ID = @ID";
 						comDelete.Prepare();
-						comDelete.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvParzellen, "ID");
+						comDelete.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvParzellen, "ID");
 						comDelete.ExecuteReader().Close();
 						RefreshGrid();
 					}
@@ -926,16 +926,16 @@ Group by
 		/// </summary>
 		internal bool CheckDelete(int iID)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader comUpdateS = null;
-			FirebirdSql.Data.Firebird.FbCommand comUpdate = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader comUpdateS = null;
+			FirebirdSql.Data.FirebirdClient.FbCommand comUpdate = null;
 			bool Result = false;
 			try
 			{
-				comUpdate = new FirebirdSql.Data.Firebird.FbCommand();
+				comUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				comUpdate.Connection = fbCon;
 				comUpdate.CommandText = "SELECT COUNT(*) FROM BUCHUNGEN_PARZELLEN WHERE PARZELLEID = @ID";
 				comUpdate.Prepare();
-				comUpdate.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				comUpdate.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				comUpdateS = comUpdate.ExecuteReader();
 				while (comUpdateS.Read())
 				{

@@ -6,7 +6,7 @@ using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl;
 using DevExpress.XtraEditors;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
 using UnitFormStandard;
 

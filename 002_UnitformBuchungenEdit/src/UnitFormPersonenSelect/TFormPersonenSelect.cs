@@ -28,11 +28,11 @@ namespace UnitFormPersonenSelect
         private System.Data.DataColumn DataColumn4;
         private System.Data.DataColumn DataColumn5;
         private System.Data.DataColumn DataColumn6;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-        private FirebirdSql.Data.Firebird.FbCommand comGrid;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
         private DevExpress.XtraGrid.Views.Grid.GridView gvPersonen;
         private DevExpress.XtraGrid.Columns.GridColumn colID;
         private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -60,13 +60,13 @@ namespace UnitFormPersonenSelect
         private DevExpress.XtraBars.BarSubItem BarSubItem1;
         private DevExpress.XtraBars.BarButtonItem btnDrucken;
         private DevExpress.XtraBars.BarButtonItem btnVorschau;
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormPersonenSelect));
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.dsGrid = new System.Data.DataSet();
             this.dtPersonen = new System.Data.DataTable();
             this.DataColumn1 = new System.Data.DataColumn();
@@ -75,11 +75,11 @@ namespace UnitFormPersonenSelect
             this.DataColumn4 = new System.Data.DataColumn();
             this.DataColumn5 = new System.Data.DataColumn();
             this.DataColumn6 = new System.Data.DataColumn();
-            this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.grdPersonen = new DevExpress.XtraGrid.GridControl();
             this.gvPersonen = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -509,7 +509,7 @@ namespace UnitFormPersonenSelect
 
         private void btnLoeschen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FirebirdSql.Data.Firebird.FbCommand com;
+            FirebirdSql.Data.FirebirdClient.FbCommand com;
             int[] selRows = gvPersonen.GetSelectedRows();
             if ((selRows != null ? selRows.Length : 0) > 0)
             {
@@ -519,7 +519,7 @@ namespace UnitFormPersonenSelect
                     // other than No, which here can only be Yes, goes ahead.
                     if ((MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", (MessageBoxButtons)(MessageBoxButtons.YesNo), (MessageBoxIcon)(MessageBoxIcon.Question), (MessageBoxDefaultButton)(MessageBoxDefaultButton.Button2)) != System.Windows.Forms.DialogResult.No))
                     {
-                        com = new FirebirdSql.Data.Firebird.FbCommand();
+                        com = new FirebirdSql.Data.FirebirdClient.FbCommand();
                         try
                         {
                             com.Connection = fbCon;
@@ -528,7 +528,7 @@ namespace UnitFormPersonenSelect
                             // The ID is read from the focused row again rather than reused from
                             // the CheckDelete call. Both reads must refer to the same row, so
                             // nothing may move the focus between the check and the delete.
-                            com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvPersonen, "ID");
+                            com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvPersonen, "ID");
                             // A reader is used to run the DELETE and is closed at once. The row
                             // count is not checked, so deleting a row that is already gone passes
                             // without notice.
@@ -602,16 +602,16 @@ namespace UnitFormPersonenSelect
         /// </summary>
         internal bool CheckDelete(int iID)
         {
-            FirebirdSql.Data.Firebird.FbDataReader reader = default;
-            FirebirdSql.Data.Firebird.FbCommand com = default;
+            FirebirdSql.Data.FirebirdClient.FbDataReader reader = default;
+            FirebirdSql.Data.FirebirdClient.FbCommand com = default;
             bool tempCheckDelete;
             try
             {
-                com = new FirebirdSql.Data.Firebird.FbCommand();
+                com = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 com.Connection = fbCon;
                 com.CommandText = "SELECT COUNT(*) FROM BUCHUNGEN_PERSONEN WHERE PERSONID = @ID";
                 com.Prepare();
-                com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                 reader = com.ExecuteReader();
                 while (reader.Read())
                 {
@@ -631,7 +631,7 @@ namespace UnitFormPersonenSelect
                 // Prepare runs before the parameter is added, as in the first query. Clearing
                 // first keeps the command at exactly one @ID parameter instead of two.
                 com.Parameters.Clear();
-                com.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+                com.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
                 reader = com.ExecuteReader();
                 while (reader.Read())
                 {

@@ -6,7 +6,7 @@ using System.Data;
 using Borland.Delphi;
 using UnitCommon.Units;
 using UnitFormStandard;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitFormProduktionsartenEdit
 {
@@ -57,7 +57,7 @@ namespace UnitFormProduktionsartenEdit
             this.Label2 = new System.Windows.Forms.Label();
             this.txtNummer = new DevExpress.XtraEditors.TextEdit();
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
@@ -182,7 +182,7 @@ namespace UnitFormProduktionsartenEdit
 			else
 			{
 				// -------------- change entry ---------------
-				FbCommand FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
+				FbCommand FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				try
 				{
 					FbCommand1.Connection = fbCon;
@@ -241,7 +241,7 @@ namespace UnitFormProduktionsartenEdit
 					return Result;
 				}
 				
-				FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
+				FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				FbCommand1.Connection = fbCon;
 				// ID <> @ID keeps the row being edited from matching its own number. For a new
 				// entry iID is 0, so every row with this number counts.
@@ -288,7 +288,7 @@ namespace UnitFormProduktionsartenEdit
 		{
 			FbCommand FbCommand1;
 
-			FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
+			FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			try
 			{
 				FbCommand1.Connection = fbCon;

@@ -10,7 +10,7 @@ using Borland.Delphi;
 using Borland.Delphi.Classes;
 using Borland.Delphi.Forms;
 using Borland.Delphi.Graphics;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using UnitFormStandard;
@@ -40,11 +40,11 @@ public class TFormProduktionsartenSelect : TFormStandard
   private System.Data.DataColumn DataColumn1;
   private System.Data.DataColumn DataColumn2;
   private System.Data.DataColumn DataColumn3;
-  private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-  private FirebirdSql.Data.Firebird.FbCommand comGrid;
-  private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-  private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-  private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+  private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+  private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+  private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+  private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+  private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
   private DevExpress.XtraGrid.Views.Grid.GridView gvProduktionsarten;
   private DevExpress.XtraGrid.Columns.GridColumn colID;
   private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -66,7 +66,7 @@ public class TFormProduktionsartenSelect : TFormStandard
 
 	private BarDockControl BarDockControl1;
 
-	public FirebirdSql.Data.Firebird.FbConnection fbCon;
+	public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 	#region " Vom Komponenten-Designer generierter Code "
 
@@ -74,17 +74,17 @@ public class TFormProduktionsartenSelect : TFormStandard
 	{
 	  this.components = new System.ComponentModel.Container();
 	  System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormProduktionsartenSelect));
-	  this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+	  this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 	  dsGrid = new System.Data.DataSet();
 	  dtProduktionsarten = new System.Data.DataTable();
 	  DataColumn1 = new System.Data.DataColumn();
 	  DataColumn2 = new System.Data.DataColumn();
 	  DataColumn3 = new System.Data.DataColumn();
-	  daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-	  comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-	  FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-	  FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-	  FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+	  daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+	  comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+	  FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+	  FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+	  FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 	  grdProduktionsarten = new DevExpress.XtraGrid.GridControl();
 	  gvProduktionsarten = new DevExpress.XtraGrid.Views.Grid.GridView();
 	  colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -350,7 +350,7 @@ public class TFormProduktionsartenSelect : TFormStandard
 			// No is the default button, and any answer other than No goes ahead with the delete.
 			if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != DialogResult.No)
 			{
-				com = new FirebirdSql.Data.Firebird.FbCommand();
+				com = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				try
 				{
 					var _with3 = com;

@@ -28,12 +28,12 @@ namespace UnitFormRSSSelect
 		private System.Data.DataTable dtRSS;
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn3;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
-		private FirebirdSql.Data.Firebird.FbCommand comGrid;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private System.Data.DataColumn DataColumn4;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvRSS;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
@@ -75,17 +75,17 @@ namespace UnitFormRSSSelect
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormRSSSelect));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.dsGrid = new System.Data.DataSet();
 			this.dtRSS = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
 			this.DataColumn4 = new System.Data.DataColumn();
-			this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdRSS = new DevExpress.XtraGrid.GridControl();
 			this.gvRSS = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -407,7 +407,7 @@ namespace UnitFormRSSSelect
 			// delete.
 			if (((iRows != null) ? iRows.Length : 0) > 0 && MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No)
 			{
-				FirebirdSql.Data.Firebird.FbCommand fbCommand = new FirebirdSql.Data.Firebird.FbCommand();
+				FirebirdSql.Data.FirebirdClient.FbCommand fbCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 				try
 				{
 					// The fixed check runs after the user has confirmed, so a fixed feed still
@@ -423,7 +423,7 @@ namespace UnitFormRSSSelect
 						fbCommand.Prepare();
 						// The parameter is added after Prepare; the ID is read again from the
 						// focused row rather than the selected rows.
-						fbCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvRSS, "ID");
+						fbCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvRSS, "ID");
 						fbCommand.ExecuteNonQuery();
 						this.RefreshGrid();
 					}
@@ -472,15 +472,15 @@ namespace UnitFormRSSSelect
 		/// </summary>
 		protected bool IsRssFix(int iID)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader dbReader = null;
-			FirebirdSql.Data.Firebird.FbCommand fbCommand = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbDataReader dbReader = null;
+			FirebirdSql.Data.FirebirdClient.FbCommand fbCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			bool rResult = false;
 			try
 			{
 				fbCommand.Connection = fbCon;
 				fbCommand.CommandText = "SELECT FIX FROM RSS WHERE ID = @ID";
 				fbCommand.Prepare();
-				fbCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = iID;
+				fbCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = iID;
 				dbReader = fbCommand.ExecuteReader();
 				while (dbReader.Read())
 				{

@@ -4,7 +4,7 @@ using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Delphi.Classes;
 using Borland.Vcl.SysUtils;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 
 namespace UnitFormRegistrierung

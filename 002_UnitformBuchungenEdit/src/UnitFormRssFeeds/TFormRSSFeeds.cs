@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace UnitFormRssFeeds
 {
 	using UnitFormStandard;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	using UnitCommon.Units;
 
 	[TUnitNameAttribute("UnitFormRssFeeds")]
@@ -26,11 +26,11 @@ namespace UnitFormRssFeeds
 		private System.Data.DataColumn DataColumn3;
 		private System.Data.DataColumn DataColumn4;
 		private System.Data.DataColumn DataColumn5;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daRssFeeds;
-		private FirebirdSql.Data.Firebird.FbCommand comRssFeeds;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daRssFeeds;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comRssFeeds;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.GridControl grdRss;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvRss;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
@@ -49,7 +49,7 @@ namespace UnitFormRssFeeds
 		{
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormRSSFeeds));
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.ds = new System.Data.DataSet();
 			this.dtRSSFeeds = new System.Data.DataTable();
 			this.DataColumn1 = new System.Data.DataColumn();
@@ -58,11 +58,11 @@ namespace UnitFormRssFeeds
 			this.DataColumn4 = new System.Data.DataColumn();
 			this.DataColumn5 = new System.Data.DataColumn();
 			this.DataColumn6 = new System.Data.DataColumn();
-			this.daRssFeeds = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comRssFeeds = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daRssFeeds = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comRssFeeds = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.grdRss = new DevExpress.XtraGrid.GridControl();
 			this.gvRss = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -132,8 +132,8 @@ namespace UnitFormRssFeeds
 			// 
 			this.comRssFeeds.CommandText = "SELECT\r\n    ID,\r\n    TITLE,\r\n    DESCRIPTION,\r\n    LINK,\r\n    DATUM FROM\r\n" +
 "    RSSFEEDS R\r\nWHERE\r\n    DATUM >= @DATUMVON and\r\n    DATUM <= @DATUMBIS";
-			this.comRssFeeds.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMVON", FbDbType.TimeStamp));
-			this.comRssFeeds.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMBIS", FbDbType.TimeStamp));
+			this.comRssFeeds.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMVON", FbDbType.TimeStamp));
+			this.comRssFeeds.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMBIS", FbDbType.TimeStamp));
 			// 
 			// grdRss
 			// 

@@ -17,15 +17,15 @@ namespace UnitFormSQLEditor
 
 		private global::System.Data.DataTable dtResult;
 
-		private global::FirebirdSql.Data.Firebird.FbDataAdapter daSelect;
+		private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daSelect;
 
-		private global::FirebirdSql.Data.Firebird.FbCommand comSelect;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand comSelect;
 
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand2;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
 
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand3;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
 
-		private global::FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 
 		private global::System.Windows.Forms.Panel Panel1;
 
@@ -39,7 +39,7 @@ namespace UnitFormSQLEditor
 
 		private global::DevExpress.XtraGrid.Views.Grid.GridView gvResult;
 
-		public global::FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public global::FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
 		protected override void Dispose(bool Disposing)
 		{
@@ -54,12 +54,12 @@ namespace UnitFormSQLEditor
 		{
 			this.dsResult = new global::System.Data.DataSet();
 			this.dtResult = new global::System.Data.DataTable();
-			this.daSelect = new global::FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comSelect = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new global::FirebirdSql.Data.Firebird.FbCommand();
-			this.fbCon = new global::FirebirdSql.Data.Firebird.FbConnection();
+			this.daSelect = new global::FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comSelect = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new global::FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.fbCon = new global::FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.Panel1 = new global::System.Windows.Forms.Panel();
 			this.lStatus = new global::System.Windows.Forms.Label();
 			this.btnAusfuehren = new global::DevExpress.XtraEditors.SimpleButton();
@@ -143,7 +143,7 @@ namespace UnitFormSQLEditor
 		{
 			this.dsResult.Clear();
 			this.gvResult.Columns.Clear();
-			global::FirebirdSql.Data.Firebird.FbDataReader drSelect = null;
+			global::FirebirdSql.Data.FirebirdClient.FbDataReader drSelect = null;
 			int i = default(int);
 			try
 			{

@@ -15,7 +15,7 @@ namespace UnitFormSaetzeSelect
     using UnitCommon.Units;
     using UnitFormStandard;
     using UnitMibelioCommon;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
@@ -50,11 +50,11 @@ namespace UnitFormSaetzeSelect
         private GridColumn colQSID;
         private GridColumn colSatz;
         private GridColumn colNR;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daBelegungen;
-        private FirebirdSql.Data.Firebird.FbCommand comBelegungen;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daBelegungen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comBelegungen;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
         private DataColumn DataColumn9;
         private DataColumn DataColumn10;
         private DataColumn DataColumn11;
@@ -73,7 +73,7 @@ namespace UnitFormSaetzeSelect
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnOk = new DevExpress.XtraEditors.SimpleButton();
             this.btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.ds = new System.Data.DataSet();
             this.dtBelegungen = new System.Data.DataTable();
             this.DataColumn1 = new System.Data.DataColumn();
@@ -104,11 +104,11 @@ namespace UnitFormSaetzeSelect
             this.colSorte = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colBuchungID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colKronenhoehe = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.daBelegungen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comBelegungen = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daBelegungen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comBelegungen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
@@ -397,7 +397,7 @@ namespace UnitFormSaetzeSelect
             // comBelegungen
             // 
             this.comBelegungen.CommandText = "select\r\n    vb.ParzelleID,\r\n    vb.GueltigAb,\r\n    vb.GueltigBis,\r\n    vb.Flaeche,\r\n    p.Bezeichnung,\r\n    b.qsid,\r\n    b.P_Satz AS SATZ,\r\n    p.nr,\r\n    ka.nr as KulturartNr,\r\n    ka.bezeichnung as KulturartBezeichnung,\r\n    ks.bezeichnung as Sorte, vb.BuchungID, 0 as kronenhoehe\r\nfrom\r\n    v_belegungen vb\r\njoin Parzellen p on (p.id = vb.ParzelleID)\r\njoin buchungen b on (b.id = vb.buchungid)\r\njoin kulturarten_sorten ks on (ks.id = b.p_kulturart_sorteid)\r\njoin kulturarten ka on (ka.id = ks.kulturartid)\r\nWHERE\r\n    ((vb.GueltigAb is null) or (vb.GueltigAb <= @Datum)) and\r\n    ((vb.GueltigBis is null) or (vb.GueltigBis >= @Datum))";
-            this.comBelegungen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUM", FirebirdSql.Data.Firebird.FbDbType.Date));
+            this.comBelegungen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUM", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
             // 
             // RepositoryItemTextEdit1
             // 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Vcl;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
@@ -25,7 +25,7 @@ namespace UnitFormStandard
     public class TFormStandard : Form
     {
         private System.ComponentModel.Container Components = null;
-        private FirebirdSql.Data.Firebird.FbConnection FbConnection1;
+        private FirebirdSql.Data.FirebirdClient.FbConnection FbConnection1;
 
         protected TList lGridStandardCols;
         protected TList lGridStandardSettings;
@@ -38,7 +38,7 @@ namespace UnitFormStandard
         private void InitializeComponent()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormStandard));
-            this.FbConnection1 = new FirebirdSql.Data.Firebird.FbConnection();
+            this.FbConnection1 = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(292, 273);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -12,7 +12,7 @@ using UnitFormStandard;
 
 
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 
 namespace UnitFormUnterlagenEdit
@@ -38,7 +38,7 @@ namespace UnitFormUnterlagenEdit
 			this.Label2 = new System.Windows.Forms.Label();
 			this.txtNummer = new DevExpress.XtraEditors.TextEdit();
 			this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.pnlButtons.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();

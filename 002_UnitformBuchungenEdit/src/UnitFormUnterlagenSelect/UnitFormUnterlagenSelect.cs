@@ -20,17 +20,17 @@ namespace UnitFormUnterlagenSelect
         {
             this.components = new System.ComponentModel.Container();
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormUnterlagenSelect));
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.dsGrid = new System.Data.DataSet();
             this.dtUnterlagen = new System.Data.DataTable();
             this.DataColumn1 = new System.Data.DataColumn();
             this.DataColumn2 = new System.Data.DataColumn();
             this.DataColumn3 = new System.Data.DataColumn();
-            this.daGrid = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comGrid = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daGrid = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comGrid = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.grdUnterlagen = new DevExpress.XtraGrid.GridControl();
             this.gvUnterlagen = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -353,17 +353,17 @@ namespace UnitFormUnterlagenSelect
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraGrid.GridControl grdUnterlagen;
 
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         private System.Data.DataSet dsGrid;
         private System.Data.DataTable dtUnterlagen;
         private System.Data.DataColumn DataColumn1;
         private System.Data.DataColumn DataColumn2;
         private System.Data.DataColumn DataColumn3;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daGrid;
-        private FirebirdSql.Data.Firebird.FbCommand comGrid;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daGrid;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comGrid;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
         private DevExpress.XtraGrid.Views.Grid.GridView gvUnterlagen;
         private DevExpress.XtraGrid.Columns.GridColumn colID;
         private DevExpress.XtraGrid.Columns.GridColumn colNR;
@@ -449,7 +449,7 @@ namespace UnitFormUnterlagenSelect
                 // not delete.
                 if (MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.No)
                 {
-                    using (var fbComLoeschen = new FirebirdSql.Data.Firebird.FbCommand())
+                    using (var fbComLoeschen = new FirebirdSql.Data.FirebirdClient.FbCommand())
                     {
                         fbComLoeschen.Connection = fbCon;
 
@@ -459,7 +459,7 @@ namespace UnitFormUnterlagenSelect
                         fbComLoeschen.Prepare();
                         // Deletes the row whose ID sits in the focused grid cell, which the guard
                         // above ties to a non-empty selection.
-                        fbComLoeschen.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvUnterlagen, "ID");
+                        fbComLoeschen.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvUnterlagen, "ID");
                         // The reader is closed at once because a DELETE returns no rows; the grid
                         // is then reloaded so the removed entry disappears.
                         fbComLoeschen.ExecuteReader().Close();

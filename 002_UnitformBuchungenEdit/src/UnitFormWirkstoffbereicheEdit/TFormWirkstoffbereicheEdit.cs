@@ -8,7 +8,7 @@ namespace UnitFormWirkstoffbereicheEdit
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Mask;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using UnitFormStandard;
 
     [TUnitNameAttribute("UnitFormWirkstoffbereicheEdit")]

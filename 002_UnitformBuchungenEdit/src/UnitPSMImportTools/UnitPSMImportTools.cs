@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
 using uPSUtils;
 
@@ -21,32 +21,32 @@ namespace UnitPSMImportTools
         /// <summary>
         /// Field representing Delphi object property 'con'.
         /// </summary>
-        internal FirebirdSql.Data.Firebird.FbConnection F_fbCon;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cKulturartenImportSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cKulturartenImportInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cKulturartenImportID;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cKulturartenSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cKulturartenInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cKulturartenID;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cIndikationenSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cIndikationenInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cIndikationenID;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cEinheitenSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cEinheitenInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cEinheitenID;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cWirkstoffbereicheSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cWirkstoffbereicheInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cWirkstoffbereicheID;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSMSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSMInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSMID;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_ANBAUARTENSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_AnbauartenInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_AA_KulturartenSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_AA_KulturartenInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_AA_KA_IndikationenSelect;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_AA_KA_IndikationenInsert;
-        internal FirebirdSql.Data.Firebird.FbCommand F_cPSM_AA_KA_IndikationenUpdate;
+        internal FirebirdSql.Data.FirebirdClient.FbConnection F_fbCon;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cKulturartenImportSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cKulturartenImportInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cKulturartenImportID;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cKulturartenSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cKulturartenInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cKulturartenID;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cIndikationenSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cIndikationenInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cIndikationenID;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cEinheitenSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cEinheitenInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cEinheitenID;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cWirkstoffbereicheSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cWirkstoffbereicheInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cWirkstoffbereicheID;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSMSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSMInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSMID;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_ANBAUARTENSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_AnbauartenInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_AA_KulturartenSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_AA_KulturartenInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_AA_KA_IndikationenSelect;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_AA_KA_IndikationenInsert;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand F_cPSM_AA_KA_IndikationenUpdate;
         protected internal bool Disposed_;
         /// <summary>
         /// 
@@ -57,7 +57,7 @@ namespace UnitPSMImportTools
         /// so it MUST assigned before ALL fibcommand.prepare
         /// </para>
         /// </summary>
-        internal void setCon([In] FirebirdSql.Data.Firebird.FbConnection Value)
+        internal void setCon([In] FirebirdSql.Data.FirebirdClient.FbConnection Value)
         {
             // The field is set first so the getter returns the new connection even while the
             // commands are being rebound.
@@ -94,33 +94,33 @@ namespace UnitPSMImportTools
         /// <summary>
         /// Constructor for TPSMImportTools.
         /// </summary>
-        public TPSMImportTools(FirebirdSql.Data.Firebird.FbConnection con)
+        public TPSMImportTools(FirebirdSql.Data.FirebirdClient.FbConnection con)
         {
-            this.F_cKulturartenImportSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cKulturartenImportInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cKulturartenImportID = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cKulturartenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cKulturartenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cKulturartenID = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cIndikationenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cIndikationenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cIndikationenID = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cEinheitenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cEinheitenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cEinheitenID = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cWirkstoffbereicheSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cWirkstoffbereicheInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cWirkstoffbereicheID = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSMSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSMInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSMID = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_ANBAUARTENSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_AnbauartenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_AA_KulturartenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_AA_KulturartenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_AA_KA_IndikationenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_AA_KA_IndikationenInsert = new FirebirdSql.Data.Firebird.FbCommand();
-            this.F_cPSM_AA_KA_IndikationenUpdate = new FirebirdSql.Data.Firebird.FbCommand();
+            this.F_cKulturartenImportSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cKulturartenImportInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cKulturartenImportID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cKulturartenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cKulturartenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cKulturartenID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cIndikationenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cIndikationenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cIndikationenID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cEinheitenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cEinheitenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cEinheitenID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cWirkstoffbereicheSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cWirkstoffbereicheInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cWirkstoffbereicheID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSMSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSMInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSMID = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_ANBAUARTENSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_AnbauartenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_AA_KulturartenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_AA_KulturartenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_AA_KA_IndikationenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_AA_KA_IndikationenInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.F_cPSM_AA_KA_IndikationenUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
             
             // Setting the property runs setCon, which binds the connection to every command. It
             // has to come after all commands are created above, or setCon hits a null field. It
@@ -128,11 +128,11 @@ namespace UnitPSMImportTools
             this.con = con;
             this.F_cKulturartenImportSelect.CommandText = "SELECT ID FROM KULTURARTENIMPORT WHERE BEZEICHNUNG = @BEZEICHNUNG";
             this.F_cKulturartenImportSelect.Prepare();
-            this.F_cKulturartenImportSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cKulturartenImportSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             this.F_cKulturartenImportInsert.CommandText = "INSERT INTO KULTURARTENIMPORT (ID, BEZEICHNUNG) VALUES (@ID, @BEZEICHNUNG)";
             this.F_cKulturartenImportInsert.Prepare();
-            this.F_cKulturartenImportInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cKulturartenImportInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cKulturartenImportInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cKulturartenImportInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             // GEN_ID with step 1 advances the generator and returns the new value. Reading it in
             // its own command gives the caller the ID before the insert runs. The generator value
             // is used up even if no row is inserted afterwards.
@@ -140,144 +140,144 @@ namespace UnitPSMImportTools
             this.F_cKulturartenImportID.Prepare();
             this.F_cKulturartenSelect.CommandText = "SELECT ID FROM KULTURARTEN WHERE KULTURARTIMPORTID = @KULTURARTIMPORTID";
             this.F_cKulturartenSelect.Prepare();
-            this.F_cKulturartenSelect.Parameters.Add("@KULTURARTIMPORTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cKulturartenSelect.Parameters.Add("@KULTURARTIMPORTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             // The KULTURARTEN row takes its text from the KULTURARTENIMPORT row whose ID is
             // @KULTURARTIMPORTID, so that import row must already exist. BEZEICHNUNG keeps the
             // first 35 characters and ABKUERZUNG the first 10. For a 40-character import name, 35
             // and 10 characters are stored. NR is MAX(NR) + 1, or 1 when the table is empty.
             this.F_cKulturartenInsert.CommandText = "INSERT INTO KULTURARTEN (ID, NR, BEZEICHNUNG, KULTURARTIMPORTID, ABKUERZUNG) VALUES (@ID, COALESCE((SELECT MAX(NR) + 1 FROM KULTURARTEN), 1), SUBSTRING((SELECT BEZEICHNUNG FROM KULTURARTENIMPORT WHERE ID = @KULTURARTIMPORTID) FROM 1 FOR 35), @KULTURARTIMPORTID, SUBSTRING((SELECT BEZEICHNUNG FROM KULTURARTENIMPORT WHERE ID = @KULTURARTIMPORTID) FROM 1 FOR 10))";
             this.F_cKulturartenInsert.Prepare();
-            this.F_cKulturartenInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cKulturartenInsert.Parameters.Add("@KULTURARTIMPORTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cKulturartenInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cKulturartenInsert.Parameters.Add("@KULTURARTIMPORTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             this.F_cKulturartenID.CommandText = "SELECT GEN_ID(ID_KULTURARTEN,1) AS ID FROM RDB$DATABASE";
             this.F_cKulturartenID.Prepare();
             this.F_cIndikationenSelect.CommandText = "SELECT ID FROM INDIKATIONEN WHERE BEZEICHNUNG = @BEZEICHNUNG";
             this.F_cIndikationenSelect.Prepare();
-            this.F_cIndikationenSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cIndikationenSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             // NR is MAX(NR) + 1, falling back to 1 on an empty table through COALESCE. Two imports
             // running at once against the same table can therefore compute the same NR.
             this.F_cIndikationenInsert.CommandText = "INSERT INTO INDIKATIONEN (ID, NR, BEZEICHNUNG) VALUES (@ID, COALESCE((SELECT MAX(NR) + 1 FROM INDIKATIONEN), 1) , @BEZEICHNUNG)";
             this.F_cIndikationenInsert.Prepare();
-            this.F_cIndikationenInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cIndikationenInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cIndikationenInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cIndikationenInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             this.F_cIndikationenID.CommandText = "SELECT GEN_ID(ID_INDIKATIONEN,1) AS ID FROM RDB$DATABASE";
             this.F_cIndikationenID.Prepare();
             this.F_cEinheitenSelect.CommandText = "SELECT ID FROM EINHEITEN WHERE BEZEICHNUNG = @BEZEICHNUNG";
             this.F_cEinheitenSelect.Prepare();
-            this.F_cEinheitenSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cEinheitenSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             this.F_cEinheitenInsert.CommandText = "INSERT INTO EINHEITEN (ID, NR, EINHEIT, BEZEICHNUNG) VALUES (@ID, COALESCE((SELECT MAX(NR) + 1 FROM EINHEITEN), 1) , @EINHEIT, @BEZEICHNUNG)";
             this.F_cEinheitenInsert.Prepare();
-            this.F_cEinheitenInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cEinheitenInsert.Parameters.Add("@EINHEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cEinheitenInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cEinheitenInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cEinheitenInsert.Parameters.Add("@EINHEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cEinheitenInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             this.F_cEinheitenID.CommandText = "SELECT GEN_ID(ID_EINHEITEN,1) AS ID FROM RDB$DATABASE";
             this.F_cEinheitenID.Prepare();
             this.F_cWirkstoffbereicheSelect.CommandText = "SELECT ID FROM WIRKSTOFFBEREICHE WHERE BEZEICHNUNG = @BEZEICHNUNG";
             this.F_cWirkstoffbereicheSelect.Prepare();
-            this.F_cWirkstoffbereicheSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cWirkstoffbereicheSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             this.F_cWirkstoffbereicheInsert.CommandText = "INSERT INTO WIRKSTOFFBEREICHE (ID, NR, BEZEICHNUNG) VALUES (@ID, COALESCE((SELECT MAX(NR) + 1 FROM WIRKSTOFFBEREICHE), 1) , @BEZEICHNUNG)";
             this.F_cWirkstoffbereicheInsert.Prepare();
-            this.F_cWirkstoffbereicheInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cWirkstoffbereicheInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cWirkstoffbereicheInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cWirkstoffbereicheInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             this.F_cWirkstoffbereicheID.CommandText = "SELECT GEN_ID(ID_WIRKSTOFFBEREICHE,1) AS ID FROM RDB$DATABASE";
             this.F_cWirkstoffbereicheID.Prepare();
             this.F_cPSMSelect.CommandText = "SELECT ID FROM PSM WHERE BEZEICHNUNG = @BEZEICHNUNG";
             this.F_cPSMSelect.Prepare();
-            this.F_cPSMSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cPSMSelect.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             // New products are always stored with AKTIV = 1 and MOBIL = 1. NR follows the same MAX
             // + 1 rule, starting at 1.
             this.F_cPSMInsert.CommandText = "INSERT INTO PSM (ID, BEZEICHNUNG, AKTIV, MOBIL, WirkstoffbereichID, NR)  VALUES (@ID, @BEZEICHNUNG, 1, 1, @WirkstoffbereichID, (COALESCE((SELECT MAX(NR) + 1 FROM PSM), 1)))";
             this.F_cPSMInsert.Prepare();
-            this.F_cPSMInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSMInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSMInsert.Parameters.Add("@WIRKSTOFFBEREICHID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cPSMInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSMInsert.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSMInsert.Parameters.Add("@WIRKSTOFFBEREICHID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             this.F_cPSMID.CommandText = "SELECT GEN_ID(ID_PSM,1) AS ID FROM RDB$DATABASE";
             this.F_cPSMID.Prepare();
             this.F_cPSM_ANBAUARTENSelect.CommandText = "SELECT PSMID FROM PSM_ANBAUARTEN WHERE PSMID = @PSMID AND ANBAUARTID = @ANBAUARTID ";
             this.F_cPSM_ANBAUARTENSelect.Prepare();
-            this.F_cPSM_ANBAUARTENSelect.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_ANBAUARTENSelect.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cPSM_ANBAUARTENSelect.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_ANBAUARTENSelect.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             this.F_cPSM_AnbauartenInsert.CommandText = "INSERT INTO PSM_ANBAUARTEN (PSMID, ANBAUARTID) VALUES (@PSMID, @ANBAUARTID) ";
             this.F_cPSM_AnbauartenInsert.Prepare();
-            this.F_cPSM_AnbauartenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AnbauartenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cPSM_AnbauartenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AnbauartenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             this.F_cPSM_AA_KulturartenSelect.CommandText = "SELECT PSMID FROM PSM_AA_KULTURARTEN WHERE PSMID = @PSMID AND       ANBAUARTID = @ANBAUARTID AND       KULTURARTID = @KULTURARTID";
             this.F_cPSM_AA_KulturartenSelect.Prepare();
-            this.F_cPSM_AA_KulturartenSelect.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KulturartenSelect.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KulturartenSelect.Parameters.Add("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenSelect.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenSelect.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenSelect.Parameters.Add("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             this.F_cPSM_AA_KulturartenInsert.CommandText = "INSERT INTO PSM_AA_KULTURARTEN (PSMID, ANBAUARTID, KULTURARTID, KULTURARTIMPORTID) VALUES (@PSMID, @ANBAUARTID, @KULTURARTID, @KULTURARTIMPORTID) ";
             this.F_cPSM_AA_KulturartenInsert.Prepare();
-            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@KULTURARTIMPORTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KulturartenInsert.Parameters.Add("@KULTURARTIMPORTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             this.F_cPSM_AA_KA_IndikationenSelect.CommandText = "SELECT PSMID FROM PSM_AA_KA_INDIKATIONEN WHERE PSMID = @PSMID AND       ANBAUARTID = @ANBAUARTID AND       KULTURARTID = @KULTURARTID AND       INDIKATIONID = @INDIKATIONID";
             this.F_cPSM_AA_KA_IndikationenSelect.Prepare();
-            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@INDIKATIONID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenSelect.Parameters.Add("@INDIKATIONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
             // On insert GEPRUEFT is fixed to 0 and AUFWANDART to 1; neither comes from a
             // parameter.
             this.F_cPSM_AA_KA_IndikationenInsert.CommandText = "INSERT INTO PSM_AA_KA_Indikationen       (PSMID, ANBAUARTID, KulturartID, IndikationID,     LATEINISCH, BIOLOGIE, ANWENDUNGSTERMIN, ANWENDUNGSHAEUFIGKEIT,     AUFWANDMENGE,  AUFWANDMENGEEINHEITID, WARTEZEIT,     WARTEZEITEINHEITID, AUFLAGEN, GEFAHRENKENNZEICHEN,     BIENENGEFAEHRLICHKEIT, ZULASSUNGVON, ZULASSUNGBIS,     STATUSID, ABSTANDAUF, ANWENDUNG, LISTE, BLAND,     KOMMENTAR, BEMERKUNG, AKT_DAT, QUELLE, GEPRUEFT,    AUFWANDART) VALUES   (@PSMID, @ANBAUARTID, @KulturartID, @IndikationID,     @LATEINISCH, @BIOLOGIE, @ANWENDUNGSTERMIN, @ANWENDUNGSHAEUFIGKEIT,     @AUFWANDMENGE, @AUFWANDMENGEEINHEITID, @WARTEZEIT,     @WARTEZEITEINHEITID, @AUFLAGEN, @GEFAHRENKENNZEICHEN,     @BIENENGEFAEHRLICHKEIT, @ZULASSUNGVON, @ZULASSUNGBIS,     @STATUSID, @ABSTANDAUF, @ANWENDUNG, @LISTE, @BLAND,    @KOMMENTAR, @BEMERKUNG, @AKT_DAT, @QUELLE, 0,     1)";
             this.F_cPSM_AA_KA_IndikationenInsert.Prepare();
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@INDIKATIONID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@LATEINISCH", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BIOLOGIE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANWENDUNGSTERMIN", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AUFWANDMENGE", FirebirdSql.Data.Firebird.FbDbType.Double);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@WARTEZEIT", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@WARTEZEITEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AUFLAGEN", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ZULASSUNGVON", FirebirdSql.Data.Firebird.FbDbType.Date);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ZULASSUNGBIS", FirebirdSql.Data.Firebird.FbDbType.Date);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@STATUSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ABSTANDAUF", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANWENDUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@LISTE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BLAND", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@KOMMENTAR", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AKT_DAT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@QUELLE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@INDIKATIONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@LATEINISCH", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BIOLOGIE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AUFWANDMENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Double);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@WARTEZEIT", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@WARTEZEITEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AUFLAGEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ZULASSUNGVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ZULASSUNGBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@STATUSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ABSTANDAUF", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@ANWENDUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@LISTE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BLAND", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@KOMMENTAR", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@AKT_DAT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenInsert.Parameters.Add("@QUELLE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             // GEPRUEFT and AUFWANDART are assigned to themselves, so an update keeps whatever
             // values the row already has. Only the imported detail columns are overwritten.
             this.F_cPSM_AA_KA_IndikationenUpdate.CommandText = "UPDATE PSM_AA_KA_Indikationen SET LATEINISCH = @LATEINISCH, BIOLOGIE = @BIOLOGIE, ANWENDUNGSTERMIN = @ANWENDUNGSTERMIN, ANWENDUNGSHAEUFIGKEIT = @ANWENDUNGSHAEUFIGKEIT, AUFWANDMENGE = @AUFWANDMENGE,  AUFWANDMENGEEINHEITID = @AUFWANDMENGEEINHEITID, WARTEZEIT = @WARTEZEIT, WARTEZEITEINHEITID = @WARTEZEITEINHEITID, AUFLAGEN = @AUFLAGEN, GEFAHRENKENNZEICHEN = @GEFAHRENKENNZEICHEN, BIENENGEFAEHRLICHKEIT = @BIENENGEFAEHRLICHKEIT, ZULASSUNGVON = @ZULASSUNGVON, ZULASSUNGBIS = @ZULASSUNGBIS, STATUSID = @STATUSID, ABSTANDAUF = @ABSTANDAUF, ANWENDUNG = @ANWENDUNG, LISTE = @LISTE, BLAND = @BLAND, KOMMENTAR = @KOMMENTAR, BEMERKUNG = @BEMERKUNG, AKT_DAT = @AKT_DAT, QUELLE = @QUELLE, GEPRUEFT = GEPRUEFT,AUFWANDART = AUFWANDART WHERE PSMID = @PSMID AND       ANBAUARTID = @ANBAUARTID AND       KULTURARTID = @KULTURARTID AND       INDIKATIONID = @INDIKATIONID";
             this.F_cPSM_AA_KA_IndikationenUpdate.Prepare();
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@INDIKATIONID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@LATEINISCH", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BIOLOGIE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANWENDUNGSTERMIN", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AUFWANDMENGE", FirebirdSql.Data.Firebird.FbDbType.Double);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@WARTEZEIT", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@WARTEZEITEINHEITID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AUFLAGEN", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ZULASSUNGVON", FirebirdSql.Data.Firebird.FbDbType.Date);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ZULASSUNGBIS", FirebirdSql.Data.Firebird.FbDbType.Date);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@STATUSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ABSTANDAUF", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANWENDUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@LISTE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BLAND", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@KOMMENTAR", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AKT_DAT", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@QUELLE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@INDIKATIONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@LATEINISCH", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BIOLOGIE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANWENDUNGSHAEUFIGKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AUFWANDMENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Double);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AUFWANDMENGEEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@WARTEZEIT", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@WARTEZEITEINHEITID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AUFLAGEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@GEFAHRENKENNZEICHEN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BIENENGEFAEHRLICHKEIT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ZULASSUNGVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ZULASSUNGBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@STATUSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ABSTANDAUF", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@ANWENDUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@LISTE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BLAND", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@KOMMENTAR", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@AKT_DAT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+            this.F_cPSM_AA_KA_IndikationenUpdate.Parameters.Add("@QUELLE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
             return;
 
         }
@@ -331,7 +331,7 @@ namespace UnitPSMImportTools
         /// </param>
         public int GetKulturartImport(string Bezeichnung, [DefaultParameterValue(true)] bool CreateWhenNotExists)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             // -1 marks "not found". Generator values are expected to be 0 or above, so the checks
             // below treat any value greater than -1 as a valid ID.
@@ -398,7 +398,7 @@ namespace UnitPSMImportTools
         /// </param>
         public int GetKultuart(int KulturartImportID, [DefaultParameterValue(true)] bool CreateWhenNotExists)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             result = -1;
             this.F_cKulturartenSelect.Parameters["@KULTURARTIMPORTID"].Value = KulturartImportID;
@@ -451,7 +451,7 @@ namespace UnitPSMImportTools
         /// </param>
         public int GetIndikation(string Bezeichnung, [DefaultParameterValue(true)] bool CreateWhenNotExists)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             result = -1;
             // Indications are matched on the first 100 characters of the name, the same cut used
@@ -509,7 +509,7 @@ namespace UnitPSMImportTools
         /// </param>
         public int GetEinheit(string Bezeichnung, [DefaultParameterValue(true)] bool CreateWhenNotExists)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             result = -1;
             // Units are cut to 35 characters, which is also the stored BEZEICHNUNG length.
@@ -570,7 +570,7 @@ namespace UnitPSMImportTools
         /// </param>
         public int GetWirkstoffbereich(string Bezeichnung, [DefaultParameterValue(true)] bool CreateWhenNotExists)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             result = -1;
             // Active-substance groups are matched and stored on their first 35 characters.
@@ -627,7 +627,7 @@ namespace UnitPSMImportTools
         /// </param>
         public int GetPSM(string Bezeichnung, [DefaultParameterValue(true)] bool CreateWhenNotExists, [DefaultParameterValue(0)] int WirkstoffbereichID)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             result = -1;
             // Product names are matched and stored on their first 50 characters.
@@ -686,7 +686,7 @@ namespace UnitPSMImportTools
         /// </summary>
         public int GetPAKI(TPAKIInfo pakiinfo, bool UpdatePaki)
         {
-            FirebirdSql.Data.Firebird.FbDataReader r;
+            FirebirdSql.Data.FirebirdClient.FbDataReader r;
             int result = 0;
             this.F_cPSM_ANBAUARTENSelect.Parameters["@PSMID"].Value = pakiinfo.PSMID;
             this.F_cPSM_ANBAUARTENSelect.Parameters["@AnbauartID"].Value = pakiinfo.AnbauartID;
@@ -821,11 +821,11 @@ namespace UnitPSMImportTools
         /// Property representing Delphi object property 'con'.
         /// </summary>
         [Browsable(false)]
-        public FirebirdSql.Data.Firebird.FbConnection con
+        public FirebirdSql.Data.FirebirdClient.FbConnection con
         {
             get
             {
-                FirebirdSql.Data.Firebird.FbConnection result = this.F_fbCon;
+                FirebirdSql.Data.FirebirdClient.FbConnection result = this.F_fbCon;
                 return result;
             }
             [param: In]

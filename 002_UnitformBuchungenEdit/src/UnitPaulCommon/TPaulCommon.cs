@@ -2,7 +2,7 @@ namespace UnitPaulCommon
 {
     using Borland.Delphi;
     using Borland.Vcl;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -12,7 +12,7 @@ namespace UnitPaulCommon
     public class TPaulCommon
     {
         
-        internal FirebirdSql.Data.Firebird.FbConnection F_fbCon;
+        internal FirebirdSql.Data.FirebirdClient.FbConnection F_fbCon;
         
         /// <summary>
         /// Sums the area of planting bookings dated within DatumVon..DatumBis (both ends included)

@@ -20,7 +20,7 @@ namespace UnitRSSReader
         /// Worker thread running LoadRss; it is started by the constructor and aborted by Dispose.
         /// </summary>
         public Thread T;
-        internal FirebirdSql.Data.Firebird.FbConnection F_fbcon;
+        internal FirebirdSql.Data.FirebirdClient.FbConnection F_fbcon;
         internal TDateTime LastUpdate;
         internal int UpdateInterval;
         /// <summary>
@@ -29,8 +29,8 @@ namespace UnitRSSReader
         /// </summary>
         internal bool bRunning;
         internal bool bExecuteDirect;
-        internal FirebirdSql.Data.Firebird.FbCommand cSchlagworte;
-        internal FirebirdSql.Data.Firebird.FbCommand cSchlagworte_Mappen;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand cSchlagworte;
+        internal FirebirdSql.Data.FirebirdClient.FbCommand cSchlagworte_Mappen;
         internal TPaulCommon F_PC;
         protected internal bool Disposed_;
 
@@ -88,11 +88,11 @@ namespace UnitRSSReader
         /// Downloads one feed and stores each entry whose link is not yet in RSSFEEDS; any failure,
         /// including a download or database error, is swallowed so the remaining feeds still load.
         /// </summary>
-        internal void LoadFeed(string sBezeichnung, string sUrl, FirebirdSql.Data.Firebird.FbCommand cInsert, FirebirdSql.Data.Firebird.FbCommand cSelect, FirebirdSql.Data.Firebird.FbCommand cID, int iRSSID)
+        internal void LoadFeed(string sBezeichnung, string sUrl, FirebirdSql.Data.FirebirdClient.FbCommand cInsert, FirebirdSql.Data.FirebirdClient.FbCommand cSelect, FirebirdSql.Data.FirebirdClient.FbCommand cID, int iRSSID)
         {
             TIniFile ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
             TSimpleRSS RSS = new TSimpleRSS(null); //Object erst hier erzeugen (in DLL), wegen Problemen mit COM-Components o.Ä. beim Debugging
-            FirebirdSql.Data.Firebird.FbDataReader FDR = default(FirebirdSql.Data.Firebird.FbDataReader);
+            FirebirdSql.Data.FirebirdClient.FbDataReader FDR = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
 
             //Load RSS Feed
             try
@@ -156,9 +156,9 @@ namespace UnitRSSReader
         /// </summary>
         internal void LoadRssFeeds()
         {
-            FirebirdSql.Data.Firebird.FbDataReader FDR = default(FirebirdSql.Data.Firebird.FbDataReader);
-            FirebirdSql.Data.Firebird.FbCommand cInsert = default(FirebirdSql.Data.Firebird.FbCommand);
-            FirebirdSql.Data.Firebird.FbCommand cSelect = default(FirebirdSql.Data.Firebird.FbCommand), cGetID, F_Query = default(FirebirdSql.Data.Firebird.FbCommand);
+            FirebirdSql.Data.FirebirdClient.FbDataReader FDR = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
+            FirebirdSql.Data.FirebirdClient.FbCommand cInsert = default(FirebirdSql.Data.FirebirdClient.FbCommand);
+            FirebirdSql.Data.FirebirdClient.FbCommand cSelect = default(FirebirdSql.Data.FirebirdClient.FbCommand), cGetID, F_Query = default(FirebirdSql.Data.FirebirdClient.FbCommand);
             TIniFile ini = default(TIniFile);
 
             try
@@ -168,25 +168,25 @@ namespace UnitRSSReader
                 bRunning = true;
 
                 //Select new Feed
-                cSelect = new FirebirdSql.Data.Firebird.FbCommand();
+                cSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 cSelect.Connection = F_fbcon;
                 // COUNT(*) against LINK is the duplicate check; it depends on links staying unique
                 // per stored entry across all feeds.
                 cSelect.CommandText = "SELECT COUNT(*) FROM RSSFEEDS WHERE LINK = @LINK";
-                cSelect.Parameters.Add("@LINK", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+                cSelect.Parameters.Add("@LINK", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
 
                 //Insert
-                cInsert = new FirebirdSql.Data.Firebird.FbCommand();
+                cInsert = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 cInsert.Connection = F_fbcon;
                 cInsert.CommandText = "INSERT INTO RSSFEEDS (ID, RSSID, TITLE, DESCRIPTION, LINK, DATUM) VALUES (@ID, @RSSID, @TITLE, @DESCRIPTION, @LINK, CURRENT_TIMESTAMP)";
-                cInsert.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-                cInsert.Parameters.Add("@RSSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-                cInsert.Parameters.Add("@TITLE", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-                cInsert.Parameters.Add("@DESCRIPTION", FirebirdSql.Data.Firebird.FbDbType.VarChar);
-                cInsert.Parameters.Add("@LINK", FirebirdSql.Data.Firebird.FbDbType.VarChar);
+                cInsert.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+                cInsert.Parameters.Add("@RSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+                cInsert.Parameters.Add("@TITLE", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+                cInsert.Parameters.Add("@DESCRIPTION", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
+                cInsert.Parameters.Add("@LINK", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar);
 
                 //GetID
-                cGetID = new FirebirdSql.Data.Firebird.FbCommand();
+                cGetID = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 cGetID.Connection = F_fbcon;
                 // Each call draws the next generator value, so an ID is consumed even if the
                 // following insert fails.
@@ -194,7 +194,7 @@ namespace UnitRSSReader
                 cGetID.Prepare();
 
                 //Get RSS feeds
-                F_Query = new FirebirdSql.Data.Firebird.FbCommand();
+                F_Query = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 F_Query.Connection = F_fbcon;
                 F_Query.CommandText = "SELECT URL, BEZEICHNUNG, ID FROM RSS ORDER BY BEZEICHNUNG";
                 FDR = F_Query.ExecuteReader();
@@ -235,9 +235,9 @@ namespace UnitRSSReader
         /// Inserts entry i of the feed and files it as a note into every folder mapped to a
         /// matching keyword.
         /// </summary>
-        internal void SaveRssFeed(TSimpleRSS rss, int i, string sLink, int iRSSID, FirebirdSql.Data.Firebird.FbCommand cInsert, FirebirdSql.Data.Firebird.FbCommand cID)
+        internal void SaveRssFeed(TSimpleRSS rss, int i, string sLink, int iRSSID, FirebirdSql.Data.FirebirdClient.FbCommand cInsert, FirebirdSql.Data.FirebirdClient.FbCommand cID)
         {
-            FirebirdSql.Data.Firebird.FbDataReader FDR = default(FirebirdSql.Data.Firebird.FbDataReader), FDR2;
+            FirebirdSql.Data.FirebirdClient.FbDataReader FDR = default(FirebirdSql.Data.FirebirdClient.FbDataReader), FDR2;
             int NotizID, iID;
             string s;
 
@@ -302,7 +302,7 @@ namespace UnitRSSReader
         /// </summary>
         internal void CheckFixedRssFeeds()
         {
-            FirebirdSql.Data.Firebird.FbCommand F_Query;
+            FirebirdSql.Data.FirebirdClient.FbCommand F_Query;
             int r;
             string sBezeichnung = "", sURL = default(string);
             switch (UnitCommon.Units.UnitCommon.ApplicationType())
@@ -318,10 +318,10 @@ namespace UnitRSSReader
             }
 
             //vorhanden ??
-            F_Query = new FirebirdSql.Data.Firebird.FbCommand("SELECT COUNT(*) FROM RSS WHERE BEZEICHNUNG = @BEZEICHNUNG", F_fbcon);
+            F_Query = new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT COUNT(*) FROM RSS WHERE BEZEICHNUNG = @BEZEICHNUNG", F_fbcon);
             try
             {
-                F_Query.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = sBezeichnung;
+                F_Query.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sBezeichnung;
                 r = UnitCommon.Units.UnitCommon.ConvertInt(F_Query.ExecuteScalar());
                 // Insert only when no row has this name, so a renamed fixed feed would be added
                 // again on the next start.
@@ -331,12 +331,12 @@ namespace UnitRSSReader
                     // The insert reuses the command, which already holds the @BEZEICHNUNG
                     // parameter from the count query.
                     F_Query.Prepare();
-                    F_Query.Parameters.Add("@URL", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = sURL;
-                    F_Query.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = sBezeichnung;
-                    F_Query.Parameters.Add("@AUFKLAPPEN", FirebirdSql.Data.Firebird.FbDbType.SmallInt).Value = (Byte)1;
-                    F_Query.Parameters.Add("@RSSART", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (Byte)3;
-                    F_Query.Parameters.Add("@RSSSTUNDEN", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (Byte)1;
-                    F_Query.Parameters.Add("@RSSANZAHL", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (Byte)100;
+                    F_Query.Parameters.Add("@URL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sURL;
+                    F_Query.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sBezeichnung;
+                    F_Query.Parameters.Add("@AUFKLAPPEN", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (Byte)1;
+                    F_Query.Parameters.Add("@RSSART", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)3;
+                    F_Query.Parameters.Add("@RSSSTUNDEN", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)1;
+                    F_Query.Parameters.Add("@RSSANZAHL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)100;
                     F_Query.ExecuteNonQuery();
                 }
             }
@@ -351,23 +351,23 @@ namespace UnitRSSReader
         /// Prepares the keyword queries, loads the interval settings and starts the worker thread;
         /// the connection is shared with the worker and not owned by this object.
         /// </summary>
-        public TRSSReader(FirebirdSql.Data.Firebird.FbConnection con)
+        public TRSSReader(FirebirdSql.Data.FirebirdClient.FbConnection con)
         {
             F_fbcon = con;
 
             //select Schlagworte
-            cSchlagworte = new FirebirdSql.Data.Firebird.FbCommand();
+            cSchlagworte = new FirebirdSql.Data.FirebirdClient.FbCommand();
             cSchlagworte.Connection = F_fbcon;
             cSchlagworte.CommandText = "SELECT G.ID, G.SCHLAGWORT FROM GSS G WHERE (G.RSSID = @RSSID OR       G.RSSID IS NULL) AND EXISTS (SELECT * FROM GSS_MAPPEN GM WHERE GM.GSSID = G.ID)";
             cSchlagworte.Prepare();
-            cSchlagworte.Parameters.Add("@RSSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            cSchlagworte.Parameters.Add("@RSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 
             //SELECT GSSMAPPEN
-            cSchlagworte_Mappen = new FirebirdSql.Data.Firebird.FbCommand();
+            cSchlagworte_Mappen = new FirebirdSql.Data.FirebirdClient.FbCommand();
             cSchlagworte_Mappen.Connection = F_fbcon;
             cSchlagworte_Mappen.CommandText = "SELECT MAPPEID FROM GSS_MAPPEN WHERE GSSID = @GSSID";
             cSchlagworte_Mappen.Prepare();
-            cSchlagworte_Mappen.Parameters.Add("@GSSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+            cSchlagworte_Mappen.Parameters.Add("@GSSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 
             F_PC = new TPaulCommon(F_fbcon);
 

@@ -1,6 +1,6 @@
 using Borland.Vcl;
 using DevExpress.XtraEditors;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -90,12 +90,12 @@ namespace UnitformAuswertungBetriebsheft
             this.btnDrucken = new DevExpress.XtraEditors.SimpleButton();
             this.btnVorschau = new DevExpress.XtraEditors.SimpleButton();
             this.btnSchließen = new DevExpress.XtraEditors.SimpleButton();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
-            this.daAuswertung = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comAuswertung = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
+            this.daAuswertung = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comAuswertung = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.GroupControl3 = new DevExpress.XtraEditors.GroupControl();
             this.chkKulturarten = new DevExpress.XtraEditors.CheckEdit();
             this.txtQSID = new DevExpress.XtraEditors.TextEdit();
@@ -389,9 +389,9 @@ WHERE
     B.Datum <= @Bis and
     b.sel_pflanzenschutz = 1 and
     b.qsid = IIF(@qsid = 0, b.qsid, @qsid)";
-            this.comAuswertung.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@VON", FbDbType.Date));
-            this.comAuswertung.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BIS", FbDbType.Date));
-            this.comAuswertung.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@QSID", FbDbType.Integer));
+            this.comAuswertung.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@VON", FbDbType.Date));
+            this.comAuswertung.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BIS", FbDbType.Date));
+            this.comAuswertung.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@QSID", FbDbType.Integer));
             // 
             // GroupControl3
             // 
@@ -603,8 +603,8 @@ WHERE
             int l = 0;
             decimal result = l;
             FbDataReader qryUpdate = default(FbDataReader);
-            FirebirdSql.Data.Firebird.FbCommand com;
-            com = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand com;
+            com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                 com.Connection = fbCon;
@@ -682,7 +682,7 @@ WHERE
         internal void GetPersonen(int iBuchungID, System.Data.DataTable dt)
         {
             FbDataReader qryUpdate = default(FbDataReader);
-            FirebirdSql.Data.Firebird.FbCommand com = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand com = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                 com.Connection = fbCon;

@@ -29,7 +29,7 @@ namespace UnitformBetriebAnsprechpartner
 
         public int iBetriebID;
         public int iNr;
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         #endregion
         #region Properties
         #endregion
@@ -51,7 +51,7 @@ namespace UnitformBetriebAnsprechpartner
             this.txtNummer = new DevExpress.XtraEditors.TextEdit();
             this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.txtVorname = new DevExpress.XtraEditors.TextEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtName.Properties)).BeginInit();
@@ -165,8 +165,8 @@ namespace UnitformBetriebAnsprechpartner
 
         private void formBetriebAnsprechpartner_Load(object sender, System.EventArgs e)
         {
-            FirebirdSql.Data.Firebird.FbCommand cmd;
-            FirebirdSql.Data.Firebird.FbDataReader reader = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd;
+            FirebirdSql.Data.FirebirdClient.FbDataReader reader = null;
 
             if (this.iNr == 0)
             {
@@ -177,14 +177,14 @@ namespace UnitformBetriebAnsprechpartner
             }
             else
             {
-                cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 try
                 {
                     cmd.Connection = this.fbCon;
                     cmd.CommandText = "SELECT NR, Name, Vorname FROM BETRIEBE_ANSPRECHPARTNER WHERE BETRIEBID = @BETRIEBID AND Nr = @Nr";
                     cmd.Prepare();
-                    cmd.Parameters.Add("@BETRIEBID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.iBetriebID;
-                    cmd.Parameters.Add("@Nr", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.iNr;
+                    cmd.Parameters.Add("@BETRIEBID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.iBetriebID;
+                    cmd.Parameters.Add("@Nr", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.iNr;
 
                     reader = cmd.ExecuteReader();
 
@@ -232,8 +232,8 @@ namespace UnitformBetriebAnsprechpartner
         protected bool CheckEingaben()
         {
             bool result = false;
-            FirebirdSql.Data.Firebird.FbCommand cmd = default(FirebirdSql.Data.Firebird.FbCommand);
-            FirebirdSql.Data.Firebird.FbDataReader reader = default(FirebirdSql.Data.Firebird.FbDataReader);
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = default(FirebirdSql.Data.FirebirdClient.FbCommand);
+            FirebirdSql.Data.FirebirdClient.FbDataReader reader = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
 
             try
             {
@@ -250,12 +250,12 @@ namespace UnitformBetriebAnsprechpartner
 
                 if (this.iNr == 0)
                 {
-                    cmd = new FirebirdSql.Data.Firebird.FbCommand();
+                    cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
                     cmd.Connection = fbCon;
                     cmd.CommandText = "SELECT COUNT(*) cnt from BETRIEBE_ANSPRECHPARTNER WHERE BETRIEBID = @BETRIEBID AND NR = @NR";
                     cmd.Prepare();
-                    cmd.Parameters.Add("@BETRIEBID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.iBetriebID;
-                    cmd.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = short.Parse(this.txtNummer.Text);
+                    cmd.Parameters.Add("@BETRIEBID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.iBetriebID;
+                    cmd.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = short.Parse(this.txtNummer.Text);
                     reader = cmd.ExecuteReader();
 
                     while (reader.Read())
@@ -296,7 +296,7 @@ namespace UnitformBetriebAnsprechpartner
 
         protected void Save()
         {
-            FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 
             try
             {
@@ -313,10 +313,10 @@ namespace UnitformBetriebAnsprechpartner
                     cmd.Prepare();
                 }
 
-                cmd.Parameters.Add("@BETRIEBID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.iBetriebID;
-                cmd.Parameters.Add("@NR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = short.Parse(this.txtNummer.Text);
-                cmd.Parameters.Add("@NAME", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = this.txtName.Text;
-                cmd.Parameters.Add("@VORNAME", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = this.txtVorname.Text;
+                cmd.Parameters.Add("@BETRIEBID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.iBetriebID;
+                cmd.Parameters.Add("@NR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = short.Parse(this.txtNummer.Text);
+                cmd.Parameters.Add("@NAME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = this.txtName.Text;
+                cmd.Parameters.Add("@VORNAME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = this.txtVorname.Text;
                 cmd.ExecuteReader().Close();
             }
             finally

@@ -9,7 +9,7 @@ namespace UnitformBuchungenEdit
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraNavBar;
 	using DevExpress.XtraTab;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
     using UnitVersionInfo.Units;
     using UnitPaul.Units;
     using UnitPaulCommon;
@@ -84,8 +84,8 @@ using UnitformFrmKeineSaetzeBuchungenExporteAuswaehlen;
         /// </summary>
         internal bool CheckEingaben()
         {
-            FirebirdSql.Data.Firebird.FbCommand fbqry = default(FirebirdSql.Data.Firebird.FbCommand);
-            FirebirdSql.Data.Firebird.FbDataReader rdr = default(FirebirdSql.Data.Firebird.FbDataReader);
+            FirebirdSql.Data.FirebirdClient.FbCommand fbqry = default(FirebirdSql.Data.FirebirdClient.FbCommand);
+            FirebirdSql.Data.FirebirdClient.FbDataReader rdr = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
             bool Result = false;
             DataRow r = default(DataRow);
             int i = 0;
@@ -307,10 +307,10 @@ using UnitformFrmKeineSaetzeBuchungenExporteAuswaehlen;
                             {
                                 // A new command is created on every pass through the loop. Only
                                 // the last command and reader are freed in the finally block.
-                                fbqry = new FirebirdSql.Data.Firebird.FbCommand();
+                                fbqry = new FirebirdSql.Data.FirebirdClient.FbCommand();
                                 fbqry.Connection = fbCon;
                                 fbqry.CommandText = "SELECT P_GUELTIGAB, P_GUELTIGBIS FROM BUCHUNGEN WHERE ID = @ID";
-                                fbqry.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(r["BuchungID"]);
+                                fbqry.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(r["BuchungID"]);
                                 rdr = fbqry.ExecuteReader();
                                 // If no row with this ID exists, the date is not checked against
                                 // any range for that entry.

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
@@ -96,8 +96,8 @@ namespace UnitformBuchungenEdit
         {
             // Einionzige Ernteeinheit für alle Parzellen
             int i;
-            FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
-            FirebirdSql.Data.Firebird.FbDataReader dr = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
             try
             {
                 cmd.Connection = fbCon;
@@ -137,8 +137,8 @@ namespace UnitformBuchungenEdit
         internal void InsertSaetze(UnitFormSaetzeSelect.TSelectedSatz[] saetze)
         {
             DataRowView drv;
-            FirebirdSql.Data.Firebird.FbDataReader dr = null;
-            FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
             string sParzelle = null;
             try
             {
@@ -225,9 +225,9 @@ namespace UnitformBuchungenEdit
         /// </summary>
         internal void Save_Buchungen_PSM()
         {
-            FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
             int i;
-            FirebirdSql.Data.Firebird.FbCommand cmdv = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand cmdv = new FirebirdSql.Data.FirebirdClient.FbCommand();
             try
             {
                 cmd.Connection = fbCon;
@@ -427,9 +427,9 @@ namespace UnitformBuchungenEdit
         /// </summary>
         internal bool IsAnbauart(UnitCommon.TAnbauarten aa)
         {
-            FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
             var retVal = default(bool);
-            FirebirdSql.Data.Firebird.FbDataReader dr = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader dr = null;
             try
             {
                 cmd.Connection = fbCon;

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitBase;
 using UnitDatenGlobal;
 using UnitDatenModul;
@@ -415,8 +415,8 @@ namespace UnitformBuchungenEdit
             this.daBuchungen_Arbeitsverfahren.InsertCommand = this.comBuchungen_Arbeitsverfahren_Insert;
             this.daBuchungen_Arbeitsverfahren.SelectCommand = this.comBuchungen_Arbeitsverfahren;
             this.daBuchungen_Arbeitsverfahren.UpdateCommand = this.comBuchungen_Arbeitsverfahren_Update;
-            this.daBuchungen_Arbeitsverfahren.RowUpdated += new FbRowUpdatedEventHandler(daBuchungen_Arbeitsverfahren_RowUpdated);
-            this.daBuchungen_Arbeitsverfahren.RowUpdating += new FbRowUpdatingEventHandler(daBuchungen_Arbeitsverfahren_RowUpdating);
+            this.daBuchungen_Arbeitsverfahren.RowUpdated += new EventHandler<FbRowUpdatedEventArgs>(daBuchungen_Arbeitsverfahren_RowUpdated);
+            this.daBuchungen_Arbeitsverfahren.RowUpdating += new EventHandler<FbRowUpdatingEventArgs>(daBuchungen_Arbeitsverfahren_RowUpdating);
 
             this.comBuchungen_Arbeitsverfahren_DELETE.CommandText = "DELETE FROM BUCHUNGEN_Arbeitsverfahren WHERE ARBEITSVERFAHRENID = @ARBEITSVER" +
                 "FAHRENID AND BUCHUNGID = @BUCHUNGID";
@@ -440,8 +440,8 @@ namespace UnitformBuchungenEdit
             this.daBuchungen_Personen.InsertCommand = this.comBuchungen_Personen_Insert;
             this.daBuchungen_Personen.SelectCommand = this.comBuchungen_Personen;
             this.daBuchungen_Personen.UpdateCommand = this.comBuchungen_Personen_Update;
-            this.daBuchungen_Personen.RowUpdated += new FbRowUpdatedEventHandler(daBuchungen_Personen_RowUpdated);
-            this.daBuchungen_Personen.RowUpdating += new FbRowUpdatingEventHandler(daBuchungen_Personen_RowUpdating);
+            this.daBuchungen_Personen.RowUpdated += new EventHandler<FbRowUpdatedEventArgs>(daBuchungen_Personen_RowUpdated);
+            this.daBuchungen_Personen.RowUpdating += new EventHandler<FbRowUpdatingEventArgs>(daBuchungen_Personen_RowUpdating);
             this.comBuchungen_Personen_Delete.CommandText = "DELETE FROM BUCHUNGEN_PERSONEN WHERE BUCHUNGID = @BUCHUNGID AND PERSONID = @PER" +
                 "SONID";
             this.comBuchungen_Personen_Delete.Parameters.Add(new FbParameter("@PERSONID", FbDbType.Integer, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PERSONID", DataRowVersion.Current, null));
@@ -469,8 +469,8 @@ namespace UnitformBuchungenEdit
             this.daBuchungen_Maschinen.InsertCommand = this.comBuchungen_Maschinen_Insert;
             this.daBuchungen_Maschinen.SelectCommand = this.comBuchungen_Maschinen;
             this.daBuchungen_Maschinen.UpdateCommand = this.comBuchungen_Maschinen_Update;
-            this.daBuchungen_Maschinen.RowUpdated += new FbRowUpdatedEventHandler(daBuchungen_Maschinen_RowUpdated);
-            this.daBuchungen_Maschinen.RowUpdating += new FbRowUpdatingEventHandler(daBuchungen_Maschinen_RowUpdating);
+            this.daBuchungen_Maschinen.RowUpdated += new EventHandler<FbRowUpdatedEventArgs>(daBuchungen_Maschinen_RowUpdated);
+            this.daBuchungen_Maschinen.RowUpdating += new EventHandler<FbRowUpdatingEventArgs>(daBuchungen_Maschinen_RowUpdating);
             this.comBuchungen_Maschinen_Delete.CommandText = "DELETE FROM BUCHUNGEN_MASCHINEN WHERE BUCHUNGID = @BUCHUNGID AND MASCHINEID = @M" +
                 "ASCHINEID";
             this.comBuchungen_Maschinen_Delete.Parameters.Add(new FbParameter("@MASCHINEID", FbDbType.Integer, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "MASCHINEID", DataRowVersion.Current, null));
@@ -495,8 +495,8 @@ namespace UnitformBuchungenEdit
             this.daBuchungen_Kommentare.InsertCommand = this.comBuchungen_Kommentare_Insert;
             this.daBuchungen_Kommentare.SelectCommand = this.comBuchungen_Kommentare;
             this.daBuchungen_Kommentare.UpdateCommand = this.comBuchungen_Kommentare_Update;
-            this.daBuchungen_Kommentare.RowUpdated += new FbRowUpdatedEventHandler(daBuchungen_Kommentare_RowUpdated);
-            this.daBuchungen_Kommentare.RowUpdating += new FbRowUpdatingEventHandler(daBuchungen_Kommentare_RowUpdating);
+            this.daBuchungen_Kommentare.RowUpdated += new EventHandler<FbRowUpdatedEventArgs>(daBuchungen_Kommentare_RowUpdated);
+            this.daBuchungen_Kommentare.RowUpdating += new EventHandler<FbRowUpdatingEventArgs>(daBuchungen_Kommentare_RowUpdating);
             this.comBuchungen_Kommentare_Delete.CommandText = "DELETE FROM BUCHUNGEN_KOMMENTARE WHERE BUCHUNGID = @BUCHUNGID AND KOMMENTARID = " +
                 "@KOMMENTARID AND TAETIGKEIT = @TAETIGKEIT";
             this.comBuchungen_Kommentare_Delete.Parameters.Add(new FbParameter("@KOMMENTARID", FbDbType.Integer, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "KOMMENTARID", DataRowVersion.Current, null));
@@ -529,8 +529,8 @@ namespace UnitformBuchungenEdit
             this.daBuchungen_Duengungen.InsertCommand = this.comBuchungen_Duengungen_Insert;
             this.daBuchungen_Duengungen.SelectCommand = this.comBuchungen_Duengungen;
             this.daBuchungen_Duengungen.UpdateCommand = this.comBuchungen_Duengungen_Update;
-            this.daBuchungen_Duengungen.RowUpdated += new FbRowUpdatedEventHandler(daBuchungen_Duengungen_RowUpdated);
-            this.daBuchungen_Duengungen.RowUpdating += new FbRowUpdatingEventHandler(daBuchungen_Duengungen_RowUpdating);
+            this.daBuchungen_Duengungen.RowUpdated += new EventHandler<FbRowUpdatedEventArgs>(daBuchungen_Duengungen_RowUpdated);
+            this.daBuchungen_Duengungen.RowUpdating += new EventHandler<FbRowUpdatingEventArgs>(daBuchungen_Duengungen_RowUpdating);
             this.comBuchungen_Duengungen_Insert.CommandText = "INSERT INTO BUCHUNGEN_DUENGUNGEN (DUENGEMITTELID, BUCHUNGID, MENGE) VALUES (@DUEN" +
                 "GEMITTELID, @BUCHUNGID, @MENGE)";
             this.comBuchungen_Duengungen_Insert.Parameters.Add(new FbParameter("@DUENGEMITTELID", FbDbType.Integer, 0, ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "DUENGEMITTELID", DataRowVersion.Current, null));
@@ -553,8 +553,8 @@ namespace UnitformBuchungenEdit
             this.daBuchungen_PSM.InsertCommand = this.comBuchungen_PSM_Insert;
             this.daBuchungen_PSM.SelectCommand = this.comBuchungen_PSM;
             this.daBuchungen_PSM.UpdateCommand = this.comBuchungen_PSM_UPDATE;
-            this.daBuchungen_PSM.RowUpdated += new FbRowUpdatedEventHandler(daBuchungen_PSM_RowUpdated);
-            this.daBuchungen_PSM.RowUpdating += new FbRowUpdatingEventHandler(daBuchungen_PSM_RowUpdating);
+            this.daBuchungen_PSM.RowUpdated += new EventHandler<FbRowUpdatedEventArgs>(daBuchungen_PSM_RowUpdated);
+            this.daBuchungen_PSM.RowUpdating += new EventHandler<FbRowUpdatingEventArgs>(daBuchungen_PSM_RowUpdating);
             this.comBuchungen_PSM_DELETE.CommandText = "DELETE FROM BUCHUNGEN_PSM WHERE BUCHUNGID = @BUCHUNGID AND PSMID = @PSMID AND A" +
                 "NBAUARTID = @ANBAUARTID AND KULTURARTID = @KULTURARTID AND INDIKATIONID = @INDIK" +
                 "ATIONID";

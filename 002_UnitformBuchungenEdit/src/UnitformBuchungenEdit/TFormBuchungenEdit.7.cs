@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
@@ -20,12 +20,12 @@ namespace UnitformBuchungenEdit
 			this.comBuchungen_PSM_Insert.CommandText = "INSERT INTO BUCHUNGEN_PSM (BUCHUNGID, PSMID, ANBAUARTID, KULTURARTID, INDIKATIONID, EIN" +
     "SATZGRUNDID, MENGE) VALUES (@BUCHUNGID, @PSMID, @ANBAUARTID, @KULTURARTID, @INDIKATI" +
     "ONID, @EINSATZGRUNDID, @MENGE)";
-			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PSMID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ANBAUARTID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ANBAUARTID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@INDIKATIONID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "INDIKATIONID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@EINSATZGRUNDID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "EINSATZGRUNDID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MENGE", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "MENGE", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PSMID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ANBAUARTID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "KULTURARTID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@INDIKATIONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "INDIKATIONID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@EINSATZGRUNDID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "EINSATZGRUNDID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_Insert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "MENGE", System.Data.DataRowVersion.Current, null));
 
 			this.comBuchungen_PSM.CommandText = "SELECT\r\n    B.PSMID,\r\n    B.ANBAUARTID,\r\n    B.KULTURARTID,\r\n    B.INDIKATIONID,\r\n  " +
     "  B.EINSATZGRUNDID,\r\n    B.MENGE,\r\n    PSM.Bezeichnung as PSMBezeichnung,\r\n    IIF(paki." +
@@ -41,22 +41,22 @@ namespace UnitformBuchungenEdit
     "\r\n                                                paki.indikationid = b.indikationid)\r" +
     "\nleft outer join einheiten e on (e.id = paki.aufwandmengetateinheitid)\r\nWHERE BUCHUNGI" +
     "D = @BUCHUNGID";
-			this.comBuchungen_PSM.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comBuchungen_PSM.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 
 			this.comBuchungen_PSM_UPDATE.CommandText = "UPDATE BUCHUNGEN_PSM SET PSMID = @PSMID, AnbauartID = @AnbauartID, kulturartID = @kul" +
     "turartID, IndikationID = @IndikationID, EinsatzgrundID = @EinsatzgrundID, Menge = @" +
     "Menge WHERE BUCHUNGID = @BUCHUNGID AND PSMID = @PSMID_OLD AND AnbauartID = @Anbauart" +
     "ID_OLD AND kulturartID = @kulturartID_OLD AND IndikationID = @IndikationID_OLD";
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PSMID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID_OLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PSMID", System.Data.DataRowVersion.Original, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AnbauartID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "AnbauartID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@AnbauartID_OLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "AnbauartID", System.Data.DataRowVersion.Original, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@kulturartID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "kulturartID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@kulturartID_OLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "kulturartID", System.Data.DataRowVersion.Original, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@IndikationID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "IndikationID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@IndikationID_OLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "IndikationID", System.Data.DataRowVersion.Original, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@EinsatzgrundID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "EinsatzgrundID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@Menge", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "Menge", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PSMID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PSMID", System.Data.DataRowVersion.Original, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AnbauartID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "AnbauartID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AnbauartID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "AnbauartID", System.Data.DataRowVersion.Original, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@kulturartID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "kulturartID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@kulturartID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "kulturartID", System.Data.DataRowVersion.Original, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@IndikationID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "IndikationID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@IndikationID_OLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "IndikationID", System.Data.DataRowVersion.Original, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@EinsatzgrundID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "EinsatzgrundID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_PSM_UPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@Menge", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "Menge", System.Data.DataRowVersion.Current, null));
 
 
 			this.daEinsatzgruende.DeleteCommand =  this.FbCommand35;
@@ -68,22 +68,22 @@ namespace UnitformBuchungenEdit
 			this.daBuchungen_Parzellen.DeleteCommand =  this.comBuchungen_ParzellenDELETE;
 			this.daBuchungen_Parzellen.InsertCommand =  this.comBuchungen_ParzellenINSERT;
 			this.daBuchungen_Parzellen.UpdateCommand =  this.comBuchungen_ParzellenUPDATE;
-			this.daBuchungen_Parzellen.RowUpdating += new FirebirdSql.Data.Firebird.FbRowUpdatingEventHandler(this.daBuchungen_Parzellen_RowUpdating);
+			this.daBuchungen_Parzellen.RowUpdating += new EventHandler<FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs>(this.daBuchungen_Parzellen_RowUpdating);
 			this.comBuchungen_ParzellenDELETE.CommandText = "DELETE FROM BUCHUNGEN_PARZELLEN WHERE BUCHUNGID =  @BUCHUNGID AND PARZELLEID = @PARZE" +
     "LLEID";
-			this.comBuchungen_ParzellenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "BUCHUNGID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_ParzellenDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PARZELLEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "BUCHUNGID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PARZELLEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Current, null));
 			this.comBuchungen_ParzellenINSERT.CommandText = "INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (@BUCHUNGID, @PA" +
     "RZELLEID, @QSID)";
-			this.comBuchungen_ParzellenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "BUCHUNGID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_ParzellenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PARZELLEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_ParzellenINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@QSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "QSID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "BUCHUNGID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PARZELLEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@QSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "QSID", System.Data.DataRowVersion.Current, null));
 			this.comBuchungen_ParzellenUPDATE.CommandText = "UPDATE BUCHUNGEN_PARZELLEN SET ParzelleID = @PARZELLEID, QSID = @QSID WHERE BUCHUNGID" +
     " = @BUCHUNGID AND PARZELLEID = @PARZELLEIDOLD";
-			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PARZELLEID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Current, null));
-			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "BUCHUNGID", System.Data.DataRowVersion.Original, null));
-			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PARZELLEIDOLD", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Original, null));
-			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@QSID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "QSID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PARZELLEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Current, null));
+			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "BUCHUNGID", System.Data.DataRowVersion.Original, null));
+			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PARZELLEIDOLD", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PARZELLEID", System.Data.DataRowVersion.Original, null));
+			this.comBuchungen_ParzellenUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@QSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "QSID", System.Data.DataRowVersion.Current, null));
 
 			this.daUnterlagen.SelectCommand =  this.comUnterlagen;
 			this.comUnterlagen.CommandText = "SELECT ID, NR, BEZEICHNUNG FROM UNTERLAGEN";

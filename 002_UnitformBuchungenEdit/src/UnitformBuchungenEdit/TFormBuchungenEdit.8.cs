@@ -5,7 +5,7 @@ using Borland.Vcl;
 
 using UnitCommon.Units;
 using UnitCommon;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitformBuchungenEdit
 {
@@ -355,43 +355,43 @@ namespace UnitformBuchungenEdit
 			}
 		}
 
-		private void daBuchungen_Arbeitsverfahren_RowUpdating(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void daBuchungen_Arbeitsverfahren_RowUpdating(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			e.Command.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iID;
 		}
 
-		private void daBuchungen_Arbeitsverfahren_RowUpdated(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatedEventArgs e)
+		private void daBuchungen_Arbeitsverfahren_RowUpdated(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatedEventArgs e)
 		{
 			e.Command.Parameters.RemoveAt("@BUCHUNGID");
 		}
 
-		private void daBuchungen_Personen_RowUpdating(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void daBuchungen_Personen_RowUpdating(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			e.Command.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iID;
 		}
 
-		private void daBuchungen_Personen_RowUpdated(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatedEventArgs e)
+		private void daBuchungen_Personen_RowUpdated(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatedEventArgs e)
 		{
 			e.Command.Parameters.RemoveAt("@BUCHUNGID");
 		}
 
-		private void daBuchungen_Maschinen_RowUpdating(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void daBuchungen_Maschinen_RowUpdating(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			e.Command.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iID;
 		}
 
-		private void daBuchungen_Maschinen_RowUpdated(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatedEventArgs e)
+		private void daBuchungen_Maschinen_RowUpdated(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatedEventArgs e)
 		{
 			e.Command.Parameters.RemoveAt("@BUCHUNGID");
 		}
 
-		private void daBuchungen_Kommentare_RowUpdating(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void daBuchungen_Kommentare_RowUpdating(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			e.Command.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iID;
 			e.Command.Parameters.Add("@TAETIGKEIT", FbDbType.Integer).Value = (sbyte) UpdateTaetigkeit;
 		}
 
-		private void daBuchungen_Kommentare_RowUpdated(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatedEventArgs e)
+		private void daBuchungen_Kommentare_RowUpdated(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatedEventArgs e)
 		{
 			e.Command.Parameters.RemoveAt("@BUCHUNGID");
 			e.Command.Parameters.RemoveAt("@TAETIGKEIT");
@@ -530,12 +530,12 @@ namespace UnitformBuchungenEdit
 			}
 		}
 
-		private void daBuchungen_Duengungen_RowUpdating(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void daBuchungen_Duengungen_RowUpdating(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			e.Command.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iID;
 		}
 
-		private void daBuchungen_Duengungen_RowUpdated(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatedEventArgs e)
+		private void daBuchungen_Duengungen_RowUpdated(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatedEventArgs e)
 		{
 			e.Command.Parameters.RemoveAt("@BUCHUNGID");
 		}

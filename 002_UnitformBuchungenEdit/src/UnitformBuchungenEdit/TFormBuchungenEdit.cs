@@ -1,7 +1,7 @@
 using Borland.Delphi;
 using System.Windows.Forms;
 using System.ComponentModel;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitMibelioCommon;
 using UnitCommon;
 
@@ -33,12 +33,12 @@ namespace UnitformBuchungenEdit
 		/// Kept as a field rather than a local, so the same command object and its parameters can
 		/// be reused each time a plot's area is read. It stays null until it is assigned.
 		/// </summary>
-		internal global::FirebirdSql.Data.Firebird.FbCommand F_cParzelleFlaeche;
+		internal global::FirebirdSql.Data.FirebirdClient.FbCommand F_cParzelleFlaeche;
 		/// <summary>
 		/// A second reusable command, kept apart from the plot-area command. Area queries at plot
 		/// level and at record level therefore never share parameters.
 		/// </summary>
-		internal global::FirebirdSql.Data.Firebird.FbCommand F_cBuchungFlaeche;
+		internal global::FirebirdSql.Data.FirebirdClient.FbCommand F_cBuchungFlaeche;
     /// <summary>
     /// No initializer, so this is null until it is assigned. Every use depends on that assignment
     /// having happened first.
@@ -46,15 +46,15 @@ namespace UnitformBuchungenEdit
     internal TMibelioCommon F_PC;
 
     private System.ComponentModel.Container Components;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
     private System.Data.DataSet dsBuchungen;
     /// <summary>
     /// Public, so code outside the form can assign it or read it. Every adapter and command that
     /// runs through it needs it set before any query runs.
     /// </summary>
-    public global::FirebirdSql.Data.Firebird.FbConnection fbCon;
+    public global::FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
     /// <summary>
     /// Public, so a caller can preset it. It is a Delphi runtime date type, not System.DateTime, so
     /// values crossing between the two need converting.
@@ -69,11 +69,11 @@ namespace UnitformBuchungenEdit
     private System.Windows.Forms.Panel pnlTop;
     private System.Windows.Forms.Splitter spltTop;
     private DevExpress.XtraEditors.ListBoxControl lstBuchungsarten;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_Arbeitsverfahren;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Arbeitsverfahren;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand5;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand6;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_Arbeitsverfahren;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Arbeitsverfahren;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
     private System.Data.DataTable dtBuchungen_Arbeitsverfahren;
     private System.Data.DataColumn DataColumn4;
     private System.Data.DataColumn DataColumn5;
@@ -84,11 +84,11 @@ namespace UnitformBuchungenEdit
     private System.Windows.Forms.Label Label1;
     private System.Windows.Forms.Panel pnlBuchungsarten;
     private System.Windows.Forms.Label Label2;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_Personen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Personen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Duengungen_Delete;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand9;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Arbeitsverfahren_DELETE;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_Personen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Personen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Duengungen_Delete;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Arbeitsverfahren_DELETE;
     private System.Data.DataTable dtBuchungen_Personen;
     private System.Data.DataColumn DataColumn7;
     private System.Data.DataColumn DataColumn8;
@@ -96,11 +96,11 @@ namespace UnitformBuchungenEdit
     private System.Windows.Forms.Label Label3;
     private DevExpress.XtraGrid.GridControl grdBuchungen_Personen;
     private DevExpress.XtraGrid.Views.Grid.GridView gvBuchungen_Personen;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_Maschinen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Maschinen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Arbeitsverfahren_Insert;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Arbeitsverfahren_Update;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Personen_Delete;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_Maschinen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Maschinen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Arbeitsverfahren_Insert;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Arbeitsverfahren_Update;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Personen_Delete;
     private System.Data.DataTable dtBuchungen_Maschinen;
     private System.Data.DataColumn DataColumn11;
     private System.Windows.Forms.Panel pnlMaschinen;
@@ -109,11 +109,11 @@ namespace UnitformBuchungenEdit
     private DevExpress.XtraGrid.Views.Grid.GridView gvBuchungen_maschinen;
     private System.Windows.Forms.Panel pnlBottom;
     private DevExpress.XtraEditors.MemoEdit memBemerkungen;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_Kommentare;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Kommentare;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Personen_Insert;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Kommentare_Delete;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Personen_Update;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_Kommentare;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Kommentare;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Personen_Insert;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Kommentare_Delete;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Personen_Update;
     /// <summary>
     /// Comments are kept in five separate tables, one per work tab: tillage, planting, fertilising,
     /// plant protection and harvest. Each has its own grid, so a change to one tab's comments never
@@ -143,20 +143,20 @@ namespace UnitformBuchungenEdit
     /// separate master table, not from the record's own table.
     /// </summary>
     private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit leARBEITSVERFAHREN;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daArbeitsverfahren;
-    private global::FirebirdSql.Data.Firebird.FbCommand comArbeitsverfahren;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand17;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Maschinen_Insert;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand19;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daArbeitsverfahren;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comArbeitsverfahren;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand17;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Maschinen_Insert;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand19;
     private System.Data.DataTable dtArbeitsverfahren;
     private System.Data.DataColumn DataColumn17;
     private System.Data.DataColumn DataColumn18;
     private System.Data.DataColumn DataColumn19;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daPersonen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comPersonen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Maschinen_Update;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand21;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Kommentare_Update;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daPersonen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comPersonen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Maschinen_Update;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand21;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Kommentare_Update;
     private System.Data.DataTable dtPersonen;
     private System.Data.DataColumn DataColumn20;
     private System.Data.DataColumn DataColumn21;
@@ -168,11 +168,11 @@ namespace UnitformBuchungenEdit
     private System.Data.DataColumn DataColumn9;
     private DevExpress.XtraGrid.Columns.GridColumn colStunden1;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit txtBuchungen_Maschinen_Stunden;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daMaschinen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comMaschinen;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand23;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Kommentare_Insert;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand25;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daMaschinen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comMaschinen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand23;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Kommentare_Insert;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand25;
     private System.Data.DataTable dtMaschinen;
     private System.Data.DataColumn DataColumn10;
     private System.Data.DataColumn DataColumn12;
@@ -184,11 +184,11 @@ namespace UnitformBuchungenEdit
     private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit RepositoryItemGridLookUpEdit1;
     private DevExpress.XtraGrid.Views.Grid.GridView RepositoryItemGridLookUpEdit1View;
     private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit leMaschinen;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daKommentare;
-    private global::FirebirdSql.Data.Firebird.FbCommand comKommentare;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand26;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand27;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Maschinen_Delete;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daKommentare;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comKommentare;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand26;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand27;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Maschinen_Delete;
     private System.Data.DataTable dtKommentare;
     private System.Data.DataColumn DataColumn24;
     private System.Data.DataColumn DataColumn25;
@@ -216,22 +216,22 @@ namespace UnitformBuchungenEdit
     private DevExpress.XtraEditors.TextEdit txtP_Anzahl;
     private DevExpress.XtraEditors.TextEdit txtP_AnzahlHA;
     private DevExpress.XtraEditors.TextEdit txtP_Satz;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten;
-    private global::FirebirdSql.Data.Firebird.FbCommand comKulturarten;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand10;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand11;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand12;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand10;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand11;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand12;
     private System.Data.DataTable dtKulturarten;
     private System.Data.DataColumn DataColumn6;
     private System.Data.DataColumn DataColumn15;
     private System.Data.DataColumn DataColumn16;
     private DevExpress.XtraEditors.LookUpEdit leP_Kulturart;
     private DevExpress.XtraEditors.SimpleButton btnP_KulturartStammdaten;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten_Sorten;
-    private global::FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand13;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand14;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand15;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten_Sorten;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand13;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand14;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand15;
     private System.Data.DataTable dtKulturarten_Sorten;
 
     private System.Data.DataColumn DataColumn27;
@@ -265,12 +265,12 @@ namespace UnitformBuchungenEdit
     private DevExpress.XtraGrid.Views.Grid.GridView GridView4;
     private DevExpress.XtraGrid.Columns.GridColumn GridColumn4;
     private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit RepositoryItemLookUpEdit4;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand20;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_Duengungen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Duengungen;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Duengungen_Insert;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_Duengungen_Update;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand28;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand20;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_Duengungen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Duengungen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Duengungen_Insert;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_Duengungen_Update;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand28;
     /// <summary>
     /// Fertilising lines have their own adapter with separate insert, update and delete commands.
     /// They are therefore written back row by row, independently of the other tables.
@@ -288,11 +288,11 @@ namespace UnitformBuchungenEdit
     private System.Data.DataColumn DataColumn46;
     private System.Data.DataColumn DataColumn47;
     private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit leDuengemittelID;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daDuengemittel;
-    private global::FirebirdSql.Data.Firebird.FbCommand comDuengemitel;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand29;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand30;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand31;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daDuengemittel;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comDuengemitel;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand29;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand30;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand31;
     /// <summary>
     /// Plant-protection lines carry several identifier columns, each with its own display-text
     /// column declared further down. The identifiers are what get stored, and the display columns
@@ -305,11 +305,11 @@ namespace UnitformBuchungenEdit
     private System.Data.DataColumn DataColumn51;
     private System.Data.DataColumn DataColumn52;
     private System.Data.DataColumn DataColumn53;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_PSM;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_PSM;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_PSM_Insert;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_PSM_UPDATE;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_PSM_DELETE;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_PSM;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_PSM;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_PSM_Insert;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_PSM_UPDATE;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_PSM_DELETE;
     private DevExpress.XtraGrid.GridControl grdBuchungen_PSM;
     private DevExpress.XtraGrid.Views.Grid.GridView gvBuchungen_PSM;
     private DevExpress.XtraGrid.Columns.GridColumn colPSMID;
@@ -318,7 +318,7 @@ namespace UnitformBuchungenEdit
     private DevExpress.XtraGrid.Columns.GridColumn colIndikationID;
     private DevExpress.XtraGrid.Columns.GridColumn colEinsatzgrundID;
     private DevExpress.XtraGrid.Columns.GridColumn colMenge1;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand34;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand34;
     private System.Data.DataColumn DataColumn54;
     private System.Data.DataColumn DataColumn55;
     private System.Data.DataColumn DataColumn56;
@@ -331,11 +331,11 @@ namespace UnitformBuchungenEdit
     private System.Data.DataColumn DataColumn58;
     private System.Data.DataColumn DataColumn59;
     private System.Data.DataColumn DataColumn60;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daEinsatzgruende;
-    private global::FirebirdSql.Data.Firebird.FbCommand comEinsatzgruende;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand32;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand33;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand35;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daEinsatzgruende;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comEinsatzgruende;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand32;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand33;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand35;
     private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit RepositoryItemLookUpEdit6;
     private System.Data.DataColumn DataColumn62;
     private DevExpress.XtraGrid.Columns.GridColumn colEinheit;
@@ -367,11 +367,11 @@ namespace UnitformBuchungenEdit
     /// </summary>
     private DevExpress.XtraEditors.Repository.RepositoryItemComboBox cboParzelleSatz;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit txtBuchungen_Parzellen_ParzelleBezeichnung;
-    private global::FirebirdSql.Data.Firebird.FbDataAdapter daBuchungen_Parzellen;
-    private global::FirebirdSql.Data.Firebird.FbCommand FbCommand1;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_ParzellenINSERT;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_ParzellenUPDATE;
-    private global::FirebirdSql.Data.Firebird.FbCommand comBuchungen_ParzellenDELETE;
+    private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daBuchungen_Parzellen;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand1;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_ParzellenINSERT;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_ParzellenUPDATE;
+    private global::FirebirdSql.Data.FirebirdClient.FbCommand comBuchungen_ParzellenDELETE;
     private System.Data.DataColumn DataColumn70;
     /// <summary>
     /// A second date editor next to the main date, so a piece of work can cover a span from one

@@ -17,18 +17,18 @@ namespace UnitformLager_Buchungen_Duengemittel
         private DevExpress.XtraEditors.LabelControl LabelControl1;
         private DevExpress.XtraEditors.TextEdit txtDuengemittelNr;
         private DevExpress.XtraEditors.TextEdit txtDuengemittelBezeichnung;
-        private FirebirdSql.Data.Firebird.FbConnection fbCon;
+        private FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         private System.Data.DataSet ds;
         private System.Data.DataTable dtLager_Buchungen_Duengemittel;
         private System.Data.DataColumn DataColumn1;
         private System.Data.DataColumn DataColumn2;
         private System.Data.DataColumn DataColumn3;
         private System.Data.DataColumn DataColumn4;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daLager_Buchungen_Duengemittel;
-        private FirebirdSql.Data.Firebird.FbCommand comLager_Buchungen_Duengemittel;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-        private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daLager_Buchungen_Duengemittel;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comLager_Buchungen_Duengemittel;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+        private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 
         private DevExpress.XtraGrid.GridControl grdBuchungen;
         private DevExpress.XtraGrid.Views.Grid.GridView gvBuchungen;
@@ -68,18 +68,18 @@ namespace UnitformLager_Buchungen_Duengemittel
             this.txtDuengemittelBezeichnung = new DevExpress.XtraEditors.TextEdit();
             this.txtDuengemittelNr = new DevExpress.XtraEditors.TextEdit();
             this.LabelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.ds = new System.Data.DataSet();
             this.dtLager_Buchungen_Duengemittel = new System.Data.DataTable();
             this.DataColumn1 = new System.Data.DataColumn();
             this.DataColumn2 = new System.Data.DataColumn();
             this.DataColumn3 = new System.Data.DataColumn();
             this.DataColumn4 = new System.Data.DataColumn();
-            this.daLager_Buchungen_Duengemittel = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comLager_Buchungen_Duengemittel = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-            this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daLager_Buchungen_Duengemittel = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comLager_Buchungen_Duengemittel = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.grdBuchungen = new DevExpress.XtraGrid.GridControl();
             this.gvBuchungen = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -191,7 +191,7 @@ namespace UnitformLager_Buchungen_Duengemittel
             // 
             this.comLager_Buchungen_Duengemittel.CommandText = "SELECT ID, Menge, DATUMZEIT, BEMERKUNG FROM LAGER_BUCHUNGEN_Duengemittel WHERE Due" +
                 "ngemittelID = @DuengemittelID";
-            this.comLager_Buchungen_Duengemittel.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DuengemittelID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comLager_Buchungen_Duengemittel.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DuengemittelID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             // 
             // grdBuchungen
             // 
@@ -462,7 +462,7 @@ namespace UnitformLager_Buchungen_Duengemittel
             {
                 if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diese Buchung wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    FirebirdSql.Data.Firebird.FbCommand fbCmd = new FirebirdSql.Data.Firebird.FbCommand("DELETE FROM LAGER_BUCHUNGEN_Duengemittel WHERE ID = @ID", this.fbCon);
+                    FirebirdSql.Data.FirebirdClient.FbCommand fbCmd = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM LAGER_BUCHUNGEN_Duengemittel WHERE ID = @ID", this.fbCon);
                     try
                     {
                         // The command is prepared before its parameter is added, which is the same
@@ -471,7 +471,7 @@ namespace UnitformLager_Buchungen_Duengemittel
                         // The ID is read from the grid's focused row, not from the selection array
                         // checked above. With the single-row selection this view has, they are the
                         // same row.
-                        fbCmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvBuchungen, "ID");
+                        fbCmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvBuchungen, "ID");
                         fbCmd.ExecuteNonQuery();
                         // The grid is reloaded so the deleted row disappears. It is not reached if
                         // ExecuteNonQuery throws, but the command is still freed.
@@ -534,7 +534,7 @@ namespace UnitformLager_Buchungen_Duengemittel
             this.daLager_Buchungen_Duengemittel.Fill(this.dtLager_Buchungen_Duengemittel);
         }
 
-        public TFormLager_Buchungen_Duengemittel(FirebirdSql.Data.Firebird.FbConnection con)
+        public TFormLager_Buchungen_Duengemittel(FirebirdSql.Data.FirebirdClient.FbConnection con)
         {
             InitializeComponent();
             // The connection is owned by the caller and replaces the one created in
@@ -553,12 +553,12 @@ namespace UnitformLager_Buchungen_Duengemittel
                 // fields and the grid are refreshed from the database on every assignment, so set
                 // it only after the constructor has supplied the connection.
                 this.F_DuengemittelID = value;
-                FirebirdSql.Data.Firebird.FbCommand fbCmd = new FirebirdSql.Data.Firebird.FbCommand("SELECT NR, BEZEICHNUNG FROM Duengemittel WHERE ID = @ID", this.fbCon);
-                FirebirdSql.Data.Firebird.FbDataReader fbRead = default(FirebirdSql.Data.Firebird.FbDataReader);
+                FirebirdSql.Data.FirebirdClient.FbCommand fbCmd = new FirebirdSql.Data.FirebirdClient.FbCommand("SELECT NR, BEZEICHNUNG FROM Duengemittel WHERE ID = @ID", this.fbCon);
+                FirebirdSql.Data.FirebirdClient.FbDataReader fbRead = default(FirebirdSql.Data.FirebirdClient.FbDataReader);
                 try
                 {
                     fbCmd.Prepare();
-                    fbCmd.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.F_DuengemittelID;
+                    fbCmd.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.F_DuengemittelID;
                     fbRead = fbCmd.ExecuteReader();
                     // If no product has this ID, the header keeps its previous text, but the grid
                     // is still reloaded for the new ID below.

@@ -9,7 +9,7 @@ using Borland.Delphi;
 using Borland.Vcl.Units;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitformLager_Buchungen_Duengemittel_Edit
 {
@@ -46,7 +46,7 @@ namespace UnitformLager_Buchungen_Duengemittel_Edit
                 Command.Prepare();
                 // Parameters are added after Prepare; the same order is used for every command in
                 // this form.
-                Command.Parameters.Add("@DuengemittelID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_DuengemittelID;
+                Command.Parameters.Add("@DuengemittelID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_DuengemittelID;
                 Reader = Command.ExecuteReader();
                 // The unit label stays empty when the fertiliser row is missing or has no unit,
                 // because the outer join yields NULL.
@@ -88,7 +88,7 @@ namespace UnitformLager_Buchungen_Duengemittel_Edit
             this.LabelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.LabelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.memBemerkung = new DevExpress.XtraEditors.MemoEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.txtMenge = new DevExpress.XtraEditors.TextEdit();
             this.lEinheit = new DevExpress.XtraEditors.LabelControl();
             this.pnlButtons.SuspendLayout();
@@ -238,7 +238,7 @@ namespace UnitformLager_Buchungen_Duengemittel_Edit
         private DevExpress.XtraEditors.LabelControl LabelControl3;
         private DevExpress.XtraEditors.MemoEdit memBemerkung;
         private System.Windows.Forms.Panel pnlButtons;
-        private FirebirdSql.Data.Firebird.FbConnection fbCon;
+        private FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         private DevExpress.XtraEditors.LabelControl lEinheit;
 
         #region Manual Codesegment 'LocalDeclarations'
@@ -321,15 +321,15 @@ namespace UnitformLager_Buchungen_Duengemittel_Edit
                 }
 
                 Command.Prepare();
-                Command.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_ID;
-                Command.Parameters.Add("@MENGE", FirebirdSql.Data.Firebird.FbDbType.Float).Value = txtMenge.EditValue;
+                Command.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_ID;
+                Command.Parameters.Add("@MENGE", FirebirdSql.Data.FirebirdClient.FbDbType.Float).Value = txtMenge.EditValue;
                 // Date and time are kept in two editors and merged into one timestamp, for example
                 // the date from 10.03.2009 and the time 14:30 give 10.03.2009 14:30.
-                Command.Parameters.Add("@DATUMZEIT", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = UnitCommon.Units.UnitCommon.CombineDateTime(deDatum.DateTime, teZeit.Time);
+                Command.Parameters.Add("@DATUMZEIT", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = UnitCommon.Units.UnitCommon.CombineDateTime(deDatum.DateTime, teZeit.Time);
                 // The remark is passed as the editor value, so an empty memo may be written as an
                 // empty string or as NULL depending on what the editor holds.
-                Command.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.Firebird.FbDbType.VarChar).Value = memBemerkung.EditValue;
-                Command.Parameters.Add("@DuengemittelID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_DuengemittelID;
+                Command.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = memBemerkung.EditValue;
+                Command.Parameters.Add("@DuengemittelID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_DuengemittelID;
                 Command.ExecuteNonQuery();
             }
             finally
@@ -360,7 +360,7 @@ namespace UnitformLager_Buchungen_Duengemittel_Edit
                     try
                     {
                         Command.Prepare();
-                        Command.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_ID;
+                        Command.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_ID;
                         qryNeu = Command.ExecuteReader();
                         // When no row has this ID, the editors keep their previous contents while
                         // ID still reports the requested value.

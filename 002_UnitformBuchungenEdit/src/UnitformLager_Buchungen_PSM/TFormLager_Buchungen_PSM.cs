@@ -13,7 +13,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Windows.Forms;
 using UnitCommon.Units;
 using System.Runtime.CompilerServices;
@@ -40,18 +40,18 @@ namespace UnitformLager_Buchungen_PSM {
 			txtPSMBezeichnung = new DevExpress.XtraEditors.TextEdit();
 			txtPSMNr = new DevExpress.XtraEditors.TextEdit();
 			LabelControl1 = new DevExpress.XtraEditors.LabelControl();
-			fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			ds = new System.Data.DataSet();
 			dtLager_Buchungen_PSM = new System.Data.DataTable();
 			DataColumn1 = new System.Data.DataColumn();
 			DataColumn2 = new System.Data.DataColumn();
 			DataColumn3 = new System.Data.DataColumn();
 			DataColumn4 = new System.Data.DataColumn();
-			daLager_Buchungen_PSM = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comLager_Buchungen_PSM = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			daLager_Buchungen_PSM = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comLager_Buchungen_PSM = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			grdBuchungen = new DevExpress.XtraGrid.GridControl();
 			gvBuchungen = new DevExpress.XtraGrid.Views.Grid.GridView();
 			colID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -168,7 +168,7 @@ namespace UnitformLager_Buchungen_PSM {
 			// 
 			this.comLager_Buchungen_PSM.CommandText = "SELECT ID, Menge, DATUMZEIT, BEMERKUNG FROM LAGER_BUCHUNGEN_PSM " +
 				"WHERE PSMID = @PSMID";
-			this.comLager_Buchungen_PSM.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PSMID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comLager_Buchungen_PSM.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// grdBuchungen
 			// 
@@ -403,18 +403,18 @@ namespace UnitformLager_Buchungen_PSM {
 		private DevExpress.XtraEditors.LabelControl LabelControl1;
 		private DevExpress.XtraEditors.TextEdit txtPSMNr;
 		private DevExpress.XtraEditors.TextEdit txtPSMBezeichnung;
-		private FirebirdSql.Data.Firebird.FbConnection fbCon;
+		private FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		private System.Data.DataSet ds;
 		private System.Data.DataTable dtLager_Buchungen_PSM;
 		private System.Data.DataColumn DataColumn1;
 		private System.Data.DataColumn DataColumn2;
 		private System.Data.DataColumn DataColumn3;
 		private System.Data.DataColumn DataColumn4;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daLager_Buchungen_PSM;
-		private FirebirdSql.Data.Firebird.FbCommand comLager_Buchungen_PSM;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daLager_Buchungen_PSM;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comLager_Buchungen_PSM;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraGrid.GridControl grdBuchungen;
 		private DevExpress.XtraGrid.Views.Grid.GridView gvBuchungen;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
@@ -503,13 +503,13 @@ namespace UnitformLager_Buchungen_PSM {
 			{
 				if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diese Buchung wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 				{
-					FirebirdSql.Data.Firebird.FbCommand DeleteCommand = new FbCommand("DELETE FROM LAGER_BUCHUNGEN_PSM WHERE ID = @ID", this.fbCon);
+					FirebirdSql.Data.FirebirdClient.FbCommand DeleteCommand = new FbCommand("DELETE FROM LAGER_BUCHUNGEN_PSM WHERE ID = @ID", this.fbCon);
 					try
 					{
 						DeleteCommand.Prepare();
 						// Only the focused row's booking is deleted, even when several rows are
 						// selected.
-						DeleteCommand.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvBuchungen, "ID");
+						DeleteCommand.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(gvBuchungen, "ID");
 						DeleteCommand.ExecuteNonQuery();
 						// The grid is reloaded from the database instead of removing the row
 						// locally, so it shows exactly what is stored.
@@ -573,7 +573,7 @@ namespace UnitformLager_Buchungen_PSM {
 			daLager_Buchungen_PSM.Fill(dtLager_Buchungen_PSM);
 		}
 	
-		public TFormLager_Buchungen_PSM(FirebirdSql.Data.Firebird.FbConnection con)
+		public TFormLager_Buchungen_PSM(FirebirdSql.Data.FirebirdClient.FbConnection con)
 			: base()
 		{
 			
@@ -601,15 +601,15 @@ namespace UnitformLager_Buchungen_PSM {
 			set
 			{
 				F_PSMID = value;
-				FirebirdSql.Data.Firebird.FbDataReader drData = null;
-				FirebirdSql.Data.Firebird.FbCommand command = new FbCommand("SELECT NR, BEZEICHNUNG FROM PSM WHERE ID = @ID", fbCon);
+				FirebirdSql.Data.FirebirdClient.FbDataReader drData = null;
+				FirebirdSql.Data.FirebirdClient.FbCommand command = new FbCommand("SELECT NR, BEZEICHNUNG FROM PSM WHERE ID = @ID", fbCon);
 				// Every later step in this setter depends on F_PSMID already holding the new
 				// value: the PSM lookup binds it as @ID and RefreshBuchungen binds it as @PSMID,
 				// so the assignment must stay first.
 				try
 				{
 					command.Prepare();
-					command.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = F_PSMID;
+					command.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = F_PSMID;
 					drData = command.ExecuteReader();
 					// GetString would throw on a NULL NR or BEZEICHNUNG; only the first matching
 					// row is read.

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -50,7 +50,7 @@ namespace UnitformLager_Buchungen_PSM_Edit
             this.LabelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.LabelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.memBemerkung = new DevExpress.XtraEditors.MemoEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.txtMenge = new DevExpress.XtraEditors.TextEdit();
             this.lEinheit = new DevExpress.XtraEditors.LabelControl();
             this.pnlButtons.SuspendLayout();

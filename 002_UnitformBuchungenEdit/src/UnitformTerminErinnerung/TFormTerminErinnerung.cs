@@ -7,7 +7,7 @@ namespace UnitformTerminErinnerung {
     using DevExpress.XtraGrid.Views;
     using Borland.Delphi;
     using Borland.Delphi.Units;
-    using FirebirdSql.Data.Firebird;
+    using FirebirdSql.Data.FirebirdClient;
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using UnitFormStandard;
@@ -41,14 +41,14 @@ namespace UnitformTerminErinnerung {
         /// Used by every command in this form. It must be assigned and opened before the form
         /// loads, because LoadTermine queries through it straight away.
         /// </summary>
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         
         private void InitializeComponent() {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormTerminErinnerung));
             this.pnlButtons = new System.Windows.Forms.Panel();
             this.btnSchliessen = new DevExpress.XtraEditors.SimpleButton();
             this.pnlTermine = new System.Windows.Forms.Panel();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
@@ -152,17 +152,17 @@ namespace UnitformTerminErinnerung {
         protected void Button_KeineErinnerungHandler(object sender, System.EventArgs e) {
             DevExpress.XtraEditors.SimpleButton but = ((DevExpress.XtraEditors.SimpleButton)(sender));
 #line 46 ".\UnitformTerminErinnerung.pas"
-            FirebirdSql.Data.Firebird.FbCommand cmdUpdate = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmdUpdate = null;
 #line 47 ".\UnitformTerminErinnerung.pas"
             try {
 #line 48 ".\UnitformTerminErinnerung.pas"
-                cmdUpdate = new FirebirdSql.Data.Firebird.FbCommand();
+                cmdUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
 #line 49 ".\UnitformTerminErinnerung.pas"
                 cmdUpdate.Connection = this.fbCon;
 #line 50 ".\UnitformTerminErinnerung.pas"
                 cmdUpdate.CommandText = "UPDATE TERMINE SET ERINNERUNG = 0 WHERE ID = @ID";
 #line 51 ".\UnitformTerminErinnerung.pas"
-                cmdUpdate.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.arID[(((int)(but.Tag)) - 1)];
+                cmdUpdate.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.arID[(((int)(but.Tag)) - 1)];
 #line 52 ".\UnitformTerminErinnerung.pas"
                 cmdUpdate.ExecuteNonQuery();
             }
@@ -182,7 +182,7 @@ namespace UnitformTerminErinnerung {
         /// </summary>
         protected void Button_ErinnerungHandler(object sender, System.EventArgs e) {
 #line 73 ".\UnitformTerminErinnerung.pas"
-            FirebirdSql.Data.Firebird.FbCommand cmdUpdate = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmdUpdate = null;
 #line 74 ".\UnitformTerminErinnerung.pas"
             try {
                 DevExpress.XtraEditors.SimpleButton but = ((DevExpress.XtraEditors.SimpleButton)(sender));
@@ -221,17 +221,17 @@ namespace UnitformTerminErinnerung {
                     return;
                 }
 #line 75 ".\UnitformTerminErinnerung.pas"
-                cmdUpdate = new FirebirdSql.Data.Firebird.FbCommand();
+                cmdUpdate = new FirebirdSql.Data.FirebirdClient.FbCommand();
 #line 76 ".\UnitformTerminErinnerung.pas"
                 cmdUpdate.Connection = this.fbCon;
 #line 77 ".\UnitformTerminErinnerung.pas"
                 cmdUpdate.CommandText = "UPDATE TERMINE SET ERINNERUNG = 1, ERINNERUNGZEIT = @ERINNERUNGZEIT WHERE ID = @ID";
 #line 78 ".\UnitformTerminErinnerung.pas"
-                cmdUpdate.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.arID[(((int)(but.Tag)) - 1)];
+                cmdUpdate.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.arID[(((int)(but.Tag)) - 1)];
 #line 79 ".\UnitformTerminErinnerung.pas"
                 // The date part comes from the date editor and the time part, including
                 // milliseconds, from the time editor. Any time held by the date editor is ignored.
-                cmdUpdate.Parameters.Add("@ERINNERUNGZEIT", FirebirdSql.Data.Firebird.FbDbType.TimeStamp).Value = Borland.Vcl.Units.DateUtils.EncodeDateTime(Borland.Vcl.Units.DateUtils.YearOf(((Borland.Delphi.TDateTime)(datErinnern.DateTime))), Borland.Vcl.Units.DateUtils.MonthOf(((Borland.Delphi.TDateTime)(datErinnern.DateTime))), Borland.Vcl.Units.DateUtils.DayOf(((Borland.Delphi.TDateTime)(datErinnern.DateTime))), Borland.Vcl.Units.DateUtils.HourOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))), Borland.Vcl.Units.DateUtils.MinuteOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))), Borland.Vcl.Units.DateUtils.SecondOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))), Borland.Vcl.Units.DateUtils.MilliSecondOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))));
+                cmdUpdate.Parameters.Add("@ERINNERUNGZEIT", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = Borland.Vcl.Units.DateUtils.EncodeDateTime(Borland.Vcl.Units.DateUtils.YearOf(((Borland.Delphi.TDateTime)(datErinnern.DateTime))), Borland.Vcl.Units.DateUtils.MonthOf(((Borland.Delphi.TDateTime)(datErinnern.DateTime))), Borland.Vcl.Units.DateUtils.DayOf(((Borland.Delphi.TDateTime)(datErinnern.DateTime))), Borland.Vcl.Units.DateUtils.HourOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))), Borland.Vcl.Units.DateUtils.MinuteOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))), Borland.Vcl.Units.DateUtils.SecondOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))), Borland.Vcl.Units.DateUtils.MilliSecondOf(((Borland.Delphi.TDateTime)(timeErinnern.Time))));
 #line 84 ".\UnitformTerminErinnerung.pas"
                 cmdUpdate.ExecuteNonQuery();
             }
@@ -287,15 +287,15 @@ namespace UnitformTerminErinnerung {
                 return;
             }
 #line 108 ".\UnitformTerminErinnerung.pas"
-            FirebirdSql.Data.Firebird.FbCommand cmdSelect = new FirebirdSql.Data.Firebird.FbCommand();
+            FirebirdSql.Data.FirebirdClient.FbCommand cmdSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
 #line 109 ".\UnitformTerminErinnerung.pas"
             cmdSelect.Connection = this.fbCon;
 #line 110 ".\UnitformTerminErinnerung.pas"
             cmdSelect.CommandText = "SELECT BEGINN FROM TERMINE WHERE ID = @ID";
 #line 111 ".\UnitformTerminErinnerung.pas"
-            cmdSelect.Parameters.Add("@ID", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.arID[(((int)(combo.Tag)) - 1)];
+            cmdSelect.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.arID[(((int)(combo.Tag)) - 1)];
 #line 112 ".\UnitformTerminErinnerung.pas"
-            FirebirdSql.Data.Firebird.FbDataReader rdr = cmdSelect.ExecuteReader();
+            FirebirdSql.Data.FirebirdClient.FbDataReader rdr = cmdSelect.ExecuteReader();
 #line 113 ".\UnitformTerminErinnerung.pas"
             Borland.Delphi.TDateTime datBeginn = new Borland.Delphi.TDateTime();
 #line 114 ".\UnitformTerminErinnerung.pas"
@@ -367,9 +367,9 @@ namespace UnitformTerminErinnerung {
 #line 143 ".\UnitformTerminErinnerung.pas"
             DevExpress.XtraEditors.SimpleButton button;
 #line 144 ".\UnitformTerminErinnerung.pas"
-            FirebirdSql.Data.Firebird.FbCommand cmdSelect = null;
+            FirebirdSql.Data.FirebirdClient.FbCommand cmdSelect = null;
 #line 145 ".\UnitformTerminErinnerung.pas"
-            FirebirdSql.Data.Firebird.FbDataReader rdr = null;
+            FirebirdSql.Data.FirebirdClient.FbDataReader rdr = null;
 #line 146 ".\UnitformTerminErinnerung.pas"
             try {
 #line 147 ".\UnitformTerminErinnerung.pas"
@@ -381,7 +381,7 @@ namespace UnitformTerminErinnerung {
 #line 150 ".\UnitformTerminErinnerung.pas"
                 z = 0;
 #line 152 ".\UnitformTerminErinnerung.pas"
-                cmdSelect = new FirebirdSql.Data.Firebird.FbCommand();
+                cmdSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
 #line 153 ".\UnitformTerminErinnerung.pas"
                 cmdSelect.Connection = this.fbCon;
 #line 154 ".\UnitformTerminErinnerung.pas"

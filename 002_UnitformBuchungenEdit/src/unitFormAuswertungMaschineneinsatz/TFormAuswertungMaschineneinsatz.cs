@@ -6,7 +6,7 @@ using System.Data;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using Borland.Vcl;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -115,7 +115,7 @@ namespace unitFormAuswertungMaschineneinsatz
 			this.DataColumn1 = new System.Data.DataColumn();
 			this.DataColumn2 = new System.Data.DataColumn();
 			this.DataColumn3 = new System.Data.DataColumn();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.ds = new System.Data.DataSet();
 			this.dtParzellen = new System.Data.DataTable();
 			this.DataColumn5 = new System.Data.DataColumn();
@@ -125,22 +125,22 @@ namespace unitFormAuswertungMaschineneinsatz
 			this.DataColumn8 = new System.Data.DataColumn();
 			this.DataColumn9 = new System.Data.DataColumn();
 			this.DataColumn10 = new System.Data.DataColumn();
-			this.daMaschinen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comMaschinenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daMaschinen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comMaschinenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.gcMaschinenauswahl = new DevExpress.XtraEditors.GroupControl();
 			this.gcMaschinen = new DevExpress.XtraGrid.GridControl();
 			this.gvMaschinen = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colNR = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colBezeichnung2 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.daParzellen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comParzellenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daParzellen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comParzellenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.gcParzellen = new DevExpress.XtraEditors.GroupControl();
 			this.grdParzellen = new DevExpress.XtraGrid.GridControl();
 			this.gvParzellen = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -153,16 +153,16 @@ namespace unitFormAuswertungMaschineneinsatz
 			this.colID2 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colNR2 = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colBezeichnung1 = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.daKulturarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturartenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand11 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand12 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand13 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.cMaschinen = new FirebirdSql.Data.Firebird.FbCommand();
-			this.cParzellen = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturartenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand11 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand12 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand13 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.cMaschinen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.cParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.Panel1.SuspendLayout();
 			this.Panel2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.GroupControl2)).BeginInit();
@@ -620,12 +620,12 @@ namespace unitFormAuswertungMaschineneinsatz
 			// 
 			// cMaschinen
 			// 
-			this.cMaschinen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date));
-			this.cMaschinen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date));
+			this.cMaschinen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+			this.cMaschinen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
 			// 
 			// cParzellen
 			// 
-			this.cParzellen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.cParzellen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// TFormAuswertungMaschineneinsatz
 			// 
@@ -853,11 +853,11 @@ namespace unitFormAuswertungMaschineneinsatz
 			{
 				// Same open-ended date rule as in GetMaschinenBuchungen; both must match so the
 				// three groupings cover the same bookings.
-				if (deVon.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
-				else da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date).Value = deVon.DateTime;
+				if (deVon.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+				else da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deVon.DateTime;
 				
-				if (deBis.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
-				else da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date).Value = deBis.DateTime;
+				if (deBis.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+				else da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deBis.DateTime;
 				
 				da.Fill(ds, "Maschineneinsatz_OHNE");
 			}
@@ -884,7 +884,7 @@ namespace unitFormAuswertungMaschineneinsatz
 			
 			DataRow dr;
 			decimal Fl, F_Anteil, F_Stunden;
-			FirebirdSql.Data.Firebird.FbDataReader dr1, dr2;						
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr1, dr2;						
 			dr1 = GetMaschinenBuchungen();
 			try
 			{
@@ -936,7 +936,7 @@ namespace unitFormAuswertungMaschineneinsatz
 			dt.Constraints.Add("Primary", new DataColumn[]{ dt.Columns["MASCHINEID"], dt.Columns["KulturartID"]}, true);
 			
 			DataRow dr;
-			FirebirdSql.Data.Firebird.FbDataReader dr1 = null, dr2 = null, dr3 = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr1 = null, dr2 = null, dr3 = null;
 			FbCommand c = new FbCommand();
 			TObjectList KAList = new TObjectList();
 			try
@@ -951,7 +951,7 @@ namespace unitFormAuswertungMaschineneinsatz
 				c.Prepare();
 				// The parameter is added after Prepare and only gets a value inside the loop; each
 				// execution reuses the same prepared command.
-				c.Parameters.Add("@QSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+				c.Parameters.Add("@QSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 				
 				TKAInfo KAInfo;
 				decimal Fl;
@@ -1024,9 +1024,9 @@ namespace unitFormAuswertungMaschineneinsatz
 			return ds;
 		}
 		
-		internal FirebirdSql.Data.Firebird.FbDataReader GetMaschinenBuchungen()
+		internal FirebirdSql.Data.FirebirdClient.FbDataReader GetMaschinenBuchungen()
 		{
-			FirebirdSql.Data.Firebird.FbDataReader dr;
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr;
 			
 			// BUCHUNGEN_MASCHINEN is outer-joined, but the IN filter on BM.MASCHINEID removes
 			// bookings without a machine row, so every row returned has a machine and hours.
@@ -1049,9 +1049,9 @@ namespace unitFormAuswertungMaschineneinsatz
 			return dr;
 		}
 		
-		internal FirebirdSql.Data.Firebird.FbDataReader GetBuchungenParzellen(bool SelectParzellenFromGrid, int BuchungID)
+		internal FirebirdSql.Data.FirebirdClient.FbDataReader GetBuchungenParzellen(bool SelectParzellenFromGrid, int BuchungID)
 		{
-			FirebirdSql.Data.Firebird.FbDataReader dr;
+			FirebirdSql.Data.FirebirdClient.FbDataReader dr;
 			
 			// The outer join picks the planting booking with the same QSID and SEL_PFLANZUNG = 1;
 			// its P_FLAECHE is the area used as the plot's share.
@@ -1078,7 +1078,7 @@ namespace unitFormAuswertungMaschineneinsatz
 		}
 
 		[Browsable(false)]
-		public FirebirdSql.Data.Firebird.FbConnection con
+		public FirebirdSql.Data.FirebirdClient.FbConnection con
 		{
 			// The three grid-fill commands get the connection here; cMaschinen and cParzellen only
 			// get it in Load.

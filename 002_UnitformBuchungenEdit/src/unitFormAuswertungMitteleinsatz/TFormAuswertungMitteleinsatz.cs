@@ -9,7 +9,7 @@ namespace unitFormAuswertungMitteleinsatz
    using Borland.Vcl; 
    using DevExpress.XtraEditors; 
    using DevExpress.XtraGrid.Views.Base; 
-   using FirebirdSql.Data.Firebird; 
+   using FirebirdSql.Data.FirebirdClient; 
    using System.Globalization; 
    using UnitCommon; 
    using UnitFormStandard; 
@@ -60,7 +60,7 @@ namespace unitFormAuswertungMitteleinsatz
       
       private global::System.Windows.Forms.RadioButton rbChronologisch;
       
-      private global::FirebirdSql.Data.Firebird.FbConnection fbCon;
+      private global::FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
       
       private global::System.Data.DataSet ds;
       
@@ -72,15 +72,15 @@ namespace unitFormAuswertungMitteleinsatz
       
       private global::System.Data.DataColumn DataColumn4;
       
-      private global::FirebirdSql.Data.Firebird.FbDataAdapter daPSM;
+      private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daPSM;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand comPSMSelect;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand comPSMSelect;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand2;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand3;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
       
       private global::DevExpress.XtraEditors.GroupControl gcMittelauswahl;
       
@@ -92,15 +92,15 @@ namespace unitFormAuswertungMitteleinsatz
       
       private global::System.Data.DataColumn DataColumn7;
       
-      private global::FirebirdSql.Data.Firebird.FbDataAdapter daParzellen;
+      private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daParzellen;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand comParzellenSelect;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand comParzellenSelect;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand5;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand5;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand6;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand6;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand7;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand7;
       
       private global::DevExpress.XtraEditors.GroupControl gcParzellen;
       
@@ -124,15 +124,15 @@ namespace unitFormAuswertungMitteleinsatz
       
       private global::System.Data.DataColumn DataColumn10;
       
-      private global::FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten;
+      private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand comKulturartenSelect;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand comKulturartenSelect;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand8;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand8;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand9;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand9;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand10;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand10;
       
       private global::DevExpress.XtraGrid.GridControl grdKulturarten;
       
@@ -144,15 +144,15 @@ namespace unitFormAuswertungMitteleinsatz
       
       private global::DevExpress.XtraGrid.Columns.GridColumn colBezeichnung1;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand11;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand11;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand12;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand12;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand13;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand13;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand cPSM;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand cPSM;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand cParzellen;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand cParzellen;
       
       private global::DevExpress.XtraEditors.PanelControl pnlMittel;
       
@@ -178,15 +178,15 @@ namespace unitFormAuswertungMitteleinsatz
       
       private global::DevExpress.XtraGrid.Columns.GridColumn colBezeichnung3;
       
-      private global::FirebirdSql.Data.Firebird.FbDataAdapter daDuengemittel;
+      private global::FirebirdSql.Data.FirebirdClient.FbDataAdapter daDuengemittel;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand comDuengemittelSelect;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand comDuengemittelSelect;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand14;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand14;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand15;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand15;
       
-      private global::FirebirdSql.Data.Firebird.FbCommand FbCommand16;
+      private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand16;
       
       private global::DevExpress.XtraGrid.GridControl grdDuengemittel;
       
@@ -230,7 +230,7 @@ namespace unitFormAuswertungMitteleinsatz
          this.rbKulturart = new System.Windows.Forms.RadioButton();
          this.rbParzellenname = new System.Windows.Forms.RadioButton();
          this.rbOhne = new System.Windows.Forms.RadioButton();
-         this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+         this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
          this.ds = new System.Data.DataSet();
          this.dtParzellen = new System.Data.DataTable();
          this.DataColumn5 = new System.Data.DataColumn();
@@ -248,11 +248,11 @@ namespace unitFormAuswertungMitteleinsatz
          this.DataColumn4 = new System.Data.DataColumn();
          this.DataColumn14 = new System.Data.DataColumn();
          this.DataColumn15 = new System.Data.DataColumn();
-         this.daPSM = new FirebirdSql.Data.Firebird.FbDataAdapter();
-         this.comPSMSelect = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+         this.daPSM = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+         this.comPSMSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
          this.gcMittelauswahl = new DevExpress.XtraEditors.GroupControl();
          this.grdDuengemittel = new DevExpress.XtraGrid.GridControl();
          this.gvDuengemittel = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -267,11 +267,11 @@ namespace unitFormAuswertungMitteleinsatz
          this.pnlMittel = new DevExpress.XtraEditors.PanelControl();
          this.rbDuengemittel = new System.Windows.Forms.RadioButton();
          this.rbPSM = new System.Windows.Forms.RadioButton();
-         this.daParzellen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-         this.comParzellenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+         this.daParzellen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+         this.comParzellenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
          this.gcParzellen = new DevExpress.XtraEditors.GroupControl();
          this.grdParzellen = new DevExpress.XtraGrid.GridControl();
          this.gvParzellen = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -284,21 +284,21 @@ namespace unitFormAuswertungMitteleinsatz
          this.colID2 = new DevExpress.XtraGrid.Columns.GridColumn();
          this.colNR2 = new DevExpress.XtraGrid.Columns.GridColumn();
          this.colBezeichnung1 = new DevExpress.XtraGrid.Columns.GridColumn();
-         this.daKulturarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-         this.comKulturartenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand11 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand12 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand13 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.cPSM = new FirebirdSql.Data.Firebird.FbCommand();
-         this.cParzellen = new FirebirdSql.Data.Firebird.FbCommand();
-         this.daDuengemittel = new FirebirdSql.Data.Firebird.FbDataAdapter();
-         this.comDuengemittelSelect = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand15 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand14 = new FirebirdSql.Data.Firebird.FbCommand();
-         this.FbCommand16 = new FirebirdSql.Data.Firebird.FbCommand();
+         this.daKulturarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+         this.comKulturartenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand11 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand12 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand13 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.cPSM = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.cParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.daDuengemittel = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+         this.comDuengemittelSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand15 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand14 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+         this.FbCommand16 = new FirebirdSql.Data.FirebirdClient.FbCommand();
          this.Panel1.SuspendLayout();
          this.Panel2.SuspendLayout();
          ((System.ComponentModel.ISupportInitialize)(this.GroupControl3)).BeginInit();
@@ -904,12 +904,12 @@ namespace unitFormAuswertungMitteleinsatz
          // 
          // cPSM
          // 
-         this.cPSM.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date));
-         this.cPSM.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date));
+         this.cPSM.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+         this.cPSM.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
          // 
          // cParzellen
          // 
-         this.cParzellen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+         this.cParzellen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
          // 
          // daDuengemittel
          // 
@@ -1073,11 +1073,11 @@ namespace unitFormAuswertungMitteleinsatz
       /// fills the lists.
       /// </summary>
       [Browsable(false)]
-      public global::FirebirdSql.Data.Firebird.FbConnection con
+      public global::FirebirdSql.Data.FirebirdClient.FbConnection con
       {
          get
          {
-            global::FirebirdSql.Data.Firebird.FbConnection result = this.fbCon;
+            global::FirebirdSql.Data.FirebirdClient.FbConnection result = this.fbCon;
             return result;
          }
          

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -247,7 +247,7 @@ namespace unitFormAuswertungPersoneneinsatz
 			colNR = new DevExpress.XtraGrid.Columns.GridColumn();
 			colName = new DevExpress.XtraGrid.Columns.GridColumn();
 			colVorname = new DevExpress.XtraGrid.Columns.GridColumn();
-			fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			ds = new System.Data.DataSet();
 			dtParzellen = new System.Data.DataTable();
 			DataColumn5 = new System.Data.DataColumn();
@@ -264,17 +264,17 @@ namespace unitFormAuswertungPersoneneinsatz
 			DataTable1 = new System.Data.DataTable();
 			DataColumn14 = new System.Data.DataColumn();
 			DataColumn15 = new System.Data.DataColumn();
-			daPersonen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comPersonenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			daPersonen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comPersonenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			gcPersonenauswahl = new DevExpress.XtraEditors.GroupControl();
-			daParzellen = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comParzellenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand5 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand6 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand7 = new FirebirdSql.Data.Firebird.FbCommand();
+			daParzellen = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comParzellenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand5 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand6 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand7 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			gcParzellen = new DevExpress.XtraEditors.GroupControl();
 			grdParzellen = new DevExpress.XtraGrid.GridControl();
 			gvParzellen = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -287,24 +287,24 @@ namespace unitFormAuswertungPersoneneinsatz
 			colID2 = new DevExpress.XtraGrid.Columns.GridColumn();
 			colNR2 = new DevExpress.XtraGrid.Columns.GridColumn();
 			colBezeichnung1 = new DevExpress.XtraGrid.Columns.GridColumn();
-			daKulturarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comKulturartenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand10 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand8 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand9 = new FirebirdSql.Data.Firebird.FbCommand();
-			daArbeitsverfahren = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			comArbeitsverfahrenSelect = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand11 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand12 = new FirebirdSql.Data.Firebird.FbCommand();
-			FbCommand13 = new FirebirdSql.Data.Firebird.FbCommand();
+			daKulturarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comKulturartenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand10 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand8 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand9 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			daArbeitsverfahren = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			comArbeitsverfahrenSelect = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand11 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand12 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			FbCommand13 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			gcArbeitsverfahren = new DevExpress.XtraEditors.GroupControl();
 			grdArbeitsverfahren = new DevExpress.XtraGrid.GridControl();
 			gvArbeitsverfahren = new DevExpress.XtraGrid.Views.Grid.GridView();
 			colID3 = new DevExpress.XtraGrid.Columns.GridColumn();
 			colNR3 = new DevExpress.XtraGrid.Columns.GridColumn();
 			colBezeichnung2 = new DevExpress.XtraGrid.Columns.GridColumn();
-			cPersonen = new FirebirdSql.Data.Firebird.FbCommand();
-			cParzellen = new FirebirdSql.Data.Firebird.FbCommand();
+			cPersonen = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			cParzellen = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			Panel1.SuspendLayout();
 			Panel2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(GroupControl2)).BeginInit();
@@ -924,12 +924,12 @@ namespace unitFormAuswertungPersoneneinsatz
 			// 
 			// cPersonen
 			// 
-			cPersonen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date));
-			cPersonen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date));
+			cPersonen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
+			cPersonen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date));
 			// 
 			// cParzellen
 			// 
-			cParzellen.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			cParzellen.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// TFormAuswertungPersoneneinsatz
 			// 
@@ -1249,19 +1249,19 @@ namespace unitFormAuswertungPersoneneinsatz
 				// or maximum date constant.
 				if (deVon.EditValue == null)
 				{
-					myDataAdapter.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+					myDataAdapter.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
 				}
 				else
 				{
-					myDataAdapter.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.Firebird.FbDbType.Date).Value = deVon.DateTime;
+					myDataAdapter.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deVon.DateTime;
 				}
 				if (deBis.EditValue == null)
 				{
-					myDataAdapter.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+					myDataAdapter.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
 				}
 				else
 				{
-					myDataAdapter.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.Firebird.FbDbType.Date).Value = deBis.DateTime;
+					myDataAdapter.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deBis.DateTime;
 				}
 				
 				myDataAdapter.Fill(myDataSet, "PERSONENEINSATZ_OHNE");
@@ -1359,7 +1359,7 @@ namespace unitFormAuswertungPersoneneinsatz
 				myDataTable.Columns["KulturartID"]
 			}, true);
 
-			var myCommand = new FirebirdSql.Data.Firebird.FbCommand();
+			var myCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			var myKAInfos = new TObjectList();
 			FbDataReader myReader = null;
 			FbDataReader myParzellenReader = null;
@@ -1377,7 +1377,7 @@ namespace unitFormAuswertungPersoneneinsatz
 							"LEFT OUTER JOIN KULTURARTEN_SORTEN KS ON (KS.ID = B.P_KULTURART_SORTEID) " +
 							"WHERE B.QSID = @QSID AND B.SEL_PFLANZUNG = 1 AND KS.KULTURARTID IN (" + UnitCommon.Units.UnitCommon.GetSelectedStringList(gvKulturarten, "ID") + ")";
 				myCommand.Prepare();
-				myCommand.Parameters.Add("@QSID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+				myCommand.Parameters.Add("@QSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 
 				myKAInfos.Clear();
 				personReader = GetPersonenBuchungen();
@@ -1476,7 +1476,7 @@ namespace unitFormAuswertungPersoneneinsatz
 				myDataTable.Columns["ARBEITSVERFAHRENID"]
 			}, true);
 			
-			var myCommand = new FirebirdSql.Data.Firebird.FbCommand();
+			var myCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			var myAVs = new TList();
 			FbDataReader myReader = null;
 			FbDataReader personReader = null;
@@ -1490,7 +1490,7 @@ namespace unitFormAuswertungPersoneneinsatz
 							("WHERE BUCHUNGID = @BUCHUNGID AND " +
 							("      ARBEITSVERFAHRENID IN (" + UnitCommon.Units.UnitCommon.GetSelectedStringList(gvArbeitsverfahren, "ID")) + ")")));
 				myCommand.Prepare();
-				myCommand.Parameters.Add("@BUCHUNGID", FirebirdSql.Data.Firebird.FbDbType.Integer);
+				myCommand.Parameters.Add("@BUCHUNGID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 
 				myAVs.Clear();
 				personReader = GetPersonenBuchungen();

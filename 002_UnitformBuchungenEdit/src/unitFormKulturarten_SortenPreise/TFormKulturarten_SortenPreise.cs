@@ -35,11 +35,11 @@ namespace unitFormKulturarten_SortenPreise
 		private DevExpress.XtraEditors.PanelControl PanelControl1;
 		private System.Windows.Forms.Label Label1;
 		private DevExpress.XtraEditors.SpinEdit spnErntejahr;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten_Sorten_Preise;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_Preise;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_PreiseINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_PreiseUPDATE;
-		private FirebirdSql.Data.Firebird.FbCommand comKulturarten_Sorten_PreiseDELETE;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten_Sorten_Preise;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_Preise;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_PreiseINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_PreiseUPDATE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comKulturarten_Sorten_PreiseDELETE;
 		private DevExpress.XtraEditors.PanelControl PanelControl2;
 		private DevExpress.XtraEditors.SimpleButton btnSchliessen;
 		private DevExpress.XtraEditors.SimpleButton btnVorjahr;
@@ -52,15 +52,15 @@ namespace unitFormKulturarten_SortenPreise
 		private System.Data.DataColumn DataColumn9;
 		private System.Data.DataColumn DataColumn10;
 		private System.Data.DataColumn DataColumn11;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daKulturarten;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand1;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand2;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand3;
-		private FirebirdSql.Data.Firebird.FbCommand FbCommand4;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daKulturarten;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand1;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand3;
+		private FirebirdSql.Data.FirebirdClient.FbCommand FbCommand4;
 		private DevExpress.XtraEditors.LookUpEdit leKulturart;
 		private System.Windows.Forms.Label Label2;
 		internal decimal LastMwSt;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		
 		[System.Diagnostics.DebuggerStepThrough()]
 		private void InitializeComponent()
@@ -94,25 +94,25 @@ namespace unitFormKulturarten_SortenPreise
 			this.txtBrutto = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.colLETZTEAENDERUNG = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.PanelControl1 = new DevExpress.XtraEditors.PanelControl();
 			this.Label2 = new System.Windows.Forms.Label();
 			this.leKulturart = new DevExpress.XtraEditors.LookUpEdit();
 			this.spnErntejahr = new DevExpress.XtraEditors.SpinEdit();
 			this.Label1 = new System.Windows.Forms.Label();
-			this.daKulturarten_Sorten_Preise = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comKulturarten_Sorten_PreiseDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten_Sorten_PreiseINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten_Sorten_Preise = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comKulturarten_Sorten_PreiseUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturarten_Sorten_Preise = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comKulturarten_Sorten_PreiseDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten_Sorten_PreiseINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten_Sorten_Preise = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comKulturarten_Sorten_PreiseUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.PanelControl2 = new DevExpress.XtraEditors.PanelControl();
 			this.btnVorjahr = new DevExpress.XtraEditors.SimpleButton();
 			this.btnSchliessen = new DevExpress.XtraEditors.SimpleButton();
-			this.daKulturarten = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.FbCommand1 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand2 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand3 = new FirebirdSql.Data.Firebird.FbCommand();
-			this.FbCommand4 = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daKulturarten = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.FbCommand1 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand2 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand3 = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.FbCommand4 = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			((System.ComponentModel.ISupportInitialize) this.ds).BeginInit();
 			((System.ComponentModel.ISupportInitialize) this.dtKulturarten_Sorten_Preise).BeginInit();
 			((System.ComponentModel.ISupportInitialize) this.dtKulturarten).BeginInit();
@@ -403,36 +403,36 @@ namespace unitFormKulturarten_SortenPreise
 			this.daKulturarten_Sorten_Preise.InsertCommand = this.comKulturarten_Sorten_PreiseINSERT;
 			this.daKulturarten_Sorten_Preise.SelectCommand = this.comKulturarten_Sorten_Preise;
 			this.daKulturarten_Sorten_Preise.UpdateCommand = this.comKulturarten_Sorten_PreiseUPDATE;
-			this.daKulturarten_Sorten_Preise.RowUpdating += new FirebirdSql.Data.Firebird.FbRowUpdatingEventHandler(this.daKulturarten_Sorten_Preise_RowUpdating);
+			this.daKulturarten_Sorten_Preise.RowUpdating += new EventHandler<FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs>(this.daKulturarten_Sorten_Preise_RowUpdating);
 			//
 			//comKulturarten_Sorten_PreiseDELETE
 			//
-			this.comKulturarten_Sorten_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SorteID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "Kulturarten_SortenID", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comKulturarten_Sorten_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SorteID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "Kulturarten_SortenID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comKulturarten_Sorten_PreiseINSERT
 			//
 			this.comKulturarten_Sorten_PreiseINSERT.CommandText = "INSERT INTO Kulturarten_Sorten_PREISE (SorteID, ERNTEJAHR, PREIS, MWST, LETZTEAEN" + "DERUNG) VALUES (@SorteID, @ERNTEJAHR, @NETTO, @MWST, @LETZTEAENDERUNG) ";
-			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SorteID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "ID", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NETTO", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "NETTO", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MWST", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "MWST", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.Firebird.FbDbType.TimeStamp));
+			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SorteID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "ID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NETTO", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "NETTO", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MWST", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "MWST", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp));
 			//
 			//comKulturarten_Sorten_Preise
 			//
 			this.comKulturarten_Sorten_Preise.CommandText = "SELECT\r\n    KS.ID AS SorteID,\r\n    KS.nr,\r\n    KS.bezeichnung,\r\n    K" + "SP.preis,\r\n    KSP.mwst, KSP.preis * (1 + (KSP.mwst / 100)) as brutto, E.E" + "inheit AS EINHEIT, KSP.letzteaenderung\r\nFROM\r\n    Kulturarten_Sorten " + "KS\r\nLEFT OUTER JOIN Kulturarten_Sorten_PREISE KSP ON (KSP.sorteid = KS.ID A" + "ND KSP.ERNTEJAHR = @ERNTEJAHR)\r\nLEFT OUTER JOIN KULTURARTEN K ON (k.id =" + " ks.kulturartid)\r\nLEFT OUTER JOIN EINHEITEN E ON (E.ID = K.pflanzeinheiti" + "d)\r\nWHERE KS.AKTIV = 1 and KS.KULTURARTID = @KULTURARTID";
-			this.comKulturarten_Sorten_Preise.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comKulturarten_Sorten_Preise.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@KULTURARTID", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comKulturarten_Sorten_Preise.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comKulturarten_Sorten_Preise.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			//
 			//comKulturarten_Sorten_PreiseUPDATE
 			//
 			this.comKulturarten_Sorten_PreiseUPDATE.CommandText = "UPDATE Kulturarten_Sorten_PREISE SET PREIS = @NETTO, MWST = @MWST, LETZTEAENDE" + "RUNG = @LETZTEAENDERUNG WHERE SorteID = @SorteID AND ERNTEJAHR = @ERNTEJAH" + "R";
-			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SorteID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "Kulturarten_SortenID", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NETTO", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "NETTO", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MWST", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "MWST", System.Data.DataRowVersion.Original, null));
-			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.Firebird.FbDbType.TimeStamp));
+			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SorteID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "Kulturarten_SortenID", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NETTO", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "NETTO", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MWST", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte) (0)), ((byte) (0)), "MWST", System.Data.DataRowVersion.Original, null));
+			this.comKulturarten_Sorten_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp));
 			//
 			//PanelControl2
 			//
@@ -560,12 +560,12 @@ namespace unitFormKulturarten_SortenPreise
 			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colPreis, Neu / ((short) (C1) + (MwSt / (short) (C2))));
 			this.SetLetzteAenderung();
 		}
-		private void daKulturarten_Sorten_Preise_RowUpdating(object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void daKulturarten_Sorten_Preise_RowUpdating(object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			// The adapter's @ERNTEJAHR parameter has no source column, so it is replaced on every
 			// row with the year currently shown in the spin editor.
 			e.Command.Parameters.RemoveAt("@ERNTEJAHR");
-			e.Command.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = this.spnErntejahr.EditValue;
+			e.Command.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = this.spnErntejahr.EditValue;
 		}
 		/// <summary>
 		/// Saves pending edits under the old year while it is still the editor's value; the reload
@@ -609,9 +609,9 @@ namespace unitFormKulturarten_SortenPreise
 			decimal Aenderung;
 			int ErntejahrNEU = UnitCommon.Units.UnitCommon.ConvertInt(this.spnErntejahr.EditValue);
 			
-			FirebirdSql.Data.Firebird.FbCommand cmd;
-			FirebirdSql.Data.Firebird.FbCommand cmd2;
-			FirebirdSql.Data.Firebird.FbTransaction fbTran;
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd;
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd2;
+			FirebirdSql.Data.FirebirdClient.FbTransaction fbTran;
 			
 			Dlg = new UnitFormJahrSelect.TFormJahrSelect();
 			try
@@ -639,16 +639,16 @@ namespace unitFormKulturarten_SortenPreise
 							
 							// Removes every price row of the target year, not only those of the
 							// selected crop type.
-							cmd = new FirebirdSql.Data.Firebird.FbCommand("DELETE FROM Kulturarten_Sorten_PREISE WHERE ERNTEJAHR = @ERNTEJAHR", this.fbCon, fbTran);
-							cmd2 = new FirebirdSql.Data.Firebird.FbCommand("INSERT INTO Kulturarten_Sorten_PREISE (SorteID, ERNTEJAHR, PREIS, MWST, LETZTEAEN" + "DERUNG) " + " SELECT SorteID, CAST(@ERNTEJAHR_ZIEL AS INTEGER) AS ERNTEJAHR, (PREIS * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100)" + ")) AS PREIS, MWST, CURRENT_TIMESTAMP AS LETZTEAENDERUNG " + "FROM Kulturarten_Sorten_PREISE WHERE ERNTEJAHR = @ERNTEJAHR_QUELL" + "", this.fbCon, fbTran);
+							cmd = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM Kulturarten_Sorten_PREISE WHERE ERNTEJAHR = @ERNTEJAHR", this.fbCon, fbTran);
+							cmd2 = new FirebirdSql.Data.FirebirdClient.FbCommand("INSERT INTO Kulturarten_Sorten_PREISE (SorteID, ERNTEJAHR, PREIS, MWST, LETZTEAEN" + "DERUNG) " + " SELECT SorteID, CAST(@ERNTEJAHR_ZIEL AS INTEGER) AS ERNTEJAHR, (PREIS * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100)" + ")) AS PREIS, MWST, CURRENT_TIMESTAMP AS LETZTEAENDERUNG " + "FROM Kulturarten_Sorten_PREISE WHERE ERNTEJAHR = @ERNTEJAHR_QUELL" + "", this.fbCon, fbTran);
 							try
 							{
-								cmd.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (object) ErntejahrNEU;
+								cmd.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (object) ErntejahrNEU;
 								cmd.ExecuteNonQuery();
 								
-								cmd2.Parameters.Add("@ERNTEJAHR_ZIEL", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (object) ErntejahrNEU;
-								cmd2.Parameters.Add("@ERNTEJAHR_QUELL", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = (object) ZielJahr;
-								cmd2.Parameters.Add("@AENDERUNG", FirebirdSql.Data.Firebird.FbDbType.Numeric).Value = (object) Aenderung;
+								cmd2.Parameters.Add("@ERNTEJAHR_ZIEL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (object) ErntejahrNEU;
+								cmd2.Parameters.Add("@ERNTEJAHR_QUELL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (object) ZielJahr;
+								cmd2.Parameters.Add("@AENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric).Value = (object) Aenderung;
 								cmd2.ExecuteNonQuery();
 								fbTran.Commit();
 							}
@@ -732,10 +732,10 @@ namespace unitFormKulturarten_SortenPreise
 			}
 			
 			System.Data.DataTable Tbl = this.dtKulturarten_Sorten_Preise.GetChanges();
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			int I = 0;
-			FirebirdSql.Data.Firebird.FbDataReader reader = null;
-			FirebirdSql.Data.Firebird.FbTransaction fbTran = null;
+			FirebirdSql.Data.FirebirdClient.FbDataReader reader = null;
+			FirebirdSql.Data.FirebirdClient.FbTransaction fbTran = null;
 			bool DataExists;
 			try
 			{
@@ -747,8 +747,8 @@ namespace unitFormKulturarten_SortenPreise
 					cmd.Connection = this.fbCon;
 					cmd.Transaction = fbTran;
 					cmd.CommandText = "SELECT COUNT(*) FROM Kulturarten_Sorten_PREISE WHERE SorteID = @SorteID AND ERNTEJA" + "HR = @ERNTEJAHR";
-					cmd.Parameters.Add("@SorteID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-					cmd.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer);
+					cmd.Parameters.Add("@SorteID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+					cmd.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 					
 					int Start = 0;
 					int Ende = Tbl.Rows.Count - 1;

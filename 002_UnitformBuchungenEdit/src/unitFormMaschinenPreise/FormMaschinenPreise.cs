@@ -25,11 +25,11 @@ namespace unitFormMaschinenPreise
 		private DevExpress.XtraEditors.PanelControl PanelControl1;
 		private System.Windows.Forms.Label Label1;
 		private DevExpress.XtraEditors.SpinEdit spnErntejahr;
-		private FirebirdSql.Data.Firebird.FbDataAdapter daMaschinen_Preise;
-		private FirebirdSql.Data.Firebird.FbCommand comMaschinen_Preise;
-		private FirebirdSql.Data.Firebird.FbCommand comMaschinen_PreiseINSERT;
-		private FirebirdSql.Data.Firebird.FbCommand comMaschinen_PreiseUPDATE;
-		private FirebirdSql.Data.Firebird.FbCommand comMaschinen_PreiseDELETE;
+		private FirebirdSql.Data.FirebirdClient.FbDataAdapter daMaschinen_Preise;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comMaschinen_Preise;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comMaschinen_PreiseINSERT;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comMaschinen_PreiseUPDATE;
+		private FirebirdSql.Data.FirebirdClient.FbCommand comMaschinen_PreiseDELETE;
 		private DevExpress.XtraEditors.PanelControl PanelControl2;
 		private DevExpress.XtraEditors.SimpleButton btnSchliessen;
 		private DevExpress.XtraEditors.SimpleButton btnVorjahr;
@@ -80,7 +80,7 @@ namespace unitFormMaschinenPreise
 		private DevExpress.XtraGrid.Views.Grid.GridView GridView1;
 		
 		internal decimal LastMwSt;
-		public FirebirdSql.Data.Firebird.FbConnection fbCon;
+		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		
 		private void  InitializeComponent()
 		{
@@ -118,15 +118,15 @@ namespace unitFormMaschinenPreise
 			this.txtF_BruttoHA = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.GridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.PanelControl1 = new DevExpress.XtraEditors.PanelControl();
 			this.spnErntejahr = new DevExpress.XtraEditors.SpinEdit();
 			this.Label1 = new System.Windows.Forms.Label();
-			this.daMaschinen_Preise = new FirebirdSql.Data.Firebird.FbDataAdapter();
-			this.comMaschinen_PreiseDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comMaschinen_PreiseINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comMaschinen_Preise = new FirebirdSql.Data.Firebird.FbCommand();
-			this.comMaschinen_PreiseUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+			this.daMaschinen_Preise = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+			this.comMaschinen_PreiseDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comMaschinen_PreiseINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comMaschinen_Preise = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			this.comMaschinen_PreiseUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			this.PanelControl2 = new DevExpress.XtraEditors.PanelControl();
 			this.btnKalkulation = new DevExpress.XtraEditors.SimpleButton();
 			this.btnVorjahr = new DevExpress.XtraEditors.SimpleButton();
@@ -438,12 +438,12 @@ namespace unitFormMaschinenPreise
 			this.daMaschinen_Preise.InsertCommand = this.comMaschinen_PreiseINSERT;
 			this.daMaschinen_Preise.SelectCommand = this.comMaschinen_Preise;
 			this.daMaschinen_Preise.UpdateCommand = this.comMaschinen_PreiseUPDATE;
-			this.daMaschinen_Preise.RowUpdating += new FirebirdSql.Data.Firebird.FbRowUpdatingEventHandler(this.daMaschinen_Preise_RowUpdating);
+			this.daMaschinen_Preise.RowUpdating += new EventHandler<FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs>(this.daMaschinen_Preise_RowUpdating);
 			// 
 			// comMaschinen_PreiseDELETE
 			// 
-			this.comMaschinen_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MaschineID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MaschineID", System.Data.DataRowVersion.Current, null));
-			this.comMaschinen_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comMaschinen_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MaschineID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "MaschineID", System.Data.DataRowVersion.Current, null));
+			this.comMaschinen_PreiseDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// comMaschinen_PreiseINSERT
 			// 
@@ -452,17 +452,17 @@ namespace unitFormMaschinenPreise
 				"\n F_MWSTHA, LETZTEAENDERUNG\r\n )\r\nVALUES\r\n(@MaschineID,\r\n @ERNTEJAHR,\r\n @V_PRE" +
 				"ISSTD,\r\n @V_MWSTSTD,\r\n @V_PREISHA,\r\n @V_MWSTHA,\r\n @F_PREISSTD,\r\n @F_MWSTSTD,\r" +
 				"\n @F_PREISHA,\r\n @F_MWSTHA, @LETZTEAENDERUNG\r\n)";
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MaschineID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Current, null));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_PREISSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_MWSTSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_PREISHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_MWSTHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_PREISSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_MWSTSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_PREISHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_MWSTHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.Firebird.FbDbType.TimeStamp));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MaschineID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Current, null));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_PREISSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_MWSTSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_PREISHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_MWSTHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_PREISSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_MWSTSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_PREISHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_MWSTHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp));
 			// 
 			// comMaschinen_Preise
 			// 
@@ -474,7 +474,7 @@ namespace unitFormMaschinenPreise
 				"td,\r\n    mp.f_preisha * (1 + mp.f_mwstha / 100) as f_bruttoha, LETZTEAENDERUNG\r\nfrom" +
 				"\r\n    maschinen m\r\nleft outer join maschinen_preise mp on (mp.maschineid = m.id and mp" +
 				".Erntejahr = @Erntejahr)\r\nWHERE m.aktiv = 1";
-			this.comMaschinen_Preise.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
+			this.comMaschinen_Preise.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			// 
 			// comMaschinen_PreiseUPDATE
 			// 
@@ -483,17 +483,17 @@ namespace unitFormMaschinenPreise
 				"F_PREISSTD = @F_PREISSTD,\r\n    F_MWSTSTD = @F_MWSTSTD,\r\n    F_PREISHA = @F_PREISHA,\r" +
 				"\n    F_MWSTHA = @F_MWSTHA, LETZTEAENDERUNG = @LETZTEAENDERUNG\r\nWHERE\r\n    MaschineI" +
 				"D = @MaschineID AND\r\n    ERNTEJAHR = @ERNTEJAHR";
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@MaschineID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Current, null));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_PREISSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_MWSTSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_PREISHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@V_MWSTHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_PREISSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_MWSTSTD", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_PREISHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@F_MWSTHA", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.Firebird.FbDbType.TimeStamp));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@MaschineID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "ID", System.Data.DataRowVersion.Current, null));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_PREISSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_MWSTSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_PREISHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@V_MWSTHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_PREISSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_MWSTSTD", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_PREISHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@F_MWSTHA", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+			this.comMaschinen_PreiseUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp));
 			// 
 			// PanelControl2
 			// 
@@ -783,10 +783,10 @@ namespace unitFormMaschinenPreise
 		/// Replaces the year parameter with the spinner value for every adapter-driven row update.
 		/// The table itself has no year column.
 		/// </summary>
-		private void  daMaschinen_Preise_RowUpdating(System.Object sender, FirebirdSql.Data.Firebird.FbRowUpdatingEventArgs e)
+		private void  daMaschinen_Preise_RowUpdating(System.Object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
 		{
 			e.Command.Parameters.RemoveAt("@ERNTEJAHR");
-			e.Command.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = spnErntejahr.EditValue;
+			e.Command.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = spnErntejahr.EditValue;
 		}
 		
 		/// <summary>
@@ -827,9 +827,9 @@ namespace unitFormMaschinenPreise
 		private void  btnVorjahr_Click(System.Object sender, System.EventArgs e)
 		{
 			UnitFormJahrSelect.TFormJahrSelect frmJahrSelect;
-			FirebirdSql.Data.Firebird.FbCommand com;
-			FirebirdSql.Data.Firebird.FbTransaction dbTransaction;
-			FirebirdSql.Data.Firebird.FbCommand del;
+			FirebirdSql.Data.FirebirdClient.FbCommand com;
+			FirebirdSql.Data.FirebirdClient.FbTransaction dbTransaction;
+			FirebirdSql.Data.FirebirdClient.FbCommand del;
 			int jahrQuell;
 			int jahrZiel;
 			decimal aenderung;
@@ -855,15 +855,15 @@ namespace unitFormMaschinenPreise
 						// back the delete and the target year's data is kept. Machines without
 						// rows in the source year end up with no prices in the target year.
 						dbTransaction = fbCon.BeginTransaction();
-						del = new FirebirdSql.Data.Firebird.FbCommand("DELETE FROM Maschinen_PREISE WHERE ERNTEJAHR = @ERNTEJAHR", fbCon, dbTransaction);
-						com = new FirebirdSql.Data.Firebird.FbCommand("INSERT INTO Maschinen_PREISE (MaschineID, ERNTEJAHR, V_PREISSTD, V_MWSTSTD, V_PREISHA, V_MWSTHA, F_PREISSTD, F_MWSTSTD, F_PREISHA, F_MWSTHA, LETZTEAENDERUNG) " + "SELECT " + "    MaschineID," + "    CAST(@ERNTEJAHR_ZIEL AS INTEGER) AS ERNTEJAHR," + "    (V_PREISSTD * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS V_PREISSTD," + "    V_MWSTSTD," + "    (V_PREISHA * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS V_PREISHA," + "    V_MWSTHA," + "    (F_PREISSTD * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS F_PREISSTD," + "    F_MWSTSTD," + "    (F_PREISHA * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS F_PREISHA," + "    F_MWSTHA, " + "    CURRENT_TIMESTAMP AS LETZTEAENDERUNG " + "FROM " + "    Maschinen_PREISE " + "WHERE " + "    ERNTEJAHR = @ERNTEJAHR_QUELL", fbCon, dbTransaction);
+						del = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM Maschinen_PREISE WHERE ERNTEJAHR = @ERNTEJAHR", fbCon, dbTransaction);
+						com = new FirebirdSql.Data.FirebirdClient.FbCommand("INSERT INTO Maschinen_PREISE (MaschineID, ERNTEJAHR, V_PREISSTD, V_MWSTSTD, V_PREISHA, V_MWSTHA, F_PREISSTD, F_MWSTSTD, F_PREISHA, F_MWSTHA, LETZTEAENDERUNG) " + "SELECT " + "    MaschineID," + "    CAST(@ERNTEJAHR_ZIEL AS INTEGER) AS ERNTEJAHR," + "    (V_PREISSTD * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS V_PREISSTD," + "    V_MWSTSTD," + "    (V_PREISHA * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS V_PREISHA," + "    V_MWSTHA," + "    (F_PREISSTD * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS F_PREISSTD," + "    F_MWSTSTD," + "    (F_PREISHA * (1 + (CAST(@AENDERUNG AS NUMERIC(15,3)) / 100))) AS F_PREISHA," + "    F_MWSTHA, " + "    CURRENT_TIMESTAMP AS LETZTEAENDERUNG " + "FROM " + "    Maschinen_PREISE " + "WHERE " + "    ERNTEJAHR = @ERNTEJAHR_QUELL", fbCon, dbTransaction);
 						try
 						{
-							del.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = jahrZiel;
+							del.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = jahrZiel;
 							del.ExecuteNonQuery();
-							com.Parameters.Add("@ERNTEJAHR_ZIEL", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = jahrZiel;
-							com.Parameters.Add("@ERNTEJAHR_QUELL", FirebirdSql.Data.Firebird.FbDbType.Integer).Value = jahrQuell;
-							com.Parameters.Add("@AENDERUNG", FirebirdSql.Data.Firebird.FbDbType.Numeric).Value = aenderung;
+							com.Parameters.Add("@ERNTEJAHR_ZIEL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = jahrZiel;
+							com.Parameters.Add("@ERNTEJAHR_QUELL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = jahrQuell;
+							com.Parameters.Add("@AENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric).Value = aenderung;
 							com.ExecuteNonQuery();
 							dbTransaction.Commit();
 						}
@@ -1098,10 +1098,10 @@ namespace unitFormMaschinenPreise
 		{
 			System.Data.DataTable changes;
 			int i;
-			FirebirdSql.Data.Firebird.FbCommand com;
-			FirebirdSql.Data.Firebird.FbDataReader reader;
+			FirebirdSql.Data.FirebirdClient.FbCommand com;
+			FirebirdSql.Data.FirebirdClient.FbDataReader reader;
 			bool exists;
-			FirebirdSql.Data.Firebird.FbTransaction dbTransaction;
+			FirebirdSql.Data.FirebirdClient.FbTransaction dbTransaction;
 			dbTransaction = null;
 			reader = null;
 			// Pushes the value still in an open cell editor into the row. Without this, the last
@@ -1114,7 +1114,7 @@ namespace unitFormMaschinenPreise
 				spnErntejahr.Focus();
 			}
 			changes = dtMaschinen_Preise.GetChanges();
-			com = new FirebirdSql.Data.Firebird.FbCommand();
+			com = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			try
 			{
 				// With no changes, no transaction is opened and nothing is written.
@@ -1126,8 +1126,8 @@ namespace unitFormMaschinenPreise
 					com.Connection = fbCon;
 					com.Transaction = dbTransaction;
 					com.CommandText = "SELECT COUNT(*) FROM Maschinen_PREISE WHERE MaschineID = @MaschineID AND ERNTEJAHR = @ERNTEJAHR";
-					com.Parameters.Add("@MaschineID", FirebirdSql.Data.Firebird.FbDbType.Integer);
-					com.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer);
+					com.Parameters.Add("@MaschineID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
+					com.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer);
 					for (i = 0; i <= changes.Rows.Count - 1; i++)
 					{
 						com.Parameters["@MaschineID"].Value = changes.Rows[i]["MaschineID"];

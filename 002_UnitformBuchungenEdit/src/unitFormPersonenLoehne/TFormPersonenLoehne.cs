@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Drawing;
 using UnitFormJahrSelect;
 using UnitCommon.Units;
@@ -28,11 +28,11 @@ namespace unitFormPersonenLoehne
         private DevExpress.XtraEditors.PanelControl PanelControl1;
         private System.Windows.Forms.Label Label1;
         private DevExpress.XtraEditors.SpinEdit spnErntejahr;
-        private FirebirdSql.Data.Firebird.FbDataAdapter daPersonen_Loehne;
-        private FirebirdSql.Data.Firebird.FbCommand comPersonen_Loehne;
-        private FirebirdSql.Data.Firebird.FbCommand comPersonen_LoehneINSERT;
-        private FirebirdSql.Data.Firebird.FbCommand comPersonen_LoehneUPDATE;
-        private FirebirdSql.Data.Firebird.FbCommand comPersonen_LoehneDELETE;
+        private FirebirdSql.Data.FirebirdClient.FbDataAdapter daPersonen_Loehne;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comPersonen_Loehne;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comPersonen_LoehneINSERT;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comPersonen_LoehneUPDATE;
+        private FirebirdSql.Data.FirebirdClient.FbCommand comPersonen_LoehneDELETE;
         private DevExpress.XtraEditors.PanelControl PanelControl2;
         private DevExpress.XtraEditors.SimpleButton btnSchliessen;
         private DevExpress.XtraEditors.SimpleButton btnVorjahr;
@@ -51,7 +51,7 @@ namespace unitFormPersonenLoehne
         private System.Data.DataColumn DataColumn4;
         private DevExpress.XtraGrid.Columns.GridColumn colLETZTEAENDERUNG;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit RepositoryItemTextEdit1;
-        public FirebirdSql.Data.Firebird.FbConnection fbCon;
+        public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 
         public TFormPersonenLoehne() : base()
         {
@@ -103,15 +103,15 @@ namespace unitFormPersonenLoehne
             this.txtSonderlohn = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.colLETZTEAENDERUNG = new DevExpress.XtraGrid.Columns.GridColumn();
             this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.fbCon = new FirebirdSql.Data.Firebird.FbConnection();
+            this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.PanelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.spnErntejahr = new DevExpress.XtraEditors.SpinEdit();
             this.Label1 = new System.Windows.Forms.Label();
-            this.daPersonen_Loehne = new FirebirdSql.Data.Firebird.FbDataAdapter();
-            this.comPersonen_LoehneDELETE = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comPersonen_LoehneINSERT = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comPersonen_Loehne = new FirebirdSql.Data.Firebird.FbCommand();
-            this.comPersonen_LoehneUPDATE = new FirebirdSql.Data.Firebird.FbCommand();
+            this.daPersonen_Loehne = new FirebirdSql.Data.FirebirdClient.FbDataAdapter();
+            this.comPersonen_LoehneDELETE = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comPersonen_LoehneINSERT = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comPersonen_Loehne = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            this.comPersonen_LoehneUPDATE = new FirebirdSql.Data.FirebirdClient.FbCommand();
             this.PanelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.btnVorjahr = new DevExpress.XtraEditors.SimpleButton();
             this.btnSchliessen = new DevExpress.XtraEditors.SimpleButton();
@@ -399,24 +399,24 @@ namespace unitFormPersonenLoehne
             this.daPersonen_Loehne.InsertCommand = this.comPersonen_LoehneINSERT;
             this.daPersonen_Loehne.SelectCommand = this.comPersonen_Loehne;
             this.daPersonen_Loehne.UpdateCommand = this.comPersonen_LoehneUPDATE;
-            this.daPersonen_Loehne.RowUpdating += new FirebirdSql.Data.Firebird.FbRowUpdatingEventHandler(this.daPersonen_Loehne_RowUpdating);
+            this.daPersonen_Loehne.RowUpdating += new EventHandler<FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs>(this.daPersonen_Loehne_RowUpdating);
             // 
             // comPersonen_LoehneDELETE
             // 
-            this.comPersonen_LoehneDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PersonenID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PersonenID", System.Data.DataRowVersion.Original, null));
-            this.comPersonen_LoehneDELETE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comPersonen_LoehneDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PersonenID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PersonenID", System.Data.DataRowVersion.Original, null));
+            this.comPersonen_LoehneDELETE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             // 
             // comPersonen_LoehneINSERT
             // 
             this.comPersonen_LoehneINSERT.CommandText = "INSERT INTO Personen_Loehne (PersonID, ERNTEJAHR, NORMALLOHN, UEBERSTUNDENLOHN, " +
                 "SONDERLOHN, LETZTEAENDERUNG) VALUES (@PersonID, @ERNTEJAHR, @NORMALLOHN, @UEBER" +
                 "STUNDENLOHN, @SONDERLOHN, @LETZTEAENDERUNG) ";
-            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PersonID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ID", System.Data.DataRowVersion.Original, null));
-            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NORMALLOHN", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@UEBERSTUNDENLOHN", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SONDERLOHN", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.Firebird.FbDbType.TimeStamp));
+            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PersonID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ID", System.Data.DataRowVersion.Original, null));
+            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NORMALLOHN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@UEBERSTUNDENLOHN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SONDERLOHN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+            this.comPersonen_LoehneINSERT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp));
             // 
             // comPersonen_Loehne
             // 
@@ -424,19 +424,19 @@ namespace unitFormPersonenLoehne
                 " P.Nr,\r\n    P.Vorname,\r\n    PL.Ueberstundenlohn,\r\n    PL.Sonderlohn, " +
                 "PL.LETZTEAENDERUNG\r\nFrom Personen P\r\nLeft outer join Personen_Loehne PL ON (PL" +
                 ".PersonID = P.id AND PL.erntejahr = @Erntejahr)\r\nWHERE P.AKTIV = 1";
-            this.comPersonen_Loehne.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
+            this.comPersonen_Loehne.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
             // 
             // comPersonen_LoehneUPDATE
             // 
             this.comPersonen_LoehneUPDATE.CommandText = "UPDATE Personen_Loehne SET NORMALLOHN = @NORMALLOHN, UEBERSTUNDENLOHN = @UEBERS" +
                 "TUNDENLOHN, SONDERLOHN = @SONDERLOHN, LETZTEAENDERUNG = @LETZTEAENDERUNG WHERE P" +
                 "ersonID = @PersonID AND ERNTEJAHR = @ERNTEJAHR";
-            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@PersonID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PersonenID", System.Data.DataRowVersion.Original, null));
-            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer));
-            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@NORMALLOHN", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NORMALLOHN", System.Data.DataRowVersion.Original, null));
-            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@UEBERSTUNDENLOHN", FirebirdSql.Data.Firebird.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "UEBERSTUNDENLOHN", System.Data.DataRowVersion.Original, null));
-            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@SONDERLOHN", FirebirdSql.Data.Firebird.FbDbType.Numeric));
-            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.Firebird.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.Firebird.FbDbType.TimeStamp));
+            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PersonID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PersonenID", System.Data.DataRowVersion.Original, null));
+            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
+            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NORMALLOHN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NORMALLOHN", System.Data.DataRowVersion.Original, null));
+            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@UEBERSTUNDENLOHN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "UEBERSTUNDENLOHN", System.Data.DataRowVersion.Original, null));
+            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@SONDERLOHN", FirebirdSql.Data.FirebirdClient.FbDbType.Numeric));
+            this.comPersonen_LoehneUPDATE.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@LETZTEAENDERUNG", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp));
             // 
             // PanelControl2
             // 
@@ -524,7 +524,7 @@ namespace unitFormPersonenLoehne
             // The @ERNTEJAHR parameter has no source column, so the current year is put in fresh
             // before each row the adapter sends.
             e.Command.Parameters.RemoveAt("@ERNTEJAHR");
-            e.Command.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.Firebird.FbDbType.Integer).Value =
+            e.Command.Parameters.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value =
                 spnErntejahr.EditValue;
         }
 

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using UnitDatumsauswahl;
 using UnitFormBuchungenFormular;
 using UnitFormStandard;

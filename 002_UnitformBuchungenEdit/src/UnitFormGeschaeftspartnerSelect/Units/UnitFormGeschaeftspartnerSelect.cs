@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
