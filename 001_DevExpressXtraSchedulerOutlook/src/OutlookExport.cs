@@ -97,7 +97,7 @@ namespace DevExpress.XtraScheduler.Outlook {
 			}
 		}
 		void PrepareSynchronization() {
-			AppointmentBaseCollection apts = Storage.Appointments.Items;
+			AppointmentCollection apts = Storage.Appointments.Items;
 			this.correspondenceHelper.CreateOutlookEntryIdTable(apts, true);
 		}
 		void SynchronizeExportAppointments() {

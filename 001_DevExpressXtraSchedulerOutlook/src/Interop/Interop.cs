@@ -162,6 +162,325 @@ namespace DevExpress.XtraScheduler.Outlook.Interop
 		}
 	}
 
+	[CLSCompliant(false)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[GuidAttribute("00063001-0000-0000-C000-000000000046")]
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface _Application
+	{
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(266)]
+		[return: MarshalAs(UnmanagedType.IDispatch)]
+		object CreateItem([In] OlItemType ItemType);
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(272)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		_NameSpace GetNamespace([In, MarshalAs(UnmanagedType.BStr)] string Type);
+	}
+
+	[CLSCompliant(false)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[GuidAttribute("00063002-0000-0000-C000-000000000046")]
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface _NameSpace
+	{
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(8459)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		MAPIFolder GetDefaultFolder([In] OlDefaultFolders FolderType);
+	}
+
+	[CLSCompliant(false)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[GuidAttribute("00063041-0000-0000-C000-000000000046")]
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface _Items
+	{
+		[DispId(80)]
+		int Count {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(80)]
+			get;
+		}
+
+		/// <summary>
+		/// One-based: the first item has index 1.
+		/// </summary>
+		[DispId(81)]
+		object this[object Index] {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(81)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+	}
+
+	[CLSCompliant(false)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[GuidAttribute("00063033-0000-0000-C000-000000000046")]
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface _AppointmentItem
+	{
+		[DispId(61470)]
+		string EntryID {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(61470)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+		[DispId(33315)]
+		bool IsRecurring {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33315)]
+			get;
+		}
+		[DispId(33293)]
+		DateTime Start {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33293)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33293)]
+			set;
+		}
+		[DispId(33294)]
+		DateTime End {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33294)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33294)]
+			set;
+		}
+		[DispId(55)]
+		string Subject {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(55)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(55)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(33301)]
+		bool AllDayEvent {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33301)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33301)]
+			set;
+		}
+		[DispId(33288)]
+		string Location {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33288)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33288)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(37120)]
+		string Body {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(37120)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(37120)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(34051)]
+		bool ReminderSet {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(34051)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(34051)]
+			set;
+		}
+		[DispId(34049)]
+		int ReminderMinutesBeforeStart {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(34049)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(34049)]
+			set;
+		}
+		[DispId(33285)]
+		OlBusyStatus BusyStatus {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33285)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(33285)]
+			set;
+		}
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(61604)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		RecurrencePattern GetRecurrencePattern();
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(61605)]
+		void ClearRecurrencePattern();
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(61512)]
+		void Save();
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(61514)]
+		void Delete();
+	}
+
+	[CLSCompliant(false)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[GuidAttribute("00063044-0000-0000-C000-000000000046")]
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface RecurrencePattern
+	{
+		[DispId(4104)]
+		DateTime PatternStartDate {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4104)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4104)]
+			set;
+		}
+		[DispId(4105)]
+		DateTime StartTime {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4105)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4105)]
+			set;
+		}
+		[DispId(4108)]
+		DateTime EndTime {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4108)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4108)]
+			set;
+		}
+		[DispId(4103)]
+		OlRecurrenceType RecurrenceType {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4103)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4103)]
+			set;
+		}
+		[DispId(4100)]
+		int Interval {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4100)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4100)]
+			set;
+		}
+		[DispId(4096)]
+		int DayOfMonth {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4096)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4096)]
+			set;
+		}
+		[DispId(4102)]
+		int MonthOfYear {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4102)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4102)]
+			set;
+		}
+		[DispId(4099)]
+		int Instance {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4099)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4099)]
+			set;
+		}
+		[DispId(4107)]
+		bool NoEndDate {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4107)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4107)]
+			set;
+		}
+		[DispId(4098)]
+		DateTime PatternEndDate {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4098)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4098)]
+			set;
+		}
+		[DispId(4101)]
+		int Occurrences {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4101)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4101)]
+			set;
+		}
+		[DispId(4109)]
+		int Duration {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4109)]
+			get;
+		}
+		/// <summary>
+		/// Typed as the scheduler's WeekDays, whose bits equal Outlook's day mask, so values pass
+		/// straight across.
+		/// </summary>
+		[DispId(4097)]
+		DevExpress.XtraScheduler.WeekDays DayOfWeekMask {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4097)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4097)]
+			set;
+		}
+		[DispId(4110)]
+		Exceptions Exceptions {
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(4110)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(4111)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		_AppointmentItem GetOccurrence([In] DateTime StartDate);
+	}
+
 	/// <summary>
 	/// WorkingElsewhere has no entry here and is mapped to olFree by the exporter.
 	/// </summary>

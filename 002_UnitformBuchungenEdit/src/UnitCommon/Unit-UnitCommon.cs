@@ -352,6 +352,7 @@ namespace UnitFormGridSettings {
     [ComVisibleAttribute(false)]
     [CLSCompliantAttribute(false)]
     public class TFormGridSettingsClass : UnitFormStandard.TFormStandard.m {
+      public static TFormGridSettingsClass lf;
       /// <summary>
       /// Links the metaclass to the form type and to the parent metaclass taken from TFormStandard.
       /// Class-reference lookups walk this parent chain, so the parent must be the base form's
@@ -408,7 +409,6 @@ namespace Paul.Units {
       // The runtime support unit is initialised first, so every later unit initialiser can rely on
       // it.
       RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMain.Units.UnitFormMain).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
@@ -423,10 +423,6 @@ namespace Paul.Units {
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturartenSelect.Units.UnitFormKulturartenSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturartenEdit.Units.UnitFormKulturartenEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturarten_SortenEdit.Units.UnitFormKulturarten_SortenEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormPersonenSelect.Units.UnitFormPersonenSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormPersonenEdit.Units.UnitFormPersonenEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMaschinenEdit.Units.UnitFormMaschinenEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMaschinenSelect.Units.UnitFormMaschinenSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormKommentareEdit.Units.UnitFormKommentareEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormKommentareSelect.Units.UnitFormKommentareSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinheitenEdit.Units.UnitFormEinheitenEdit).TypeHandle);
@@ -454,40 +450,18 @@ namespace Paul.Units {
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormDuengemittelartenSelect.Units.UnitFormDuengemittelartenSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaul.Units.UnitFormMeinPaul).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinstellungenInternet.Units.UnitFormEinstellungenInternet).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormRSSEdit.Units.UnitFormRSSEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormRSSSelect.Units.UnitFormRSSSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulTerminEdit.Units.UnitFormMeinPaulTerminEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinstellungenMeinPaul.Units.UnitFormEinstellungenMeinPaul).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormAbout.Units.UnitFormAbout).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormSQLEditor.Units.UnitFormSQLEditor).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormBackup.Units.UnitFormBackup).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitformTerminErinnerung.Units.UnitformTerminErinnerung).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitucTBBetriebeEdit.Units.UnitucTBBetriebeEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitucToolbar.Units.UnitucToolbar).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulNotizEdit.Units.UnitFormMeinPaulNotizEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormProduktionsartenEdit.Units.UnitFormProduktionsartenEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormProduktionsartenSelect.Units.UnitFormProduktionsartenSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormParzellen_ProduktionsartEdit.Units.UnitFormParzellen_ProduktionsartEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitformBuchungenEdit.Units.UnitformBuchungenEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormArbeitsverfahrenEdit.Units.UnitFormArbeitsverfahrenEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormArbeitsverfahrenSelect.Units.UnitFormArbeitsverfahrenSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormCode.Units.UnitFormCode).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulDateiEdit.Units.UnitFormMeinPaulDateiEdit).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormAnbaustruktur.Units.UnitFormAnbaustruktur).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+      RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenFormular.Units.UnitFormBuchungenFormular).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormSaetzeSelect.Units.UnitFormSaetzeSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenSelect.Units.UnitFormBuchungenSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitformEinstellungenBuchungenSelect.Units.UnitformEinstellungenBuchungenSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulDateiSelect.Units.UnitFormMeinPaulDateiSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulNotizSelect.Units.UnitFormMeinPaulNotizSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulTerminSelect.Units.UnitFormMeinPaulTerminSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitUCLegende.Units.UnitUCLegende).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormGssSelect.Units.UnitFormGssSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitRSSReader.Units.UnitRSSReader).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormRssFeeds.Units.UnitFormRssFeeds).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitKey.Units.UnitKey).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormRegistrierung.Units.UnitFormRegistrierung).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitGlobals.Units.UnitGlobals).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenKulturenSelect.Units.UnitFormBuchungenKulturenSelect).TypeHandle);
@@ -515,7 +489,6 @@ namespace Paul.Units {
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormAuswertungFensaliaSchlagkartei.Units.UnitFormAuswertungFensaliaSchlagkartei).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormLagerEdit.Units.UnitFormLagerEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormLagerSelect.Units.UnitFormLagerSelect).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormFruchtdatImport.Units.UnitFormFruchtdatImport).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormLager_Mittel.Units.UnitFormLager_Mittel).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitformLager_Buchungen_PSM.Units.UnitformLager_Buchungen_PSM).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitformLager_Buchungen_PSM_Edit.Units.UnitformLager_Buchungen_PSM_Edit).TypeHandle);
@@ -523,7 +496,6 @@ namespace Paul.Units {
       RuntimeHelpers.RunClassConstructor(typeof(UnitformLager_Buchungen_Duengemittel_Edit.Units.UnitformLager_Buchungen_Duengemittel_Edit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(ComboBoxWindrichtungen.Units.ComboBoxWindrichtungen).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormStundenberechnung.Units.UnitFormStundenberechnung).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitformMeinPaulFilter.Units.UnitformMeinPaulFilter).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitPSMImportTools.Units.UnitPSMImportTools).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormPflanzrechner.Units.UnitFormPflanzrechner).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(unitFormAuswertungPersoneneinsatz.Units.unitFormAuswertungPersoneneinsatz).TypeHandle);
@@ -531,14 +503,12 @@ namespace Paul.Units {
       RuntimeHelpers.RunClassConstructor(typeof(unitFormAuswertungErnte.Units.unitFormAuswertungErnte).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(unitFormAuswertungMitteleinsatz.Units.unitFormAuswertungMitteleinsatz).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(unitFormErntejahr.Units.unitFormErntejahr).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulMappeEdit.Units.UnitFormMeinPaulMappeEdit).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitWeather.Units.UnitWeather).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormFortschritt.Units.UnitFormFortschritt).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormListendesigner.Units.UnitFormListendesigner).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormListendesignerSelect.Units.UnitFormListendesignerSelect).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitFormListendesignerFormat.Units.UnitFormListendesignerFormat).TypeHandle);
       RuntimeHelpers.RunClassConstructor(typeof(UnitListendesigner.Units.UnitListendesigner).TypeHandle);
-      RuntimeHelpers.RunClassConstructor(typeof(UnitFormGssEdit.Units.UnitFormGssEdit).TypeHandle);
     }
     
     [STAThread]

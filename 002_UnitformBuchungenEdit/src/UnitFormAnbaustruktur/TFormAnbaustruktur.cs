@@ -7,7 +7,7 @@ namespace UnitFormAnbaustruktur {
     using System.Drawing;
     using System.Windows.Forms;
     using UnitFormStandard;
-    using UnitMibelioCommon;
+    using UnitPaulCommon;
     using UnitformBuchungenEdit;
     
     /// <summary>
@@ -16,7 +16,7 @@ namespace UnitFormAnbaustruktur {
     /// the booking ID and opens the booking editor when clicked.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute(@"UnitFormAnbaustruktur")]
-    public class TFormAnbaustruktur : TFormStandard {
+    public partial class TFormAnbaustruktur : TFormStandard {
         
         private System.ComponentModel.IContainer components;
         
@@ -300,9 +300,9 @@ namespace UnitFormAnbaustruktur {
             byte R = 0;
             byte G = 0;
             byte B = 0;
-            TMibelioCommon pclCommon = null;
+            TPaulCommon pclCommon = null;
             try {
-                pclCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+                pclCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
                 ini = new Borland.Vcl.TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
                 Parzellenselect = new FirebirdSql.Data.FirebirdClient.FbCommand();
                 Parzellenselect.Connection = this.fbCon;
@@ -385,7 +385,7 @@ ORDER BY B.QSID, " +
                             // The colour comes from the ini file, and the literal is the fallback
                             // when the key is missing. Color2RGB splits the stored integer into R,
                             // G and B.
-                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPFarbeBodenbearbeitung, 33023), ref R, ref G, ref B);
+                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbeBodenbearbeitung, 33023), ref R, ref G, ref B);
                             lbl.BackColor = System.Drawing.Color.FromArgb(((int)(R)), ((int)(G)), ((int)(B)));
                             this.tt.SetToolTip(lbl, lbl.Text);
                             lbl.Tag = Bebeiterreader.GetInt32(8);
@@ -432,7 +432,7 @@ ORDER BY B.QSID, " +
                                         * (Borland.Vcl.Units.DateUtils.DaysBetween(StartDate, EndDate) + 1));
                             lbl.Text = pclCommon.GetSubjectString(Bebeiterreader.GetInt32(8), UnitCommon.TTaetigkeiten.tPflanzung);
                             lbl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPFarbePflanzung, 33023), ref R, ref G, ref B);
+                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbePflanzung, 33023), ref R, ref G, ref B);
                             lbl.BackColor = System.Drawing.Color.FromArgb(((int)(R)), ((int)(G)), ((int)(B)));
                             this.tt.SetToolTip(lbl, lbl.Text);
                             lbl.Tag = Bebeiterreader.GetInt32(8);
@@ -449,7 +449,7 @@ ORDER BY B.QSID, " +
                             lbl.Left = (Borland.Vcl.Units.DateUtils.DaysBetween(this.dStartDatum, ((TDateTime)(Bebeiterreader.GetDateTime(0)))) * this.iTagWidth);
                             lbl.Text = pclCommon.GetSubjectString(Bebeiterreader.GetInt32(8), UnitCommon.TTaetigkeiten.tDuengung);
                             lbl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPFarbeDuengung, 255), ref R, ref G, ref B);
+                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbeDuengung, 255), ref R, ref G, ref B);
                             lbl.BackColor = System.Drawing.Color.FromArgb(((int)(R)), ((int)(G)), ((int)(B)));
                             this.tt.SetToolTip(lbl, lbl.Text);
                             lbl.Tag = Bebeiterreader.GetInt32(8);
@@ -492,7 +492,7 @@ ORDER BY B.QSID, " +
                                             * (Borland.Vcl.Units.DateUtils.DaysBetween(StartDate, EndDate) + 1));
                                 lbl.Text = pclCommon.GetSubjectString(Bebeiterreader.GetInt32(8), UnitCommon.TTaetigkeiten.tPflanzenschutz);
                                 lbl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                                UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPFarbePSM, 16711680), ref R, ref G, ref B);
+                                UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbePSM, 16711680), ref R, ref G, ref B);
                                 lbl.BackColor = System.Drawing.Color.FromArgb(((int)(R)), ((int)(G)), ((int)(B)));
                                 this.tt.SetToolTip(lbl, lbl.Text);
                                 lbl.Tag = Bebeiterreader.GetInt32(8);
@@ -513,7 +513,7 @@ ORDER BY B.QSID, " +
                             lbl.Left = (Borland.Vcl.Units.DateUtils.DaysBetween(this.dStartDatum, ((TDateTime)(Bebeiterreader.GetDateTime(0)))) * this.iTagWidth);
                             lbl.Text = pclCommon.GetSubjectString(Bebeiterreader.GetInt32(8), UnitCommon.TTaetigkeiten.tErnte);
                             lbl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPFarbeErnte, 65535), ref R, ref G, ref B);
+                            UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbeErnte, 65535), ref R, ref G, ref B);
                             lbl.BackColor = System.Drawing.Color.FromArgb(((int)(R)), ((int)(G)), ((int)(B)));
                             this.tt.SetToolTip(lbl, lbl.Text);
                             lbl.Tag = Bebeiterreader.GetInt32(8);

@@ -1047,7 +1047,6 @@ namespace UnitFormArbeitsverfahrenEdit {
         #endregion
         
         static TFormArbeitsverfahrenEdit() {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormArbeitsverfahrenEdit.Units.UnitFormArbeitsverfahrenEdit).TypeHandle);
         }
     }
 }

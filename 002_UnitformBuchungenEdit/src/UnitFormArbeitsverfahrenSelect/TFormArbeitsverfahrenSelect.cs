@@ -12,7 +12,7 @@ using UnitCommon;
 using UnitFormArbeitsverfahrenEdit;
 using UnitFormStandard;
 using UnitFormReportViewer;
-using UnitMibelioCommon;
+using UnitPaulCommon;
 
 namespace UnitFormArbeitsverfahrenSelect
 {
@@ -615,12 +615,12 @@ namespace UnitFormArbeitsverfahrenSelect
 		internal void Print(bool bVorschau)
 		{
 			TFormReportViewer formReportViewer = new TFormReportViewer();
-			TMibelioCommon Mibelio = new TMibelioCommon(fbCon);
+			TPaulCommon Mibelio = new TPaulCommon(fbCon);
 			try
 			{
                 // The report file name constant is appended directly to the report path, so that
                 // path must end with a separator.
-                formReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenArbeitsverfahren;
+                formReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenArbeitsverfahren;
                 // The report gets its own data set loaded from ARBEITSVERFAHREN rather than the
                 // grid rows, so the grid's sorting and filtering do not affect the printout.
                 formReportViewer.DataSource = Mibelio.GetDataSetWithTables(new string[] { "ARBEITSVERFAHREN" });

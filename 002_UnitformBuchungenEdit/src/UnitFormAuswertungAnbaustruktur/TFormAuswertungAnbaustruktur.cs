@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Borland.Delphi;
 using Borland.Vcl;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -220,14 +220,14 @@ namespace UnitFormAuswertungFensaliaSchlagkartei
         {
             UnitFormReportViewer.TFormReportViewer FormReport;
             UnitFormFortschritt.TFormFortschritt F_Fortschritt;
-            F_Fortschritt = new UnitFormFortschritt.TFormFortschritt(UnitMibelioConst.Units.UnitMibelioConst.rsAuswertungFortschritt);
+            F_Fortschritt = new UnitFormFortschritt.TFormFortschritt(UnitPaulConst.Units.UnitPaulConst.rsAuswertungFortschritt);
             // The report viewer receives the progress window, so the progress window is shown
             // before the viewer is created.
             FormReport = new UnitFormReportViewer.TFormReportViewer(F_Fortschritt);
             try
             {
                 F_Fortschritt.Show();
-                FormReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungFensaliaSchlagkartei;
+                FormReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungFensaliaSchlagkartei;
                 // True opens the viewer modally over this dialog; false prints without showing a
                 // viewer.
                 if (bVorschau)

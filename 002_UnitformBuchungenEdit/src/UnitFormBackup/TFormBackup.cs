@@ -15,12 +15,11 @@ namespace UnitFormBackup
     using System.Text;
     using System.Windows.Forms;
     using UnitCommon.Units;
-    using UnitFormBackup.Units;
     using UnitFormStandard;
-    using UnitMibelioConst.Units;
+    using UnitPaulConst.Units;
 
     [TUnitName("UnitFormBackup")]
-    public class TFormBackup : TFormStandard
+    public partial class TFormBackup : TFormStandard
     {
         private Container Components;
         private Panel pnlButtons;
@@ -221,13 +220,13 @@ namespace UnitFormBackup
                     iniFile = new TIniFile(UnitCommon.GetIniFilename());
                     // The chosen path is stored before the backup runs, so it is kept even if gbak
                     // fails or the method leaves early.
-                    iniFile.WriteString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDBackupPath, this.txtPfad.Text);
-                    string pathName = iniFile.ReadString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDServer, UnitMibelioConst.rsSDServerDefault);
-                    string str2 = iniFile.ReadString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDDatenbank, UnitMibelioConst.rsSDDatenbankDefault);
-                    string str3 = iniFile.ReadString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDBenutzer, UnitMibelioConst.rsSDBenutzerDefault);
-                    string str4 = iniFile.ReadString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDKennwort, UnitMibelioConst.rsSDKennwortDefault);
+                    iniFile.WriteString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBackupPath, this.txtPfad.Text);
+                    string pathName = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDServer, UnitPaulConst.rsSDServerDefault);
+                    string str2 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDDatenbank, UnitPaulConst.rsSDDatenbankDefault);
+                    string str3 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBenutzer, UnitPaulConst.rsSDBenutzerDefault);
+                    string str4 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDKennwort, UnitPaulConst.rsSDKennwortDefault);
                     string path = UnitCommon.GetFirebirdPath() + @"bin\gbak.exe";
-                    string fileName = UnitCommon.GetWorkingPath(UnitMibelioConst.rsTempPath) + "gbak_log.txt";
+                    string fileName = UnitCommon.GetWorkingPath(UnitPaulConst.rsTempPath) + "gbak_log.txt";
                     FileInfo info = new FileInfo(fileName);
                     if (info.Exists)
                     {
@@ -264,8 +263,8 @@ namespace UnitFormBackup
                     TObjectHelper.Free(startInfo);
                     // Today's date is written only after gbak has returned. The load handler reads
                     // it back for the "letztes Backup" box.
-                    iniFile.WriteDate(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDLetztesBackup, DateUtils.Today());
-                    iniFile.WriteString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDBackupPath, this.txtPfad.Text);
+                    iniFile.WriteDate(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDLetztesBackup, DateUtils.Today());
+                    iniFile.WriteString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBackupPath, this.txtPfad.Text);
                     MessageBox.Show(this, "Das Backup wurde erstellt!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 finally
@@ -317,13 +316,13 @@ namespace UnitFormBackup
                 // The proposal keeps the folder of the last backup path, or C:\ when none is
                 // stored, and builds a dated name. Example: C:\Sich\old.fbk on 2 March 2024 gives
                 // C:\Sich\Backup-<name>-2024-03-02.fbk.
-                this.txtPfad.Text = SysUtils.ExtractFilePath(localTIniFile.ReadString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDBackupPath, @"C:\backup.fbk")) + "Backup-" + localstring + "-" + DateUtils.YearOf(DateUtils.Today()).ToString("0000") + "-" + DateUtils.MonthOf(DateUtils.Today()).ToString("00") + "-" + DateUtils.DayOf(DateUtils.Today()).ToString("00") + "." + "fbk";
-                this.lPfadLetztesBackup.Text = localTIniFile.ReadString(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDBackupPath, "Noch kein Backup erstellt");
+                this.txtPfad.Text = SysUtils.ExtractFilePath(localTIniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBackupPath, @"C:\backup.fbk")) + "Backup-" + localstring + "-" + DateUtils.YearOf(DateUtils.Today()).ToString("0000") + "-" + DateUtils.MonthOf(DateUtils.Today()).ToString("00") + "-" + DateUtils.DayOf(DateUtils.Today()).ToString("00") + "." + "fbk";
+                this.lPfadLetztesBackup.Text = localTIniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBackupPath, "Noch kein Backup erstellt");
                 // The default text marks that no backup path is stored yet. In that case the date
                 // label stays blank instead of showing the 1899 fallback date.
                 if (this.lPfadLetztesBackup.Text != "Noch kein Backup erstellt")
                 {
-                    this.lDatumLetztesBackup.Text = SysUtils.DateToStr(localTIniFile.ReadDate(UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.rsSDLetztesBackup, SysUtils.EncodeDate(1899, 1, 1)));
+                    this.lDatumLetztesBackup.Text = SysUtils.DateToStr(localTIniFile.ReadDate(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDLetztesBackup, SysUtils.EncodeDate(1899, 1, 1)));
                 }
             }
             finally
@@ -350,8 +349,6 @@ namespace UnitFormBackup
 
         static TFormBackup()
         {
-            // Forces the unit's static initializer to run before this form is first used.
-            RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormBackup.Units.UnitFormBackup).TypeHandle);
         }
     }
 }

@@ -6,21 +6,13 @@ namespace UnitFormBuchungenSelect
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.Data;
-	using UnitPublicVariables;
 	using System;
-	using UnitGeneric;
-	using UnitDatentypen;
-	using UnitBuchungspositionenSelect;
-	using UnitFormBuchung;
 	using DevExpress.XtraGrid.Columns;
-	using UnitFormBuchungenAnsichtPersistentZeit;
 	using FirebirdSql.Data.FirebirdClient;
-	using UnitDatenbankverbindungLesend;
 	using UnitFormStandard;
 	using DevExpress.XtraGrid.Views.Grid;
 	using DevExpress.XtraGrid.Views.Base;
 	using UnitUCLegende;
-	using UnitFormStammdatenUebersicht;
 	
 	
 	public partial class TFormBuchungenSelect : UnitFormStandard.TFormStandard

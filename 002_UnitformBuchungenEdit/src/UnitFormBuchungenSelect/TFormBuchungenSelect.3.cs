@@ -17,7 +17,7 @@ namespace UnitFormBuchungenSelect
     using UnitFormPSMSelect;
     using UnitFormStandard;
     using UnitCommon = UnitCommon.Units.UnitCommon;
-    using UnitMibelioConst = UnitMibelioConst.Units.UnitMibelioConst;
+    using UnitPaulConst = UnitPaulConst.Units.UnitPaulConst;
 
     public partial class TFormBuchungenSelect : TFormStandard
     {
@@ -53,19 +53,19 @@ namespace UnitFormBuchungenSelect
             TIniFile iniFile = new TIniFile(UnitCommon.GetIniFilename());
             try
             {
-                this.spnErntejahr.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSErntejahr, 0);
+                this.spnErntejahr.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSErntejahr, 0);
                 // A stored year of 0 means none was saved, so the current year is used instead.
                 if (UnitCommon.ConvertInt(this.spnErntejahr.EditValue) == 0L)
                 {
                     this.spnErntejahr.EditValue = DateUtils.YearOf(DateUtils.Today());
                 }
-                this.chkJahrAlle.Checked = iniFile.ReadBool(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSErntejahrAlle, UnitMibelioConst.constSBSErntejahrAlleDefault);
+                this.chkJahrAlle.Checked = iniFile.ReadBool(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSErntejahrAlle, UnitPaulConst.constSBSErntejahrAlleDefault);
                 // The handler is called directly because assigning Checked raises no change event
                 // when the value equals the current one. This keeps dependent controls in step
                 // with the restored state.
                 this.chkJahrAlle_CheckedChanged(this.chkJahrAlle, null);
-                this.txtErfassungsnummer.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSErfassungsnummer, 0);
-                this.deDatumVon.DateTime = iniFile.ReadDate(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSDatumVon, 0.0);
+                this.txtErfassungsnummer.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSErfassungsnummer, 0);
+                this.deDatumVon.DateTime = iniFile.ReadDate(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSDatumVon, 0.0);
                 // A missing date key reads as 0.0, which is the Delphi TDateTime zero of 30 Dec
                 // 1899, so that exact date is shown as an empty editor rather than as a real
                 // filter date.
@@ -73,36 +73,36 @@ namespace UnitFormBuchungenSelect
                 {
                     this.deDatumVon.EditValue = null;
                 }
-                this.deDatumBis.DateTime = iniFile.ReadDate(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSDatumBis, 0.0);
+                this.deDatumBis.DateTime = iniFile.ReadDate(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSDatumBis, 0.0);
                 // Same zero-date check as the start date; an unsaved end date leaves the editor
                 // empty.
                 if (this.deDatumBis.DateTime == SysUtils.EncodeDate(1899, 12, 30))
                 {
                     this.deDatumBis.EditValue = null;
                 }
-                this.lePerson.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSPerson, 0);
+                this.lePerson.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSPerson, 0);
                 // An id of 0 stands for "no selection" in the settings file; null clears the
                 // lookup. The same rule applies to each lookup below.
                 if (UnitCommon.ConvertInt(this.lePerson.EditValue) == 0L)
                 {
                     this.lePerson.EditValue = null;
                 }
-                this.leMaschine.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSMaschine, 0);
+                this.leMaschine.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSMaschine, 0);
                 if (UnitCommon.ConvertInt(this.leMaschine.EditValue) == 0L)
                 {
                     this.leMaschine.EditValue = null;
                 }
-                this.lePSM.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSPSM, 0);
+                this.lePSM.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSPSM, 0);
                 if (UnitCommon.ConvertInt(this.lePSM.EditValue) == 0L)
                 {
                     this.lePSM.EditValue = null;
                 }
-                this.leParzelle.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSParzelle, 0);
+                this.leParzelle.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSParzelle, 0);
                 if (UnitCommon.ConvertInt(this.leParzelle.EditValue) == 0L)
                 {
                     this.leParzelle.EditValue = null;
                 }
-                this.leKulturart.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSKulturart, 0);
+                this.leKulturart.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSKulturart, 0);
                 if (UnitCommon.ConvertInt(this.leKulturart.EditValue) == 0L)
                 {
                     this.leKulturart.EditValue = null;
@@ -111,31 +111,31 @@ namespace UnitFormBuchungenSelect
                 // is restored and before the saved variety is applied. Otherwise the saved variety
                 // id may have no matching row.
                 this.RefreshSorten();
-                this.leSorte.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSSorte, 0);
+                this.leSorte.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSSorte, 0);
                 if (UnitCommon.ConvertInt(this.leSorte.EditValue) == 0L)
                 {
                     this.leSorte.EditValue = null;
                 }
-                this.leArbeitsverfahren.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSArbeitsverfahren, 0);
+                this.leArbeitsverfahren.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSArbeitsverfahren, 0);
                 if (UnitCommon.ConvertInt(this.leArbeitsverfahren.EditValue) == 0L)
                 {
                     this.leArbeitsverfahren.EditValue = null;
                 }
                 // Operation types that were never saved default to checked, so no type is filtered
                 // out.
-                this.chkBodenbearbeitung.Checked = iniFile.ReadBool(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSTBodenbearbeitung, true);
-                this.chkPflanzung.Checked = iniFile.ReadBool(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSTPflanzung, true);
-                this.chkDuengung.Checked = iniFile.ReadBool(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSTDuengung, true);
-                this.chkPSM.Checked = iniFile.ReadBool(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSTPSM, true);
-                this.chkErnte.Checked = iniFile.ReadBool(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSTErnte, true);
-                this.txtSatz.Text = iniFile.ReadString(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSSatz, "");
-                this.iDayWidth = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSDayWidth, 40);
-                this.iWeekWidth = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSWeekWidth, 40);
-                this.iMonthWidth = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSWeekWidth, 40);
+                this.chkBodenbearbeitung.Checked = iniFile.ReadBool(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSTBodenbearbeitung, true);
+                this.chkPflanzung.Checked = iniFile.ReadBool(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSTPflanzung, true);
+                this.chkDuengung.Checked = iniFile.ReadBool(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSTDuengung, true);
+                this.chkPSM.Checked = iniFile.ReadBool(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSTPSM, true);
+                this.chkErnte.Checked = iniFile.ReadBool(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSTErnte, true);
+                this.txtSatz.Text = iniFile.ReadString(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSSatz, "");
+                this.iDayWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSDayWidth, 40);
+                this.iWeekWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSWeekWidth, 40);
+                this.iMonthWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSWeekWidth, 40);
                 // 0x18 is 24.
-                this.iBuchungHeight = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSBuchungHeight, 0x18);
+                this.iBuchungHeight = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSBuchungHeight, 0x18);
                 // The view defaults to 1 when no view was saved.
-                this.rgAnsicht.EditValue = iniFile.ReadInteger(UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.rsSBSAnsicht, 1);
+                this.rgAnsicht.EditValue = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSAnsicht, 1);
             }
             finally
             {

@@ -8,7 +8,7 @@ using Borland.Delphi;
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
 
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 using UnitCommon.Units;
 
 namespace UnitFormBuchungenSelect
@@ -20,29 +20,29 @@ namespace UnitFormBuchungenSelect
 			TIniFile ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 			try 
 			{
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSErntejahr, UnitCommon.Units.UnitCommon.ConvertInt(spnErntejahr.EditValue));
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSErntejahrAlle, chkJahrAlle.Checked);
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSErfassungsnummer, UnitCommon.Units.UnitCommon.ConvertInt(txtErfassungsnummer.EditValue));
-				ini.WriteDate(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSDatumVon, DateUtils.DateOf(deDatumVon.DateTime));
-				ini.WriteDate(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSDatumBis, DateUtils.DateOf(deDatumBis.DateTime));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSPerson, UnitCommon.Units.UnitCommon.ConvertInt(lePerson.EditValue));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSMaschine, UnitCommon.Units.UnitCommon.ConvertInt(leMaschine.EditValue));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSPSM, UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSParzelle, UnitCommon.Units.UnitCommon.ConvertInt(leParzelle.EditValue));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSKulturart, UnitCommon.Units.UnitCommon.ConvertInt(leKulturart.EditValue));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSSorte, UnitCommon.Units.UnitCommon.ConvertInt(leSorte.EditValue));
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSArbeitsverfahren, UnitCommon.Units.UnitCommon.ConvertInt(leArbeitsverfahren.EditValue));
-				ini.WriteString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSSatz, txtSatz.Text);
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSDayWidth, iDayWidth);
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSWeekWidth, iWeekWidth);
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSMonthWidth, iMonthWidth);
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSBuchungHeight, iBuchungHeight);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSTBodenbearbeitung, chkBodenbearbeitung.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSTPflanzung, chkPflanzung.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSTDuengung, chkDuengung.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSTPSM, chkPSM.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSTErnte, chkErnte.Checked);
-				ini.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungenSelect, UnitMibelioConst.Units.UnitMibelioConst.rsSBSAnsicht, UnitCommon.Units.UnitCommon.ConvertInt(rgAnsicht.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSErntejahr, UnitCommon.Units.UnitCommon.ConvertInt(spnErntejahr.EditValue));
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSErntejahrAlle, chkJahrAlle.Checked);
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSErfassungsnummer, UnitCommon.Units.UnitCommon.ConvertInt(txtErfassungsnummer.EditValue));
+				ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSDatumVon, DateUtils.DateOf(deDatumVon.DateTime));
+				ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSDatumBis, DateUtils.DateOf(deDatumBis.DateTime));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSPerson, UnitCommon.Units.UnitCommon.ConvertInt(lePerson.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSMaschine, UnitCommon.Units.UnitCommon.ConvertInt(leMaschine.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSPSM, UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSParzelle, UnitCommon.Units.UnitCommon.ConvertInt(leParzelle.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSKulturart, UnitCommon.Units.UnitCommon.ConvertInt(leKulturart.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSSorte, UnitCommon.Units.UnitCommon.ConvertInt(leSorte.EditValue));
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSArbeitsverfahren, UnitCommon.Units.UnitCommon.ConvertInt(leArbeitsverfahren.EditValue));
+				ini.WriteString(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSSatz, txtSatz.Text);
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSDayWidth, iDayWidth);
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSWeekWidth, iWeekWidth);
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSMonthWidth, iMonthWidth);
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSBuchungHeight, iBuchungHeight);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSTBodenbearbeitung, chkBodenbearbeitung.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSTPflanzung, chkPflanzung.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSTDuengung, chkDuengung.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSTPSM, chkPSM.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSTErnte, chkErnte.Checked);
+				ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.Units.UnitPaulConst.rsSBSAnsicht, UnitCommon.Units.UnitCommon.ConvertInt(rgAnsicht.EditValue));
 			}
 			finally 
 			{
@@ -76,7 +76,7 @@ namespace UnitFormBuchungenSelect
 				TIniFile ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 				try 
 				{
-					if (ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPBuchungenDoppelclick, 0) == 0) 
+					if (ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPBuchungenDoppelclick, 0) == 0) 
 					{
 						FormFormular = new UnitFormBuchungenFormular.TFormBuchungenFormular();
 						FormFormular.fbCon = fbCon;
@@ -412,6 +412,237 @@ namespace UnitFormBuchungenSelect
 			dtArbeitsverfahren.Clear();
 			daArbeitsverfahren.Fill(dtArbeitsverfahren);
 			leArbeitsverfahren.EditValue = Value;
+		}
+
+		public TFormBuchungenSelect()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// ID der gewählten Buchung (Liste oder zeitliche Darstellung), 0 wenn keine gewählt ist.
+		/// </summary>
+		public int SelectedBuchungID
+		{
+			get { return FSelectedBuchungID; }
+		}
+
+		/// <summary>
+		/// Hängt Text an die Spalte Taetigkeit an, wenn in der Zeile das Tätigkeitsfeld Spalte gesetzt ist.
+		/// </summary>
+		protected void AddTaetigkeit(DataRow dr, string Spalte, string Text)
+		{
+			if (UnitCommon.Units.UnitCommon.ConvertInt(dr[Spalte]) == 1)
+			{
+				if (UnitCommon.Units.UnitCommon.ConvertString(dr["Taetigkeit"]) != "")
+				{
+					dr["Taetigkeit"] = UnitCommon.Units.UnitCommon.ConvertString(dr["Taetigkeit"]) + ", ";
+				}
+				dr["Taetigkeit"] = UnitCommon.Units.UnitCommon.ConvertString(dr["Taetigkeit"]) + Text;
+			}
+		}
+
+		/// <summary>
+		/// Bedingung über die Buchungen b aus den Suchkriterien; die Werte kommen als Parameter
+		/// in comBuchungen. Ohne Kriterien "1 = 1".
+		/// </summary>
+		protected string GetWhere()
+		{
+			FirebirdSql.Data.FirebirdClient.FbParameterCollection p = comBuchungen.Parameters;
+			string Result = "1 = 1";
+			string Taetigkeiten = "";
+			p.Clear();
+			if (!chkJahrAlle.Checked)
+			{
+				Result += " AND b.ERNTEJAHR = @ERNTEJAHR";
+				p.Add("@ERNTEJAHR", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(spnErntejahr.EditValue);
+			}
+			if (UnitCommon.Units.UnitCommon.ConvertInt(txtErfassungsnummer.EditValue) != 0)
+			{
+				Result += " AND b.ID = @ID";
+				p.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(txtErfassungsnummer.EditValue);
+			}
+			if (UnitCommon.Units.UnitCommon.ConvertInt(txtQSID.EditValue) != 0)
+			{
+				Result += " AND b.QSID = @QSID";
+				p.Add("@QSID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(txtQSID.EditValue);
+			}
+			if (deDatumVon.EditValue != null)
+			{
+				Result += " AND b.DATUM >= @DATUMVON";
+				p.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deDatumVon.DateTime.Date;
+			}
+			if (deDatumBis.EditValue != null)
+			{
+				Result += " AND b.DATUM <= @DATUMBIS";
+				p.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deDatumBis.DateTime.Date;
+			}
+			if (lePerson.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.BUCHUNGID FROM BUCHUNGEN_PERSONEN X WHERE X.BUCHUNGID = b.ID AND X.PERSONID = @PERSONID)";
+				p.Add("@PERSONID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(lePerson.EditValue);
+			}
+			if (leMaschine.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.BUCHUNGID FROM BUCHUNGEN_MASCHINEN X WHERE X.BUCHUNGID = b.ID AND X.MASCHINEID = @MASCHINEID)";
+				p.Add("@MASCHINEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(leMaschine.EditValue);
+			}
+			if (lePSM.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.BUCHUNGID FROM BUCHUNGEN_PSM X WHERE X.BUCHUNGID = b.ID AND X.PSMID = @PSMID)";
+				p.Add("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(lePSM.EditValue);
+			}
+			if (leParzelle.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.BUCHUNGID FROM BUCHUNGEN_PARZELLEN X WHERE X.BUCHUNGID = b.ID AND X.PARZELLEID = @PARZELLEID)";
+				p.Add("@PARZELLEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(leParzelle.EditValue);
+			}
+			if (leArbeitsverfahren.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.BUCHUNGID FROM BUCHUNGEN_ARBEITSVERFAHREN X WHERE X.BUCHUNGID = b.ID AND X.ARBEITSVERFAHRENID = @ARBEITSVERFAHRENID)";
+				p.Add("@ARBEITSVERFAHRENID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(leArbeitsverfahren.EditValue);
+			}
+			// Kulturart, Sorte und Satz stehen an der Pflanzung des Satzes (gleiche QSID).
+			if (leKulturart.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.ID FROM BUCHUNGEN X INNER JOIN KULTURARTEN_SORTEN KS ON (KS.ID = X.P_KULTURART_SORTEID) WHERE X.QSID = b.QSID AND X.SEL_PFLANZUNG = 1 AND KS.KULTURARTID = @KULTURARTID)";
+				p.Add("@KULTURARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(leKulturart.EditValue);
+			}
+			if (leSorte.EditValue != null)
+			{
+				Result += " AND EXISTS (SELECT X.ID FROM BUCHUNGEN X WHERE X.QSID = b.QSID AND X.SEL_PFLANZUNG = 1 AND X.P_KULTURART_SORTEID = @SORTEID)";
+				p.Add("@SORTEID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(leSorte.EditValue);
+			}
+			if (txtSatz.Text != "")
+			{
+				Result += " AND EXISTS (SELECT X.ID FROM BUCHUNGEN X WHERE X.QSID = b.QSID AND X.SEL_PFLANZUNG = 1 AND X.P_SATZ = @SATZ)";
+				p.Add("@SATZ", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtSatz.Text;
+			}
+			// Tätigkeiten: eine Buchung zählt, wenn eine der angehakten Tätigkeiten gesetzt ist.
+			if (chkBodenbearbeitung.Checked) Taetigkeiten += " OR b.SEL_BODENBEARBEITUNG = 1";
+			if (chkPflanzung.Checked) Taetigkeiten += " OR b.SEL_PFLANZUNG = 1";
+			if (chkDuengung.Checked) Taetigkeiten += " OR b.SEL_DUENGUNG = 1";
+			if (chkPSM.Checked) Taetigkeiten += " OR b.SEL_PFLANZENSCHUTZ = 1";
+			if (chkErnte.Checked) Taetigkeiten += " OR b.SEL_ERNTE = 1";
+			if (chkKronenhoehe.Checked) Taetigkeiten += " OR b.SEL_KRONENHOEHE = 1";
+			Result += " AND (1 = 0" + Taetigkeiten + ")";
+			return Result;
+		}
+
+		/// <summary>
+		/// Baut die zeitliche Darstellung neu auf: je Buchung eine Zeile in pnlDetail, waagerecht
+		/// nach Datum in Tagen, Wochen oder Monaten (rgAnsicht 1, 2, 3), in der Legendenfarbe
+		/// ihrer ersten Tätigkeit; pnlTop trägt die Zeitachse.
+		/// </summary>
+		protected void zRefresh()
+		{
+			string[] Spalten = { "SEL_BODENBEARBEITUNG", "SEL_PFLANZUNG", "SEL_DUENGUNG", "SEL_PFLANZENSCHUTZ", "SEL_ERNTE" };
+			string[] Farben = { UnitPaulConst.Units.UnitPaulConst.rsSMPFarbeBodenbearbeitung, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbePflanzung, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbeDuengung, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbePSM, UnitPaulConst.Units.UnitPaulConst.rsSMPFarbeErnte };
+			int[] Standardfarben = { 0x000080FF, 0x0000FF00, 0x000000FF, 0x00FF0000, 0x0000FFFF };
+			System.Drawing.Color[] Farbe = new System.Drawing.Color[Spalten.Length];
+			byte R = 0, G = 0, B = 0;
+			int i, j, Index, MaxIndex = 0;
+			int Ansicht = UnitCommon.Units.UnitCommon.ConvertInt(rgAnsicht.EditValue);
+			int Breite = (Ansicht == 2) ? iWeekWidth : ((Ansicht == 3) ? iMonthWidth : iDayWidth);
+			DataTable dt = new DataTable();
+			DateTime Start, Datum;
+			DevExpress.XtraEditors.LabelControl l;
+
+			TIniFile ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
+			try
+			{
+				for (j = 0; j < Spalten.Length; j++)
+				{
+					UnitCommon.Units.UnitCommon.Color2RGB(ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, Farben[j], Standardfarben[j]), ref R, ref G, ref B);
+					Farbe[j] = System.Drawing.Color.FromArgb(R, G, B);
+				}
+			}
+			finally
+			{
+				ini.Free();
+			}
+			comBuchungen.CommandText = "select b.ID, b.DATUM, b.SEL_BODENBEARBEITUNG, b.SEL_PFLANZUNG, b.SEL_DUENGUNG, b.SEL_PFLANZENSCHUTZ, b.SEL_ERNTE from buchungen b WHERE b.DATUM IS NOT NULL AND " + GetWhere() + " ORDER BY b.DATUM, b.ID";
+			daBuchungen.Fill(dt);
+			pnlDetail.Controls.Clear();
+			pnlTop.Controls.Clear();
+			pnlDetail.AutoScroll = true;
+			lblSelectedBuchung = null;
+			FSelectedBuchungID = 0;
+			if (dt.Rows.Count == 0)
+			{
+				return;
+			}
+			Start = System.Convert.ToDateTime(dt.Rows[0]["DATUM"]).Date;
+			if (Ansicht == 2)
+			{
+				Start = Start.AddDays(-(((int)Start.DayOfWeek + 6) % 7));
+			}
+			else if (Ansicht == 3)
+			{
+				Start = new DateTime(Start.Year, Start.Month, 1);
+			}
+			for (i = 0; i < dt.Rows.Count; i++)
+			{
+				Datum = System.Convert.ToDateTime(dt.Rows[i]["DATUM"]).Date;
+				if (Ansicht == 2)
+				{
+					Index = (Datum - Start).Days / 7;
+				}
+				else if (Ansicht == 3)
+				{
+					Index = (Datum.Year - Start.Year) * 12 + Datum.Month - Start.Month;
+				}
+				else
+				{
+					Index = (Datum - Start).Days;
+				}
+				MaxIndex = Math.Max(MaxIndex, Index);
+				l = new DevExpress.XtraEditors.LabelControl();
+				l.Text = Datum.ToString("dd.MM.yyyy");
+				l.Tag = dt.Rows[i]["ID"];
+				l.SetBounds(Index * Breite, i * iBuchungHeight, Breite, iBuchungHeight);
+				l.BackColor = System.Drawing.SystemColors.Control;
+				for (j = Spalten.Length - 1; j >= 0; j--)
+				{
+					if (UnitCommon.Units.UnitCommon.ConvertInt(dt.Rows[i][Spalten[j]]) == 1)
+					{
+						l.BackColor = Farbe[j];
+					}
+				}
+				l.Click += new EventHandler(zBuchung_Click);
+				l.DoubleClick += new EventHandler(btnBearbeiten_Click);
+				pnlDetail.Controls.Add(l);
+			}
+			// Zeitachse: eine Beschriftung je Tag, Woche oder Monat
+			for (Index = 0; Index <= MaxIndex; Index++)
+			{
+				l = new DevExpress.XtraEditors.LabelControl();
+				if (Ansicht == 2)
+				{
+					l.Text = Start.AddDays(7 * Index).ToString("dd.MM.yy");
+				}
+				else if (Ansicht == 3)
+				{
+					l.Text = Start.AddMonths(Index).ToString("MM.yyyy");
+				}
+				else
+				{
+					l.Text = Start.AddDays(Index).ToString("dd.MM.");
+				}
+				l.SetBounds(Index * Breite, 0, Breite, pnlTop.Height);
+				pnlTop.Controls.Add(l);
+			}
+			pnlTop.Width = (MaxIndex + 1) * Breite;
+			tcResult_Resize(tcResult, null);
+		}
+
+		/// <summary>
+		/// Klick auf eine Buchung der zeitlichen Darstellung wählt sie aus.
+		/// </summary>
+		private void zBuchung_Click(Object sender, EventArgs e)
+		{
+			lblSelectedBuchung = (DevExpress.XtraEditors.LabelControl)sender;
+			gvBuchungen_FocusedRowChanged(sender, null);
 		}
 	}
 }

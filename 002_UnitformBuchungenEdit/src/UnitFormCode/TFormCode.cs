@@ -13,9 +13,9 @@ namespace UnitFormCode
     using UnitFormStandard;
 
     [TUnitName("UnitFormCode")]
-    public class TFormCode : TFormStandard
+    public partial class TFormCode : TFormStandard
     {
-        private System.ComponentModel.Container Components = null;
+        private global::System.ComponentModel.Container Components = null;
         private Label Label1;
         private TextEdit txtCode;
         private SimpleButton btnOk;
@@ -32,7 +32,7 @@ namespace UnitFormCode
 			this.txtCode = new TextEdit();
 			this.btnOk = new SimpleButton();
 			this.btnAbbrechen = new SimpleButton();
-			((System.ComponentModel.ISupportInitialize)(this.txtCode.Properties)).BeginInit();
+			((global::System.ComponentModel.ISupportInitialize)(this.txtCode.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// Label1
@@ -81,17 +81,17 @@ namespace UnitFormCode
 			this.MinimizeBox = false;
 			this.Name = "TFormCode";
 			this.Text = "Codeabfrage";
-			((System.ComponentModel.ISupportInitialize)(this.txtCode.Properties)).EndInit();
+			((global::System.ComponentModel.ISupportInitialize)(this.txtCode.Properties)).EndInit();
 			this.ResumeLayout(false);
 		}
     
         
-		private void btnAbbrechen_Click(System.Object sender, EventArgs e)
+		private void btnAbbrechen_Click(global::System.Object sender, EventArgs e)
 		{
 			this.DialogResult = DialogResult.Cancel;
 		}
         
-		private void btnOk_Click(System.Object sender, EventArgs e)
+		private void btnOk_Click(global::System.Object sender, EventArgs e)
 		{
 			switch (txtCode.Text == null ? 0 : txtCode.Text.Length)
 			{

@@ -1,7 +1,7 @@
 using System;
 using Borland.Vcl;
 using UnitCommon.Units;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 using Borland.Delphi.Units;
 using Borland.Delphi;
 using System.Windows.Forms;
@@ -255,10 +255,10 @@ namespace UnitFormDatenbankeinstellungen
       {
         // A key missing from the Datenbank section yields its default constant, so every field is
         // filled.
-        txtServer.Text = pINI.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDServer, UnitMibelioConst.Units.UnitMibelioConst.rsSDServerDefault);
-        txtDatenbank.Text = pINI.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDDatenbankDefault);
-        txtBenutzername.Text = pINI.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDBenutzer, UnitMibelioConst.Units.UnitMibelioConst.rsSDBenutzerDefault);
-        txtKennwort.Text = pINI.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDKennwort, UnitMibelioConst.Units.UnitMibelioConst.rsSDKennwortDefault);
+        txtServer.Text = pINI.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDServer, UnitPaulConst.Units.UnitPaulConst.rsSDServerDefault);
+        txtDatenbank.Text = pINI.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDDatenbankDefault);
+        txtBenutzername.Text = pINI.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDBenutzer, UnitPaulConst.Units.UnitPaulConst.rsSDBenutzerDefault);
+        txtKennwort.Text = pINI.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDKennwort, UnitPaulConst.Units.UnitPaulConst.rsSDKennwortDefault);
       }
       finally
       {
@@ -272,10 +272,10 @@ namespace UnitFormDatenbankeinstellungen
       TIniFile pINI = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
       try
       {
-        pINI.WriteString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDServer, txtServer.Text);
-        pINI.WriteString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDDatenbank, txtDatenbank.Text);
-        pINI.WriteString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDBenutzer, txtBenutzername.Text);
-        pINI.WriteString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionDatenbank, UnitMibelioConst.Units.UnitMibelioConst.rsSDKennwort, txtKennwort.Text);
+        pINI.WriteString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDServer, txtServer.Text);
+        pINI.WriteString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDDatenbank, txtDatenbank.Text);
+        pINI.WriteString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDBenutzer, txtBenutzername.Text);
+        pINI.WriteString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDKennwort, txtKennwort.Text);
         // Flushes the written values to disk before the object is freed.
         pINI.UpdateFile();
       }

@@ -7,7 +7,7 @@ using Borland.Vcl;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Vcl.Units;
-using UnitMibelioCommon;
+using UnitPaulCommon;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace UnitFormDatenbankupdate {
@@ -117,10 +117,10 @@ public class TFormDatenbankupdate : TFormStandard {
 	
 	internal void UpdateFET(  ) {
 		FbDataReader RecDummy = null;
-		TMibelioCommon MibelioCom;
+		TPaulCommon MibelioCom;
 		FbCommand FbCmd = new FbCommand();
 		
-		MibelioCom = new TMibelioCommon(fbCon);
+		MibelioCom = new TPaulCommon(fbCon);
 		try {
 			FbCmd.Connection = fbCon;
 			FbCmd.CommandText = "SELECT ID FROM BUCHUNGEN WHERE SEL_PFLANZUNG = 1";
@@ -173,7 +173,7 @@ public class TFormDatenbankupdate : TFormStandard {
 					
 					lVersion.Text = "Datenbankversion " + FromIndex.ToString();
 					
-					Path = System.Windows.Forms.Application.StartupPath + Borland.Delphi.Units.System.LoadResString( typeof( UnitMibelioConst.Units.UnitMibelioConst ), "UnitMibelioConst:UpdatePath" ) + FromIndex.ToString() + "\\";
+					Path = System.Windows.Forms.Application.StartupPath + Borland.Delphi.Units.System.LoadResString( typeof( UnitPaulConst.Units.UnitPaulConst ), "UnitPaulConst:UpdatePath" ) + FromIndex.ToString() + "\\";
 					
 					if(System.IO.Directory.Exists(Path)) {
 						

@@ -7,8 +7,6 @@ namespace UnitFormDuengemittelEdit
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.Text;
-	using CrystalDecisions.Windows.Forms;
-	using CrystalDecisions.Shared;
 	using Borland.Delphi;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraGrid;

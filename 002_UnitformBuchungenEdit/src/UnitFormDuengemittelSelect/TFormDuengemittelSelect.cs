@@ -15,8 +15,8 @@ namespace UnitFormDuengemittelSelect
     using Borland.Vcl.Units;
     using UnitCommon;
     using TUnitCommon = UnitCommon.Units.UnitCommon;
-    using UnitMibelioCommon;
-    using TUnitMibelioConst = UnitMibelioConst.Units.UnitMibelioConst;
+    using UnitPaulCommon;
+    using TUnitMibelioConst = UnitPaulConst.Units.UnitPaulConst;
     using UnitFormStandard;
 
     [TUnitName("UnitFormDuengemittelSelect")]
@@ -596,7 +596,7 @@ namespace UnitFormDuengemittelSelect
         internal void Print(bool bVorschau)
 		{
 			TFormReportViewer formReportViewer = new TFormReportViewer();
-			TMibelioCommon mibelioCommon = new TMibelioCommon(fbCon);
+			TPaulCommon mibelioCommon = new TPaulCommon(fbCon);
 			try
 			{
 				formReportViewer.ReportFilename = TUnitCommon.GetReportPath() + TUnitMibelioConst.rsReportStammdatenDuengemittel;

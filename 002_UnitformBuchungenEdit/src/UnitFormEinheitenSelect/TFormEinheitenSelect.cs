@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 
 using Borland.Delphi;
 

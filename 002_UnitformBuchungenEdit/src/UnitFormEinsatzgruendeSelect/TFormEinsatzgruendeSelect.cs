@@ -344,11 +344,11 @@ namespace UnitFormEinsatzgruendeSelect
 		internal void Print(bool bVorschau)
 		{
 			UnitFormReportViewer.TFormReportViewer FormReportViewer = new UnitFormReportViewer.TFormReportViewer();
-			UnitMibelioCommon.TMibelioCommon MibelioCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			UnitPaulCommon.TPaulCommon MibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 
 			try
 			{
-				FormReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenEinsatzgruende;
+				FormReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenEinsatzgruende;
 
 				// The report reads its own fresh copy of the EINSATZGRUENDE table through the
 				// connection, not the grid's data set, so it shows every row regardless of the

@@ -106,7 +106,7 @@ namespace UnitFormEinstellungenMeinPaul
 		
 		internal void SetBranding()
 		{
-			Text = "Einstellungen \"" + UnitGlobals.Units.UnitGlobals.MeinPaulName + "\"";
+			Text = "Einstellungen \"" + UnitGlobals.Units.UnitGlobals.MeinMibelioName + "\"";
 			rbBuchungenDBLClickDirekt.Text = UnitGlobals.Units.UnitGlobals.ApplicationName + " direkt!";
 			rbBuchungenDBLClickBuchungen.Text = UnitGlobals.Units.UnitGlobals.ApplicationName + " Buchungen";
 		}

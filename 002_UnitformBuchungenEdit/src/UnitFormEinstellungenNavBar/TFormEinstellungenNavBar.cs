@@ -10,7 +10,7 @@ using DevExpress.XtraNavBar;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using static UnitMibelioConst.Units.UnitMibelioConst;
+using static UnitPaulConst.Units.UnitPaulConst;
 
 namespace UnitFormEinstellungenNavBar
 {

@@ -9,7 +9,7 @@ namespace UnitFormGeschaeftspartnerSelect
 	using UnitFormStandard;
 	using UnitCommon;
 	using UnitFormReportViewer;
-	using UnitMibelioCommon;
+	using UnitPaulCommon;
 	using System.Drawing.Imaging;
 	using FirebirdSql.Data.FirebirdClient;
 	using System.Drawing.Drawing2D;
@@ -190,13 +190,13 @@ namespace UnitFormGeschaeftspartnerSelect
 		internal void Print(bool bVorschau)
 		{
 			UnitFormReportViewer.TFormReportViewer report;
-			UnitMibelioCommon.TMibelioCommon MibelioCommon;
+			UnitPaulCommon.TPaulCommon MibelioCommon;
 			report = new UnitFormReportViewer.TFormReportViewer();
-			MibelioCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			MibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 			try
 			{
 				report.Text = "Stammdaten Geschäftspartner";
-				report.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenGeschaeftspartner;
+				report.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenGeschaeftspartner;
 				// The report receives the partner and country tables, matching the join the grid
 				// uses.
 				report.DataSource = MibelioCommon.GetDataSetWithTables(new string[]{"Geschaeftspartner", "LAENDER"});

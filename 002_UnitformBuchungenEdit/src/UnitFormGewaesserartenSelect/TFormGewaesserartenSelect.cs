@@ -10,9 +10,8 @@ using UnitFormReportViewer;
 using UnitFormStandard;
 using UnitCommon;
 using UnitCommon.Units;
-using UnitMibelioConst.Units;
-using UnitMibelioCommon;
-using UnitMibelioDataModule;
+using UnitPaulConst.Units;
+using UnitPaulCommon;
 using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
@@ -32,7 +31,7 @@ using Borland.Vcl;
 namespace UnitFormGewaesserartenSelect
 {
 	[TUnitName("UnitFormGewaesserartenSelect")]
-	public class TFormGewaesserartenSelect : TFormStandard
+	public partial class TFormGewaesserartenSelect : TFormStandard
 	{
 		private System.ComponentModel.IContainer components;
 		private DevExpress.XtraGrid.GridControl grdGewaesserarten;
@@ -461,14 +460,14 @@ namespace UnitFormGewaesserartenSelect
 		internal void Print(bool bVorschau)
 		{
 			TFormReportViewer frmReport;
-			TMibelioCommon mibelioCommon;
+			TPaulCommon mibelioCommon;
 			frmReport = new TFormReportViewer();
-			mibelioCommon = new TMibelioCommon(fbCon);
+			mibelioCommon = new TPaulCommon(fbCon);
 			try
 			{
 				// The report file is the common report path followed by a resource string naming
 				// the water body type report.
-				frmReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportStammdatenGewaesserarten");
+				frmReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportStammdatenGewaesserarten");
 				// The report reads its own copy of the table through a separate data set, so rows
 				// shown match the database, not the grid's sort or filter.
 				frmReport.DataSource = mibelioCommon.GetDataSetWithTables(new string[]{"Gewaesserarten"});

@@ -7,7 +7,7 @@ namespace UnitFormGridSettings
 	/// Zusammenfassung für FormGridSettings.
 	/// </summary>
 	[TUnitName("UnitFormGridSettings")]
-	public class TFormGridSettings : UnitFormStandard.TFormStandard
+	public partial class TFormGridSettings : UnitFormStandard.TFormStandard
 	{
 		/// <summary>
 		/// Erforderliche Designervariable.
@@ -186,13 +186,13 @@ namespace UnitFormGridSettings
 						// every setting prefix. Renaming the form, grid or column leaves old
 						// entries behind under the former key.
 						System.String s = "#" + this.grid.Parent.Name + "#" + this.grid.Name + "#" + TV.Columns[cnt].Name;
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSWidth + s);
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSSortMode + s);
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSSortOrder + s);
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSSortIndex + s);
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSVisibleIndex + s);
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSGroupIndex + s);
-						ini.DeleteKey(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings, UnitMibelioConst.Units.UnitMibelioConst.rsSGSVisible + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSWidth + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSSortMode + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSSortOrder + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSSortIndex + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSVisibleIndex + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSGroupIndex + s);
+						ini.DeleteKey(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings, UnitPaulConst.Units.UnitPaulConst.rsSGSVisible + s);
 					}
 				}
 				finally

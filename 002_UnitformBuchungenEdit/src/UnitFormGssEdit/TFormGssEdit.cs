@@ -12,7 +12,7 @@ namespace UnitFormGssEdit
   using DevExpress.XtraGrid.Views;
 
   [Borland.Delphi.TUnitName("UnitFormGssEdit")]
-  public class TFormGssEdit : TFormStandard
+  public partial class TFormGssEdit : TFormStandard
   {
     private System.ComponentModel.Container Components = null;
     private System.Windows.Forms.Panel pnlButtons;
@@ -519,8 +519,6 @@ namespace UnitFormGssEdit
 
     static TFormGssEdit()
     {
-      // Forces the unit's static initialization to run before this form is used.
-      System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormGssEdit.Units.UnitFormGssEdit).TypeHandle);
     }
   }
 }

@@ -24,7 +24,7 @@ namespace UnitFormGssSelect
     /// as "Alle Feeds" because of the left outer join in the select.
     /// </summary>
     [Borland.Delphi.TUnitNameAttribute("UnitFormGssSelect")]
-    public class TFormGSSSelect : UnitFormStandard.TFormStandard
+    public partial class TFormGSSSelect : UnitFormStandard.TFormStandard
     {
         private System.ComponentModel.IContainer components;
         private System.Data.DataSet ds;

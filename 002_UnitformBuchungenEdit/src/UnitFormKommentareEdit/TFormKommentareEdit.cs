@@ -16,9 +16,6 @@ namespace UnitFormKommentareEdit
 
 	using FirebirdSql.Data.FirebirdClient;
 
-	using CrystalDecisions.Windows.Forms;
-	using CrystalDecisions.CrystalReports.Engine;
-	using CrystalDecisions.Shared;
 
 	using Borland.Delphi;
 	using Borland.Delphi.Units;
@@ -45,71 +42,71 @@ namespace UnitFormKommentareEdit
 		#region Code inserted by Form Designer. Do not edit manually!
 		private void  InitializeComponent()
 		{
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormKommentareEdit));
-            this.pnlButtons = new System.Windows.Forms.Panel();
+            global::System.Resources.ResourceManager resources = new global::System.Resources.ResourceManager(typeof(TFormKommentareEdit));
+            this.pnlButtons = new global::System.Windows.Forms.Panel();
             this.btnSpeichern = new DevExpress.XtraEditors.SimpleButton();
             this.btnAbbrechen = new DevExpress.XtraEditors.SimpleButton();
-            this.Label1 = new System.Windows.Forms.Label();
-            this.Label2 = new System.Windows.Forms.Label();
+            this.Label1 = new global::System.Windows.Forms.Label();
+            this.Label2 = new global::System.Windows.Forms.Label();
             this.txtNummer = new DevExpress.XtraEditors.TextEdit();
             this.txtBezeichnung = new DevExpress.XtraEditors.TextEdit();
             this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
             this.pnlButtons.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlButtons
             // 
             this.pnlButtons.Controls.Add(this.btnSpeichern);
             this.pnlButtons.Controls.Add(this.btnAbbrechen);
-            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlButtons.Location = new System.Drawing.Point(0, 63);
+            this.pnlButtons.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+            this.pnlButtons.Location = new global::System.Drawing.Point(0, 63);
             this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new System.Drawing.Size(338, 40);
+            this.pnlButtons.Size = new global::System.Drawing.Size(338, 40);
             this.pnlButtons.TabIndex = 5;
             // 
             // btnSpeichern
             // 
-            this.btnSpeichern.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSpeichern.Image = resources.GetObject("btnSpeichern.Image") as System.Drawing.Image;
-            this.btnSpeichern.Location = new System.Drawing.Point(138, 3);
+            this.btnSpeichern.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSpeichern.Image = resources.GetObject("btnSpeichern.Image") as global::System.Drawing.Image;
+            this.btnSpeichern.Location = new global::System.Drawing.Point(138, 3);
             this.btnSpeichern.Name = "btnSpeichern";
-            this.btnSpeichern.Size = new System.Drawing.Size(96, 32);
+            this.btnSpeichern.Size = new global::System.Drawing.Size(96, 32);
             this.btnSpeichern.TabIndex = 0;
             this.btnSpeichern.Text = "&Speichern";
-            this.btnSpeichern.Click += new System.EventHandler(this.btnSpeichern_Click);
+            this.btnSpeichern.Click += new global::System.EventHandler(this.btnSpeichern_Click);
             // 
             // btnAbbrechen
             // 
-            this.btnAbbrechen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAbbrechen.Image = resources.GetObject("btnAbbrechen.Image") as System.Drawing.Image;
-            this.btnAbbrechen.Location = new System.Drawing.Point(242, 3);
+            this.btnAbbrechen.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAbbrechen.Image = resources.GetObject("btnAbbrechen.Image") as global::System.Drawing.Image;
+            this.btnAbbrechen.Location = new global::System.Drawing.Point(242, 3);
             this.btnAbbrechen.Name = "btnAbbrechen";
-            this.btnAbbrechen.Size = new System.Drawing.Size(88, 32);
+            this.btnAbbrechen.Size = new global::System.Drawing.Size(88, 32);
             this.btnAbbrechen.TabIndex = 1;
             this.btnAbbrechen.Text = "&Abbrechen";
-            this.btnAbbrechen.Click += new System.EventHandler(this.btnAbbrechen_Click);
+            this.btnAbbrechen.Click += new global::System.EventHandler(this.btnAbbrechen_Click);
             // 
             // Label1
             // 
-            this.Label1.Location = new System.Drawing.Point(8, 16);
+            this.Label1.Location = new global::System.Drawing.Point(8, 16);
             this.Label1.Name = "Label1";
-            this.Label1.Size = new System.Drawing.Size(100, 16);
+            this.Label1.Size = new global::System.Drawing.Size(100, 16);
             this.Label1.TabIndex = 6;
             this.Label1.Text = "Nummer:";
             // 
             // Label2
             // 
-            this.Label2.Location = new System.Drawing.Point(8, 40);
+            this.Label2.Location = new global::System.Drawing.Point(8, 40);
             this.Label2.Name = "Label2";
-            this.Label2.Size = new System.Drawing.Size(100, 16);
+            this.Label2.Size = new global::System.Drawing.Size(100, 16);
             this.Label2.TabIndex = 7;
             this.Label2.Text = "Bezeichnung:";
             // 
             // txtNummer
             // 
-            this.txtNummer.Location = new System.Drawing.Point(112, 16);
+            this.txtNummer.Location = new global::System.Drawing.Point(112, 16);
             this.txtNummer.Name = "txtNummer";
             this.txtNummer.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             this.txtNummer.Properties.Mask.EditMask = "######";
@@ -118,30 +115,30 @@ namespace UnitFormKommentareEdit
             // 
             // txtBezeichnung
             // 
-            this.txtBezeichnung.Location = new System.Drawing.Point(112, 40);
+            this.txtBezeichnung.Location = new global::System.Drawing.Point(112, 40);
             this.txtBezeichnung.Name = "txtBezeichnung";
             this.txtBezeichnung.Properties.MaxLength = 35;
-            this.txtBezeichnung.Size = new System.Drawing.Size(216, 20);
+            this.txtBezeichnung.Size = new global::System.Drawing.Size(216, 20);
             this.txtBezeichnung.TabIndex = 1;
             // 
             // FormKommentareEdit
             // 
-            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(338, 103);
+            this.AutoScaleBaseSize = new global::System.Drawing.Size(5, 13);
+            this.ClientSize = new global::System.Drawing.Size(338, 103);
             this.Controls.Add(this.txtBezeichnung);
             this.Controls.Add(this.txtNummer);
             this.Controls.Add(this.Label2);
             this.Controls.Add(this.Label1);
             this.Controls.Add(this.pnlButtons);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "TFormKommentareEdit";
             this.Text = "Kommentare";
-            this.Load += new System.EventHandler(this.FormKommentareEdit_Load);
+            this.Load += new global::System.EventHandler(this.FormKommentareEdit_Load);
             this.pnlButtons.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.txtNummer.Properties)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.txtBezeichnung.Properties)).EndInit();
             this.ResumeLayout(false);
 
 		}
@@ -152,21 +149,21 @@ namespace UnitFormKommentareEdit
 			InitializeComponent();
 		}
 
-		private void btnSpeichern_Click(System.Object sender, System.EventArgs e)
+		private void btnSpeichern_Click(global::System.Object sender, global::System.EventArgs e)
 		{
 			if (CheckEingaben())
 			{
 				Save();
-				base.DialogResult = System.Windows.Forms.DialogResult.OK;
+				base.DialogResult = global::System.Windows.Forms.DialogResult.OK;
 			}
 		}
 
-		private void btnAbbrechen_Click(System.Object sender, System.EventArgs e)
+		private void btnAbbrechen_Click(global::System.Object sender, global::System.EventArgs e)
 		{
-			base.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			base.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
 		}
 
-        private void FormKommentareEdit_Load(object sender, System.EventArgs e)
+        private void FormKommentareEdit_Load(object sender, global::System.EventArgs e)
         {
             FirebirdSql.Data.FirebirdClient.FbDataReader ds = null;
 
@@ -219,7 +216,7 @@ namespace UnitFormKommentareEdit
 			FbCommand Query;
 			
             // Null-Eingaben werden evt. zu 0
-            UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
+            global::UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
 
             // Nummer prüfen
             if (Int32.Parse(txtNummer.Text) == 0)

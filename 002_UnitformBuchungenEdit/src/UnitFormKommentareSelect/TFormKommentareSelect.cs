@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using FirebirdSql.Data.FirebirdClient;
 using System.Drawing.Printing;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace UnitFormKommentareSelect {
 	/// <summary>
@@ -566,12 +565,12 @@ namespace UnitFormKommentareSelect {
 			global::UnitFormReportViewer.TFormReportViewer frmReport = new global::UnitFormReportViewer.TFormReportViewer();
 			// The data module takes the same connection, so the report reads through the form's
 			// connection.
-			global::UnitMibelioCommon.TMibelioCommon dmMibelioCommon = new global::UnitMibelioCommon.TMibelioCommon(fbCon);
+			global::UnitPaulCommon.TPaulCommon dmMibelioCommon = new global::UnitPaulCommon.TPaulCommon(fbCon);
 			try
 			{
 				// The report path is the shared report folder followed by the file name constant
 				// for this list.
-				frmReport.ReportFilename = global::UnitCommon.Units.UnitCommon.GetReportPath() + global::UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenKommentare;
+				frmReport.ReportFilename = global::UnitCommon.Units.UnitCommon.GetReportPath() + global::UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenKommentare;
 				frmReport.DataSource = dmMibelioCommon.GetDataSetWithTables( new String[] { @"Kommentare" } );
 				// Preview opens the viewer modally; otherwise the report goes straight to the
 				// printer without being shown.

@@ -18,7 +18,7 @@ using UnitCommon.Units;
 using UnitFormEinheitenSelect;
 using UnitFormKulturenSelect;
 using UnitFormStandard;
-using UnitMibelioCommon;
+using UnitPaulCommon;
 using UnitPSMImportTools;
 
 namespace UnitFormKulturartenEdit
@@ -27,7 +27,7 @@ namespace UnitFormKulturartenEdit
 	public class TFormKulturartenEdit : TFormStandard
 	{
 		private System.ComponentModel.Container Components = null;
-		internal UnitMibelioCommon.TMibelioCommon F_PC;
+		internal UnitPaulCommon.TPaulCommon F_PC;
 		public int F_ID;
 		
 		private System.Windows.Forms.Panel pnlButtons;
@@ -945,7 +945,7 @@ namespace UnitFormKulturartenEdit
 		{
 			// F_PC is released in Dispose, so it must be created here before the form can be
 			// closed.
-			this.F_PC = new TMibelioCommon(this.fbcon);
+			this.F_PC = new TPaulCommon(this.fbcon);
 
 			this.comKulturen.Connection = this.fbcon;
 			this.comKulturartenImport.Connection = this.fbcon;

@@ -546,7 +546,7 @@ namespace UnitFormKulturartenSelect
 				// The saved height falls back to the current designer height when the INI file has
 				// no value. It is stored per form name, so forms sharing a name would share the
 				// setting.
-				this.grdKulturarten.Height = aFile.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name,  "Splitter", this.grdKulturarten.Height);
+				this.grdKulturarten.Height = aFile.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name,  "Splitter", this.grdKulturarten.Height);
 			}
 			finally
 			{
@@ -577,7 +577,7 @@ namespace UnitFormKulturartenSelect
 
 			try
 			{
-				aFile.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name,  "Splitter", this.grdKulturarten.Height);
+				aFile.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name,  "Splitter", this.grdKulturarten.Height);
 			}
 			finally
 			{
@@ -895,11 +895,11 @@ namespace UnitFormKulturartenSelect
 		internal void print(bool bVorschau)
 		{
 			UnitFormReportViewer.TFormReportViewer aForm = new UnitFormReportViewer.TFormReportViewer();
-			UnitMibelioCommon.TMibelioCommon aMibelioCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			UnitPaulCommon.TPaulCommon aMibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 
 			try
 			{
-				aForm.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenKulturarten;
+				aForm.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenKulturarten;
 				aForm.DataSource = aMibelioCommon.GetDataSetWithTables(new string[] {"V_REP_KULTURARTEN_SORTEN"});
 				if (bVorschau)
 				{

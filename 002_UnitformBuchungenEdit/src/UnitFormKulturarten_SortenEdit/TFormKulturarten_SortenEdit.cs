@@ -51,7 +51,7 @@ namespace UnitFormKulturarten_SortenEdit
 		private DevExpress.XtraGrid.Columns.GridColumn colEntzug;
 		private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit RepositoryItemLookUpEdit1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit RepositoryItemTextEdit1;
-		internal UnitMibelioCommon.TMibelioCommon F_PC;
+		internal UnitPaulCommon.TPaulCommon F_PC;
 		public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
 		/// <summary>
 		/// ID of the variety being edited, or 0 for a new one; Save replaces 0 with the generated
@@ -468,7 +468,7 @@ namespace UnitFormKulturarten_SortenEdit
 			FbDataReader drSorte = default(FbDataReader);
 			FbCommand comSorte = default(FbCommand);
 			
-			F_PC = new UnitMibelioCommon.TMibelioCommon(fbCon);
+			F_PC = new UnitPaulCommon.TPaulCommon(fbCon);
 			// The adapter commands are created without a connection, so all four must be given
 			// fbCon before the refresh below and before any later Update.
 			daKulturarten_Sorten_Entzug.SelectCommand.Connection = fbCon;

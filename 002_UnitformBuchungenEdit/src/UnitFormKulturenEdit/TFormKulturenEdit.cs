@@ -39,7 +39,7 @@ namespace UnitFormKulturenEdit
 
         private void InitializeComponent()
         {
-            ResourceManager manager = new System.Resources.ResourceManager(typeof(TFormKulturenEdit));
+            ResourceManager manager = new global::System.Resources.ResourceManager(typeof(TFormKulturenEdit));
             this.txtBezeichnung = new TextEdit();
             this.txtNummer = new TextEdit();
             this.Label2 = new Label();

@@ -5,7 +5,7 @@ using UnitCommon.Units;
 using UnitFormKulturenEdit;
 using UnitFormReportViewer;
 using UnitFormStandard;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 namespace UnitFormKulturenSelect
 {
 	namespace Units
@@ -19,7 +19,7 @@ namespace UnitFormKulturenSelect
 				// their members are used.
 				RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturenEdit.Units.UnitFormKulturenEdit).TypeHandle);
 				RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-				RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+				RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
 			}
 		}
 	}
@@ -552,7 +552,7 @@ namespace UnitFormKulturenSelect
 			{
 				// The report file is looked up under the common report path, so that path must
 				// hold the crop-types report.
-				FormReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenKulturen;
+				FormReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenKulturen;
 				// The report is bound to the whole dataset as last loaded, so it shows the same
 				// rows as the grid, not just the selection.
 				FormReportViewer.DataSource = dsKulturen;

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FirebirdSql.Data.FirebirdClient;
 using UnitFormLagerEdit;
 using UnitFormStandard;
-using UnitMibelioCommon;
+using UnitPaulCommon;
 
 namespace UnitFormLagerSelect
 {
@@ -747,10 +747,10 @@ namespace UnitFormLagerSelect
 		internal void Print(bool bVorschau)
 		{
 			UnitFormReportViewer.TFormReportViewer FormReportViewer = new UnitFormReportViewer.TFormReportViewer();
-			UnitMibelioCommon.TMibelioCommon MibelioCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			UnitPaulCommon.TPaulCommon MibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 			try
 			{
-				FormReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenLager;
+				FormReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenLager;
 				// The report gets its data from a fresh dataset of the Lager table, not from the
 				// grid. Grid filters and sort order do not apply to it.
 				FormReportViewer.DataSource = MibelioCommon.GetDataSetWithTables(new string[] { "Lager" });

@@ -1269,7 +1269,7 @@ namespace UnitFormListendesigner
         /// takes 3. If no row has the target Pos, nothing changes, so positions are expected to run
         /// without gaps. Only the focused row moves, even when several rows are selected.
         /// </summary>
-        internal void MoveLine(UnitListendesigner.TDirection direction)
+        internal void MoveLine(UnitFormListendesigner.TDirection direction)
         {
             // BeginDataUpdate holds grid updates until both Pos values are swapped. EndDataUpdate
             // is reached on every normal path, including an empty selection.

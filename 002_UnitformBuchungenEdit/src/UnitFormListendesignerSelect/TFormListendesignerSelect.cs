@@ -15,7 +15,7 @@ using UnitFormFortschritt;
 using UnitFormListendesigner;
 using UnitFormReportViewer;
 using UnitListendesigner;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 
 namespace UnitFormListendesignerSelect
 {
@@ -581,11 +581,11 @@ namespace UnitFormListendesignerSelect
             {
                 TObjectHelper.Free(fieldinfo);
             }
-            TFormFortschritt f = new TFormFortschritt(UnitMibelioConst.Units.UnitMibelioConst.rsAuswertungFortschritt);
+            TFormFortschritt f = new TFormFortschritt(UnitPaulConst.Units.UnitPaulConst.rsAuswertungFortschritt);
             TFormReportViewer fr = new TFormReportViewer(f);
             try
             {
-                fr.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportListendesigner;
+                fr.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportListendesigner;
                 fr.DataSource = dsPrint;
 
                 // Parameters are set and the report is shown or printed only when a report file

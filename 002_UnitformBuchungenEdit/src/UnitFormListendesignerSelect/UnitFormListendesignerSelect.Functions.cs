@@ -200,7 +200,7 @@ namespace UnitFormListendesignerSelect
         static int GetDateLength(TFieldInfo fi)
         {
             int res = 3;
-            if (fi.dateF.MonatFormat == TMonatsFormat.mfMM)
+            if (fi.dateF.MonatFormat == TMonatsFormat.mfZweistellig)
             {
                 res += 3;
             }
@@ -208,7 +208,7 @@ namespace UnitFormListendesignerSelect
             {
                 res += 4;
             }
-            if (fi.dateF.JahrFormat == TJahrFormat.jfyy)
+            if (fi.dateF.JahrFormat == TJahrFormat.jfZweistellig)
             {
                 res += 3;
             }
@@ -235,7 +235,7 @@ namespace UnitFormListendesignerSelect
         static string GetDateFormat(TFieldInfo fi)
         {
             string res = "dd.";
-            if (fi.dateF.MonatFormat == TMonatsFormat.mfMM)
+            if (fi.dateF.MonatFormat == TMonatsFormat.mfZweistellig)
             {
                 res += "MM.";
             }
@@ -245,7 +245,7 @@ namespace UnitFormListendesignerSelect
                 // Mai 2010" under de-DE.
                 res += " MMM ";
             }
-            if (fi.dateF.JahrFormat == TJahrFormat.jfyy)
+            if (fi.dateF.JahrFormat == TJahrFormat.jfZweistellig)
             {
                 res += "yy";
             }

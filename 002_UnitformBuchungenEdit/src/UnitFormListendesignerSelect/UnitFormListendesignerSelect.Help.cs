@@ -11,7 +11,7 @@ using Borland.Vcl.Units;
 using UnitCommon.Units;
 using UnitFormReportViewer;
 using UnitListendesigner;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 
 namespace UnitFormListendesignerSelect
 {

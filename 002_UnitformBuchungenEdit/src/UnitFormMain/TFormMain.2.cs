@@ -7,21 +7,9 @@ using System.Threading;
 using Microsoft.Win32;
 using Borland.VclRtl;
 using Borland.Vcl;
-using CrystalDecisions.CrystalReports.Engine;
-using UnitFormWebAuskunft;
-using UnitFormWizard;
-using UnitModDB;
-using UnitFormLogIn;
-using UnitFormMessBox;
-using UnitFormVorgaenge;
 using Borland.Delphi;
 using DevExpress.XtraEditors;
 using Borland.Delphi.System;
-using UnitFormLGCLogIN;
-using UnitModGlobal;
-using UnitFormDLG_AdrSuche;
-using UnitFormDLG_NeuerBetrieb;
-using UnitFormDLG_Fremdbach;
 
 namespace UnitFormMain
 {

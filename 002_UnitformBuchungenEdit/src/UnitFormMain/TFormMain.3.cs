@@ -7,14 +7,8 @@ using System.Data;
 using System.Windows.Forms;
 using UnitCommon.Units;
 using UnitGlobals.Units;
-using UnitGlobalFunktions.Units;
 using UnitPaulConst.Units;
 using UnitFormMeinPaul;
-using UnitFormStammdatenMasterReferenz;
-using UnitPflanzenschutzmittel.Units;
-using UnitDuenger.Units;
-using UnitAbacus.Units;
-using UnitPersonen.Units;
 using UnitFormSQLEditor;
 using UnitFormCode;
 using UnitFormBetriebSelect;
@@ -75,18 +69,18 @@ public partial class TFormMain : Form
     TIniFile ini;
 
     // Sicherstellen, dass Ini-Datei vorhanden ist
-    UnitCommon.Units.UnitCommon.CheckIniFile();
+    global::UnitCommon.Units.UnitCommon.CheckIniFile();
     // Uhrzeit updaten
     tmrDatum_Elapsed(sender, null);
     // Ini-Datei öffnen
-    ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
+    ini = new TIniFile(global::UnitCommon.Units.UnitCommon.GetIniFilename());
 
     // The ini object is freed in the finally block on every path out of this method, including
     // when an Exit is requested or an exception is thrown.
     try
     {
       // Splitterposition aus Ini-Datei lesen
-      nbMain.Width = ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + Name, "Splitter", nbMain.Width);
+      nbMain.Width = ini.ReadInteger(global::UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + Name, "Splitter", nbMain.Width);
 
       // Navigationsleiste initialisieren
       nbMain.Items.Clear();
@@ -106,7 +100,7 @@ public partial class TFormMain : Form
       else
       {
         // Datenbankversion prüfen
-        if (!UnitCommon.Units.UnitCommon.CheckDatabaseVersion(fbCon))
+        if (!global::UnitCommon.Units.UnitCommon.CheckDatabaseVersion(fbCon))
           Application.Exit();
 
         // Prüfung, ob Datenbanksicherung erfolgt ist
@@ -129,7 +123,7 @@ public partial class TFormMain : Form
       RssThread = new TRSSReader(fbCon);
 
       // RSS Reader ausführen, wenn im Einstellungsformular "Mein Paul" angestellt
-      if (ini.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPRSSUpdateStart, true))
+      if (ini.ReadBool(global::UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, global::UnitPaulConst.Units.UnitPaulConst.rsSMPRSSUpdateStart, true))
       {
         // RSS Reader ausführen
         RssThread.ExecuteDirect();
@@ -139,7 +133,7 @@ public partial class TFormMain : Form
       SetLizenz();
 
       // das globale Erntejahr aus der Ini einlesen
-      UnitGlobals.Units.UnitGlobals.Erntejahr = ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionAllgemein, UnitPaulConst.Units.UnitPaulConst.rsSAErntejahr, Borland.Vcl.Units.DateUtils.YearOf(Borland.Vcl.Units.SysUtils.Now()));
+      global::UnitGlobals.Units.UnitGlobals.Erntejahr = ini.ReadInteger(global::UnitPaulConst.Units.UnitPaulConst.rsSectionAllgemein, global::UnitPaulConst.Units.UnitPaulConst.rsSAErntejahr, Borland.Vcl.Units.DateUtils.YearOf(Borland.Vcl.Units.SysUtils.Now()));
       // Anzeige des globalen Erntejahr setzen
       ShowErntejahr();
 
@@ -211,14 +205,14 @@ public partial class TFormMain : Form
     TIniFile ini;
 
     // Ini-Datei öffnen
-    ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
+    ini = new TIniFile(global::UnitCommon.Units.UnitCommon.GetIniFilename());
     try
     {
       // Splitterposition in Ini-Datei speichern
-      ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + Name, "Splitter", nbMain.Width);
+      ini.WriteInteger(global::UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + Name, "Splitter", nbMain.Width);
 
       // globales Erntejahr wieder in die Ini-Datei speichern
-      ini.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionAllgemein, UnitPaulConst.Units.UnitPaulConst.rsSAErntejahr, UnitGlobals.Units.UnitGlobals.Erntejahr);
+      ini.WriteInteger(global::UnitPaulConst.Units.UnitPaulConst.rsSectionAllgemein, global::UnitPaulConst.Units.UnitPaulConst.rsSAErntejahr, global::UnitGlobals.Units.UnitGlobals.Erntejahr);
     }
     finally
     {
@@ -242,7 +236,7 @@ public partial class TFormMain : Form
     item = (NavBarItem)sender;
     link = (BarItemLink)item.Tag;
 
-    UnitCommon.Units.UnitCommon.PerformBarItemClick(link.Item);
+    global::UnitCommon.Units.UnitCommon.PerformBarItemClick(link.Item);
   }
 
   private void FormMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -651,7 +645,7 @@ public partial class TFormMain : Form
         do
         {
           // Erneuter Verbindungsversuch...
-          success = UnitCommon.Units.UnitCommon.OpenDatabase(fbCon);
+          success = global::UnitCommon.Units.UnitCommon.OpenDatabase(fbCon);
 
           if (!success && FormDatenbank.ShowDialog() == DialogResult.Cancel) // OK: Neue Einstellungen werden angenommen
           {
@@ -660,7 +654,7 @@ public partial class TFormMain : Form
           }
 
           // Datenbankversion prüfen
-          if (!UnitCommon.Units.UnitCommon.CheckDatabaseVersion(fbCon))
+          if (!global::UnitCommon.Units.UnitCommon.CheckDatabaseVersion(fbCon))
             Application.Exit();
         }
         while (!success);
@@ -776,7 +770,7 @@ public partial class TFormMain : Form
   {
     try
     {
-      Process.Start(UnitPaulConst.Units.UnitPaulConst.rsURL);
+      Process.Start(global::UnitPaulConst.Units.UnitPaulConst.rsURL);
     }
     catch (Exception)
     {
@@ -821,7 +815,7 @@ public partial class TFormMain : Form
     // Webseite öffnen
     try
     {
-      Process.Start(UnitPaulConst.Units.UnitPaulConst.rsBayDirUrl);
+      Process.Start(global::UnitPaulConst.Units.UnitPaulConst.rsBayDirUrl);
     }
     catch (Exception)
     {
@@ -912,7 +906,7 @@ public partial class TFormMain : Form
     ProcessStartInfo startInfo;
     string FruchtdatPath;
 
-    FruchtdatPath = UnitCommon.Units.UnitCommon.GetFruchtdatPath();
+    FruchtdatPath = global::UnitCommon.Units.UnitCommon.GetFruchtdatPath();
     if (!string.IsNullOrEmpty(FruchtdatPath))
     {
       // Fruchtdat starten

@@ -126,7 +126,7 @@ namespace UnitFormMain
 			string sCaption;
 			TIniFile Ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 			try {
-				TNavItemPosition[] ReorderInNavBarGroup = null;
+				UnitFormEinstellungenNavBar.TFormEinstellungenNavBar.TPosEintrag[] ReorderInNavBarGroup = null;
 				for (i = 0; i < List.Count; i++) {
 					BarItem = List[i];
 					if (Ini.ReadBool(PaulConst.rsSectionMenu,BarItem.Item.Name + "_" + PaulConst.rsSMSelected,false)) {
@@ -174,6 +174,20 @@ namespace UnitFormMain
 			} finally {
 				Ini.Free();
 			}
+		}
+
+		/// <summary>
+		/// Index des Links der Gruppe, dessen Element itemName heißt; -1, wenn keiner so heißt.
+		/// </summary>
+		protected int IndexOfItemLink(NavBarGroup Group, string itemName)
+		{
+			int i;
+			for (i = 0; i < Group.ItemLinks.Count; i++) {
+				if (Group.ItemLinks[i].Item.Name == itemName) {
+					return i;
+				}
+			}
+			return -1;
 		}
 
 		protected void CheckBackup()

@@ -4,45 +4,15 @@ namespace UnitFormMain
 
   using System ;
   using FirebirdSql.Data.FirebirdClient ;
-  using SimpleRSS_NET ;
   using DevExpress.XtraEditors ;
-  using UnitNavBarControl ;
   using DevExpress.XtraNavBar ;
-  using UnitFormAufmass ;
-  using UnitFormAdressen ;
   using DevExpress.XtraGrid.Columns ;
-  using UnitFormArtikel ;
-  using UnitFormErlöse ;
   using Microsoft.Win32 ;
-  using UnitFormShellListView ;
-  using UnitFormMArktReferenz ;
-  using UnitPaulDb ;
   using UnitPaulConst ;
-  using UnitFormMinistrukturReferenz1 ;
-  using UnitFormMitarbeiter ;
-  using UnitFormMitarbeiterUmsatz ;
-  using UnitFormMitarbeiterStundenzettel ;
-  using UnitFormDateOfWeekSelection ;
-  using UnitFormTextView ;
-  using UnitSharedComponents ;
   using DevExpress.XtraEditors.Controls ;
-  using UnitFormStundenzettelReferenz1 ;
-  using UnitStundenzettel ;
-  using UnitFormKulturGruppenSortReferenz1 ;
-  using UnitFormKulturGruppenReferenz1 ;
-  using UnitFormKosteninput ;
-  using UnitFormKostenrechnung ;
-  using UnitKeys ;
-  using UnitFormUser ;
-  using UnitFormSammelrechnung ;
-  using UnitFormWindowsMessageBare ;
-  using UnitSammelrechnung ;
-  using UnitFormImport ;
   using DevExpress.XtraScheduler ;
-  using UnitFormBerichte ;
   using UnitWeather ;
   using UnitFormReportViewer ;
-  using UnitFormAufmasse ;
   using UnitCommon ;
 
   #endregion Using directives
@@ -181,7 +151,7 @@ namespace UnitFormMain
     }
 
     /// <summary>
-    /// Must run before SetApplicationBranding, which reads ApplicationName and MeinPaulName for the
+    /// Must run before SetApplicationBranding, which reads ApplicationName and MeinMibelioName for the
     /// window title, labels and captions.
     /// </summary>
     internal void SetApplicationName()
@@ -200,7 +170,7 @@ namespace UnitFormMain
           break;
       }
       // Derived from the edition name, e.g. a name "X" yields "Mein X".
-      UnitGlobals.Units.UnitGlobals.MeinPaulName = "Mein " + UnitGlobals.Units.UnitGlobals.ApplicationName;
+      UnitGlobals.Units.UnitGlobals.MeinMibelioName = "Mein " + UnitGlobals.Units.UnitGlobals.ApplicationName;
     }
 
     internal void SetApplicationBranding()
@@ -250,8 +220,8 @@ namespace UnitFormMain
         btnBerichte_FM.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         btnBerichte_Listendesigner.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
       }
-      btnAnbau_MeinPaul.Caption = UnitGlobals.Units.UnitGlobals.MeinPaulName;
-      btnExtras_EinstellungenMeinPaul.Caption = "Einstellungen " + UnitGlobals.Units.UnitGlobals.MeinPaulName;
+      btnAnbau_MeinPaul.Caption = UnitGlobals.Units.UnitGlobals.MeinMibelioName;
+      btnExtras_EinstellungenMeinPaul.Caption = "Einstellungen " + UnitGlobals.Units.UnitGlobals.MeinMibelioName;
     }
 
     /// <summary>

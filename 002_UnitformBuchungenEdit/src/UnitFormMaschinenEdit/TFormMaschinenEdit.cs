@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using UnitCommon;
-using UnitMain;
 using UnitFormStandard;
 namespace UnitFormMaschinenEdit {
     /// <summary>

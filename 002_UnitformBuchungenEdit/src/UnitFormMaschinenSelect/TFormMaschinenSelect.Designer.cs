@@ -571,10 +571,10 @@ namespace UnitFormMaschinenSelect
 		internal void Print(bool bVorschau)
 		{
 			UnitFormReportViewer.TFormReportViewer ReportVorschau = new UnitFormReportViewer.TFormReportViewer();
-			UnitMibelioCommon.TMibelioCommon myCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			UnitPaulCommon.TPaulCommon myCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 			try
 			{
-				ReportVorschau.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenMaschinen;
+				ReportVorschau.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenMaschinen;
 				ReportVorschau.DataSource = myCommon.GetDataSetWithTables(new string[] {"Maschinen"});
 				if (bVorschau)
 				{

@@ -14,7 +14,7 @@ namespace UnitFormMeinMibelioDateiEdit
 	using Borland.Delphi;
 
 	[TUnitNameAttribute("UnitFormMeinMibelioDateiEdit")]
-	public class TFormMeinMibelioDateiEdit : TFormStandard
+	public partial class TFormMeinMibelioDateiEdit : TFormStandard
 	{
 		private System.ComponentModel.Container Components;
 		private System.Windows.Forms.Panel pnlButtons;
@@ -362,7 +362,7 @@ namespace UnitFormMeinMibelioDateiEdit
 				// stored in its row.
 				if (iID == 0)
 				{
-					this.iTyp = iniFile.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMeinMibelio, UnitMibelioConst.Units.UnitMibelioConst.rsSMPDateien, 0);
+					this.iTyp = iniFile.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionMeinPaul, UnitPaulConst.Units.UnitPaulConst.rsSMPDateien, 0);
 					txtBezeichnung.Text = "";
 					txtLink.Text = "";
 				}

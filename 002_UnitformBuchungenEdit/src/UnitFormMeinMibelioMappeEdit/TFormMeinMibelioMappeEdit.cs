@@ -13,11 +13,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using FirebirdSql.Data.FirebirdClient;
+using UnitFormMeinPaulMappeEdit;
 
 namespace UnitFormMeinMibelioMappeEdit
 {
     [Borland.Delphi.TUnitNameAttribute("UnitFormMeinMibelioMappeEdit")]
-    public class TFormMeinMibelioMappeEdit : UnitFormStandard.TFormStandard
+    public partial class TFormMeinMibelioMappeEdit : UnitFormStandard.TFormStandard
     {
         /// <summary>
         ///  Required designer variable.

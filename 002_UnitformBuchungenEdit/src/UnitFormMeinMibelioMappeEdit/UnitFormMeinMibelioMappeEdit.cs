@@ -7,7 +7,7 @@ using Borland.Vcl.SysUtils;
 using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraTab;
 
-namespace UnitFormMeinMibelioMappeEdit
+namespace UnitFormMeinPaulMappeEdit
 {
     /// <summary>
     /// Klasse: TPageData
@@ -76,6 +76,10 @@ namespace UnitFormMeinMibelioMappeEdit
         #endregion
         #endregion
     }
+}
+
+namespace UnitFormMeinMibelioMappeEdit
+{
     /// <summary>
     /// Klasse: TFormMeinMibelioMappeEdit
     /// </summary>

@@ -570,7 +570,6 @@ namespace UnitFormMeinMibelioNotizEdit
 		}
 		static TFormMeinMibelioNotizEdit()
 		{
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinMibelioNotizEdit.Units.UnitFormMeinMibelioNotizEdit).TypeHandle);
 		}
 	}
 }

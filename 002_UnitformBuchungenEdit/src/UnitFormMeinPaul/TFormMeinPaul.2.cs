@@ -13,15 +13,11 @@ using System.Drawing.Drawing2D;
 using DevExpress.XtraBars;
 using DevExpress.XtraScheduler.Drawing;
 using UnitCommon;
-using UnitFormMeinPaulDateiEdit;
 using UnitFormMeinPaulDateiSelect;
-using UnitFormMeinPaulTerminEdit;
 using UnitFormMeinPaulTerminSelect;
-using UnitFormMeinPaulNotizEdit;
 using UnitFormMeinPaulNotizSelect;
 using UnitFormBuchungenSelect;
 using UnitFormGssSelect;
-using UnitformMeinPaulFilter;
 using UnitFormMeinPaulMappeEdit;
 using UnitCommon.Units;
 using DevExpress.XtraPrinting;
@@ -37,7 +33,7 @@ private void btnBearbeiten_Popup(System.Object sender, System.EventArgs e) {
 
 
 private void btnBearbeitenTermin_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-  UnitFormMeinPaulTerminEdit.TFormMeinPaulTerminEdit F;
+  UnitFormMeinMibelioTerminEdit.TFormMeinMibelioTerminEdit F;
   UnitCommon.TAppointmentInfo Tmp;
   
   // Only the first selected appointment is edited, even when several are selected. Nothing happens
@@ -47,7 +43,7 @@ private void btnBearbeitenTermin_ItemClick(System.Object sender, DevExpress.Xtra
     // Each edit button only accepts its own type. Any other type gets an error box instead of the
     // wrong editor.
     if (Tmp.at == UnitCommon.TAppointmentType.atTermin) {
-      F = new UnitFormMeinPaulTerminEdit.TFormMeinPaulTerminEdit();
+      F = new UnitFormMeinMibelioTerminEdit.TFormMeinMibelioTerminEdit();
       try {
         F.iID = Tmp.iID;
         F.fbcon = this.fbCon;
@@ -63,13 +59,13 @@ private void btnBearbeitenTermin_ItemClick(System.Object sender, DevExpress.Xtra
 
 
 private void btnBearbeitenNotiz_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-  UnitFormMeinPaulNotizEdit.TFormMeinPaulNotizEdit F;
+  UnitFormMeinMibelioNotizEdit.TFormMeinMibelioNotizEdit F;
   UnitCommon.TAppointmentInfo Tmp;
   
   if ((this.sched.SelectedAppointments.Count >= 1) && (this.sched.SelectedAppointments[0].Tag is UnitCommon.TAppointmentInfo)) {
     Tmp = (UnitCommon.TAppointmentInfo) this.sched.SelectedAppointments[0].Tag;
     if (Tmp.at == UnitCommon.TAppointmentType.atNotiz) {
-      F = new UnitFormMeinPaulNotizEdit.TFormMeinPaulNotizEdit();
+      F = new UnitFormMeinMibelioNotizEdit.TFormMeinMibelioNotizEdit();
       try {
         F.iID = Tmp.iID;
         F.fbcon = this.fbCon;
@@ -83,13 +79,13 @@ private void btnBearbeitenNotiz_ItemClick(System.Object sender, DevExpress.XtraB
 
 
 private void btnBearbeitenDatei_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-  UnitFormMeinPaulDateiEdit.TFormMeinPaulDateiEdit F;
+  UnitFormMeinMibelioDateiEdit.TFormMeinMibelioDateiEdit F;
   UnitCommon.TAppointmentInfo Tmp;
   
   if ((this.sched.SelectedAppointments.Count >= 1) && (this.sched.SelectedAppointments[0].Tag is UnitCommon.TAppointmentInfo)) {
     Tmp = (UnitCommon.TAppointmentInfo) this.sched.SelectedAppointments[0].Tag;
     if (Tmp.at == UnitCommon.TAppointmentType.atDatei) {
-      F = new UnitFormMeinPaulDateiEdit.TFormMeinPaulDateiEdit();
+      F = new UnitFormMeinMibelioDateiEdit.TFormMeinMibelioDateiEdit();
       try {
         F.iID = Tmp.iID;
         F.fbCon = this.fbCon;
@@ -399,9 +395,9 @@ private void sched_CustomDrawDayHeader(System.Object sender, DevExpress.XtraSche
 
 
 private void btnFilter_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-  UnitformMeinPaulFilter.TFormMeinPaulFilter F;
+  UnitformMeinMibelioFilter.TFormMeinMibelioFilter F;
   
-  F = new UnitformMeinPaulFilter.TFormMeinPaulFilter();
+  F = new UnitformMeinMibelioFilter.TFormMeinMibelioFilter();
   try {
     F.Filter = this.F_Filter;
     if (F.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
@@ -415,9 +411,9 @@ private void btnFilter_ItemClick(System.Object sender, DevExpress.XtraBars.ItemC
 
 
 private void btnMappeNeu_Click(System.Object sender, System.EventArgs e) {
-  UnitFormMeinPaulMappeEdit.TFormMeinPaulMappeEdit F;
+  UnitFormMeinMibelioMappeEdit.TFormMeinMibelioMappeEdit F;
   
-  F = new UnitFormMeinPaulMappeEdit.TFormMeinPaulMappeEdit(this.fbCon);
+  F = new UnitFormMeinMibelioMappeEdit.TFormMeinMibelioMappeEdit(this.fbCon);
   try {
     // An ID of 0 opens the folder dialog for a new folder rather than an existing one.
     F.ID = 0;
@@ -429,13 +425,13 @@ private void btnMappeNeu_Click(System.Object sender, System.EventArgs e) {
 
 
 private void btnMappeBearbeiten_Click(System.Object sender, System.EventArgs e) {
-  UnitFormMeinPaulMappeEdit.TFormMeinPaulMappeEdit F;
+  UnitFormMeinMibelioMappeEdit.TFormMeinMibelioMappeEdit F;
   int ID;
   
   if (this.nbMappen.SelectedLink != null) {
     // The folder ID is stored in the link item's Tag and converted from there.
     ID = UnitCommon.Units.UnitCommon.ConvertInt(((DevExpress.XtraNavBar.NavElement) this.nbMappen.SelectedLink.Item).Tag);
-    F = new UnitFormMeinPaulMappeEdit.TFormMeinPaulMappeEdit(this.fbCon);
+    F = new UnitFormMeinMibelioMappeEdit.TFormMeinMibelioMappeEdit(this.fbCon);
     try {
       F.ID = ID;
       if (F.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
@@ -522,7 +518,7 @@ private void nbMappen_DragDrop(System.Object sender, System.Windows.Forms.DragEv
   Point Pnt2;
   
   Pnt2 = new Point(e.X, e.Y);
-  Tmp = null;
+  Tmp = default(UnitCommon.TAppointmentInfo);
   DragData = null;
   // The drag coordinates are in screen space. They must be converted to client coordinates before
   // hit-testing the nav bar.

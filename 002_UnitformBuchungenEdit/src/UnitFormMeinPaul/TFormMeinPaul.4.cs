@@ -367,16 +367,6 @@ namespace UnitFormMeinPaul
 		}
 		
 		/// <summary>
-		/// Stored in each news item's Tag. The Url is used to find items already listed in a group.
-		/// </summary>
-		private struct tRssData
-		{
-			public string Url;
-			public int RSSID;
-			public int RSSFEEDID;
-		}
-		
-		/// <summary>
 		/// Builds one navigation group per row of RSS and adds the feed items that are not listed
 		/// yet. Existing groups and items are kept, so repeated calls only add new items.
 		/// </summary>

@@ -143,7 +143,7 @@ namespace UnitFormMeinPaul {
             return res;
         }
 
-        protected void DrawGeplantIcon(Graphics g, Rectangle Rect) {
+        protected void DrawGeplantIcon(System.Drawing.Graphics g, Rectangle Rect) {
             // The icon file is loaded from the resource path on every draw call and released right
             // after drawing.
             Icon icon = new Icon((UnitCommon.Units.UnitCommon.GetResPath() + "geplant.ico"));
@@ -156,7 +156,7 @@ namespace UnitFormMeinPaul {
             }
         }
 
-        internal void DrawWiederholungIcon(Graphics g, Rectangle Rect) {
+        internal void DrawWiederholungIcon(System.Drawing.Graphics g, Rectangle Rect) {
             Bitmap bmp = new Bitmap((UnitCommon.Units.UnitCommon.GetResPath() + "wiederholung.png"));
             // The repeat marker sits one bitmap width further left than the right edge, leaving
             // the corner free for the planned icon.

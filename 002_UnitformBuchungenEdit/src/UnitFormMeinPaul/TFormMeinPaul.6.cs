@@ -18,6 +18,9 @@ namespace UnitFormMeinPaul
 	public partial class TFormMeinPaul : global::UnitFormStandard.TFormStandard
 	{
 		#region struct tRssData
+		/// <summary>
+		/// Stored in each news item's Tag. The Url is used to find items already listed in a group.
+		/// </summary>
 		[global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Auto)]
 		internal struct tRssData
 		{
@@ -303,11 +306,11 @@ namespace UnitFormMeinPaul
 		{
 			// Every caption is built from the same configured name, so all branded texts change
 			// together.
-			this.Text = global::UnitGlobals.Units.UnitGlobals.MeinPaulName;
-			this.btnBuchung.Caption = global::UnitGlobals.Units.UnitGlobals.MeinPaulName + " Buchungen";
-			this.btnFormular.Caption = global::UnitGlobals.Units.UnitGlobals.MeinPaulName + " direkt! (Formular)";
-			this.btnBearbeitenBuchung.Caption = global::UnitGlobals.Units.UnitGlobals.MeinPaulName + " Buchungen";
-			this.btnBearbeitenFormular.Caption = global::UnitGlobals.Units.UnitGlobals.MeinPaulName + " direkt! (Formular)";
+			this.Text = global::UnitGlobals.Units.UnitGlobals.MeinMibelioName;
+			this.btnBuchung.Caption = global::UnitGlobals.Units.UnitGlobals.MeinMibelioName + " Buchungen";
+			this.btnFormular.Caption = global::UnitGlobals.Units.UnitGlobals.MeinMibelioName + " direkt! (Formular)";
+			this.btnBearbeitenBuchung.Caption = global::UnitGlobals.Units.UnitGlobals.MeinMibelioName + " Buchungen";
+			this.btnBearbeitenFormular.Caption = global::UnitGlobals.Units.UnitGlobals.MeinMibelioName + " direkt! (Formular)";
 			// The extra button image is set only for the atAckerPlus application type. Other types
 			// keep the designer image.
 			if (global::UnitCommon.Units.UnitCommon.ApplicationType() == global::UnitCommon.TApplicationType.atAckerPlus)

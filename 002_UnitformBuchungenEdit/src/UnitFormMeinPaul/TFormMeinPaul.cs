@@ -1,14 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using UnitServer;
 using Borland.Delphi;
 using Borland.Delphi.System;
-using UnitReferenzen;
-using UnitMAPPENVERWALTUNG;
-using UnitServerModul;
-using aqStr;
-using UnitZentral;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
 

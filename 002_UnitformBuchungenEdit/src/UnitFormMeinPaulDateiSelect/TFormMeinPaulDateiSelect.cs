@@ -367,7 +367,7 @@ namespace UnitFormMeinPaulDateiSelect
             int[] Rows = gvDateien.GetSelectedRows();
 			if ((Rows != null ? Rows.Length : 0) > 0)
 			{
-				UnitFormMeinPaulDateiEdit.TFormMeinPaulDateiEdit FormMeinPaulDateiEdit = new UnitFormMeinPaulDateiEdit.TFormMeinPaulDateiEdit();
+				UnitFormMeinMibelioDateiEdit.TFormMeinMibelioDateiEdit FormMeinPaulDateiEdit = new UnitFormMeinMibelioDateiEdit.TFormMeinMibelioDateiEdit();
 				try
 				{
                     FormMeinPaulDateiEdit.fbCon = fbCon;

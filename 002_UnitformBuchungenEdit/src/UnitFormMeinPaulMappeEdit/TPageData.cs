@@ -224,12 +224,8 @@ namespace UnitFormMeinPaulMappeEdit
 			TObjectHelper.Dispatch(this, ref Message);
 		}
 
-		/// <summary>
-		/// The unit's own class constructor runs before this type is first used.
-		/// </summary>
 		static TPageData()
 		{
-			RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulMappeEdit.Units.UnitFormMeinPaulMappeEdit).TypeHandle);
 		}
 	}
 }

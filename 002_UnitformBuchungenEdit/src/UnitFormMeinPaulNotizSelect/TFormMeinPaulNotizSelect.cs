@@ -18,7 +18,7 @@ namespace UnitFormMeinPaulNotizSelect
     using DevExpress.XtraGrid.Views.Grid;
     using FirebirdSql.Data.FirebirdClient;
     using UnitCommon.Units;
-    using UnitFormMeinPaulNotizEdit;
+    using UnitFormMeinMibelioNotizEdit;
     using UnitFormStandard;
 
     /// <summary>
@@ -90,7 +90,7 @@ namespace UnitFormMeinPaulNotizSelect
             // grid does nothing either.
             if (((selectedRows != null) ? selectedRows.Length : 0) > 0)
             {
-                TFormMeinPaulNotizEdit edit = new TFormMeinPaulNotizEdit();
+                TFormMeinMibelioNotizEdit edit = new TFormMeinMibelioNotizEdit();
                 try
                 {
                     edit.fbcon = this.fbCon;

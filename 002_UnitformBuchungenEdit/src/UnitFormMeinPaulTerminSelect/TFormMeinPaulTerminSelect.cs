@@ -12,7 +12,7 @@ namespace UnitFormMeinPaulTerminSelect
 	using Borland.Delphi;
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	using UnitFormMeinPaulTerminEdit;
+	using UnitFormMeinMibelioTerminEdit;
 #endregion
 	[Borland.Delphi.TUnitNameAttribute("UnitFormMeinPaulTerminSelect")]
 	public class TFormMeinPaulTerminSelect : UnitFormStandard.TFormStandard
@@ -584,13 +584,13 @@ namespace UnitFormMeinPaulTerminSelect
 		}
 		private void btnBearbeiten_Click(object sender, System.EventArgs e)
 		{
-			TFormMeinPaulTerminEdit Form;
+			TFormMeinMibelioTerminEdit Form;
 			int[] SelectedRows = gvTermine.GetSelectedRows();
 			// GetSelectedRows may return null. Null counts as no selection, and the editor opens
 			// only when a row is selected.
 			if ((SelectedRows != null ? SelectedRows.Length : 0) > 0)
 			{
-				Form = new TFormMeinPaulTerminEdit();
+				Form = new TFormMeinMibelioTerminEdit();
 				try
 				{
 					Form.fbcon = fbCon;
@@ -739,9 +739,6 @@ namespace UnitFormMeinPaulTerminSelect
 		}
 		static TFormMeinPaulTerminSelect()
 		{
-			// Forces the static initialization of the unit type to run before this form's type is
-			// used.
-			RuntimeHelpers.RunClassConstructor(typeof (UnitFormMeinPaulTerminSelect.Units.UnitFormMeinPaulTerminSelect).TypeHandle);
 		}
 		/// <summary>
 		/// Adds the joiner before each filter condition: " AND " when a condition is already

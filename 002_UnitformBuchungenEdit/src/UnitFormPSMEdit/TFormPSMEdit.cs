@@ -1991,7 +1991,7 @@ namespace UnitFormPSMEdit
 				fbFBPSMPruefung.Close();
 				// The "not checked" warning is skipped for "before sowing" products. It can also
 				// be turned off with the ini switch, which defaults to true.
-				if ((!this.cbGeprueft.Checked && !this.chkVorSaat.Checked) && IniFile.ReadBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionBuchungen, UnitMibelioConst.Units.UnitMibelioConst.rsSBPSMPruefung, true))
+				if ((!this.cbGeprueft.Checked && !this.chkVorSaat.Checked) && IniFile.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionBuchungen, UnitPaulConst.Units.UnitPaulConst.rsSBPSMPruefung, true))
 				{
 					if (MessageBox.Show(this, "Achtung! Der Datensatz ist nicht als \"geprüft\" markiert." + "Möchten Sie fortsetzen?", "Prüfung", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
@@ -2455,10 +2455,10 @@ namespace UnitFormPSMEdit
 		protected void UpdateFET()
 		{
 			FbDataReader fbDataReader = default(FbDataReader);
-			UnitMibelioCommon.TMibelioCommon mibelioCommon = null;
+			UnitPaulCommon.TPaulCommon mibelioCommon = null;
 			FbCommand fbCommand;
 			
-			mibelioCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			mibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 			fbCommand = new FbCommand();
 			
 			try

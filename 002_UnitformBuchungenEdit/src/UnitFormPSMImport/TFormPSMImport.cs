@@ -4,7 +4,6 @@ using Borland.Vcl;
 using DevExpress.XtraEditors;
 using IdFTP;
 using IdComponent;
-using IdTCPConnection;
 using FirebirdSql.Data.FirebirdClient;
 using UnitCommon;
 using UnitFormStandard;
@@ -679,7 +678,7 @@ namespace UnitFormPSMImport
 			try
 			{
 				//ackerbau
-				string s = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportAckerbau, "Noch kein Import durchgeführt");
+				string s = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportAckerbau, "Noch kein Import durchgeführt");
 				// The default text doubles as a "never imported" marker. Only a real stored date
 				// is prefixed with "Stand : ".
 				if (s != "Noch kein Import durchgeführt")
@@ -688,31 +687,31 @@ namespace UnitFormPSMImport
 				}
 				this.lLetzterImportAckerbau.Text = s;
 				//obstbau
-				s = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportObstbau, "Noch kein Import durchgeführt");
+				s = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportObstbau, "Noch kein Import durchgeführt");
 				if (s != "Noch kein Import durchgeführt")
 				{
 					s = "Stand : " + s;
 				}
 				this.lletzterImportObstbau.Text = s;
 				//gemuesebau
-				s = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportGemuesebau, "Noch kein Import durchgeführt");
+				s = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportGemuesebau, "Noch kein Import durchgeführt");
 				if (s != "Noch kein Import durchgeführt")
 				{
 					s = "Stand : " + s;
 				}
 				this.lLetzterImportGemuesebau.Text = s;
 				//weinbau
-				s = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportWeinbau, "Noch kein Import durchgeführt");
+				s = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportWeinbau, "Noch kein Import durchgeführt");
 				if (s != "Noch kein Import durchgeführt")
 				{
 					s = "Stand : " + s;
 				}
 				this.lLetzterImportWeinbau.Text = s;
 				
-				this.chkAckerbau.Checked = ini.ReadBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportAckerbau, false) && UnitGlobals.Units.UnitGlobals.LizenzStart;
-				this.chkObstbau.Checked = ini.ReadBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportObstbau, false) && UnitGlobals.Units.UnitGlobals.LizenzSonderkulturen;
-				this.chkGemuesebau.Checked = ini.ReadBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportGemuesebau, false) && UnitGlobals.Units.UnitGlobals.LizenzSonderkulturen;
-				this.chkWeinbau.Checked = ini.ReadBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportWeinbau, false) && UnitGlobals.Units.UnitGlobals.LizenzSonderkulturen;
+				this.chkAckerbau.Checked = ini.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportAckerbau, false) && UnitGlobals.Units.UnitGlobals.LizenzStart;
+				this.chkObstbau.Checked = ini.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportObstbau, false) && UnitGlobals.Units.UnitGlobals.LizenzSonderkulturen;
+				this.chkGemuesebau.Checked = ini.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportGemuesebau, false) && UnitGlobals.Units.UnitGlobals.LizenzSonderkulturen;
+				this.chkWeinbau.Checked = ini.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportWeinbau, false) && UnitGlobals.Units.UnitGlobals.LizenzSonderkulturen;
 			}
 			finally
 			{
@@ -766,31 +765,31 @@ namespace UnitFormPSMImport
 			{
 				// The Ackerbau file goes through ImportDLR with source "AGP" and is renamed to
 				// .mdb. Obstbau and Weinbau use the text Import().
-				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsAGPPath) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteAckerbau;
+				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsAGPPath) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteAckerbau;
 				this.ImportDLR(this.sFile, "AGP");
-				ini.WriteDate(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportAckerbau, Borland.Vcl.Units.DateUtils.Today());
-				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteAckerbauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".mdb");
+				ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportAckerbau, Borland.Vcl.Units.DateUtils.Today());
+				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteAckerbauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".mdb");
 			}
 			if (bObstbauOk)
 			{
-				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsMittellistePath) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteObstbau;
+				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsMittellistePath) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteObstbau;
 				this.Import();
-				ini.WriteDate(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportObstbau, Borland.Vcl.Units.DateUtils.Today());
-				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteObstbauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".txt");
+				ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportObstbau, Borland.Vcl.Units.DateUtils.Today());
+				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteObstbauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".txt");
 			}
 			if (bGemueseOk)
 			{
-				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsDLRPath) + UnitMibelioConst.Units.UnitMibelioConst.rsDLRGemuesebau;
+				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsDLRPath) + UnitPaulConst.Units.UnitPaulConst.rsDLRGemuesebau;
 				this.ImportDLR(this.sFile, "DLR");
-				ini.WriteDate(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportGemuesebau, Borland.Vcl.Units.DateUtils.Today());
-				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitMibelioConst.Units.UnitMibelioConst.rsDLRGemuesebauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".txt");
+				ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportGemuesebau, Borland.Vcl.Units.DateUtils.Today());
+				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitPaulConst.Units.UnitPaulConst.rsDLRGemuesebauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".txt");
 			}
 			if (bWeinbauOk)
 			{
-				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsMittellistePath) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteWeinbau;
+				this.sFile = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsMittellistePath) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteWeinbau;
 				this.Import();
-				ini.WriteDate(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMLetzerImportWeinbau, Borland.Vcl.Units.DateUtils.Today());
-				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteWeinbauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".txt");
+				ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMLetzerImportWeinbau, Borland.Vcl.Units.DateUtils.Today());
+				System.IO.File.Move(this.sFile, Borland.Vcl.Units.SysUtils.ExtractFilePath(this.sFile) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteWeinbauPrefix + Borland.Vcl.Units.SysUtils.FormatDateTime("yyyy-mm-dd_hh-nn-ss", Borland.Vcl.Units.SysUtils.Now()) + ".txt");
 			}
 			
 			System.Windows.Forms.MessageBox.Show(this, "Import beendet", "Import", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -803,10 +802,10 @@ namespace UnitFormPSMImport
 			{
 				// If the TIniFile constructor throws, ini is still null when Free runs in finally.
 				ini = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportAckerbau, this.chkAckerbau.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportObstbau, this.chkObstbau.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportGemuesebau, this.chkGemuesebau.Checked);
-				ini.WriteBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMittelliste, UnitMibelioConst.Units.UnitMibelioConst.rsSMImportWeinbau, this.chkWeinbau.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportAckerbau, this.chkAckerbau.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportObstbau, this.chkObstbau.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportGemuesebau, this.chkGemuesebau.Checked);
+				ini.WriteBool(UnitPaulConst.Units.UnitPaulConst.rsSectionMittelliste, UnitPaulConst.Units.UnitPaulConst.rsSMImportWeinbau, this.chkWeinbau.Checked);
 			}
 			finally
 			{
@@ -897,11 +896,11 @@ namespace UnitFormPSMImport
 				ftp.OnWorkBegin += new IdComponent.TWorkBeginEvent(this.ftp_OnWorkBeginHandler);
 				ftp.OnWork += new IdComponent.TWorkEvent(this.ftp_OnWorkHandler);
 				
-				if (ini.ReadBool(UnitMibelioConst.Units.UnitMibelioConst.rsSectionFTPProxy, UnitMibelioConst.Units.UnitMibelioConst.rsSFPAktiv, false))
+				if (ini.ReadBool(UnitPaulConst.Units.UnitPaulConst.rsSectionFTPProxy, UnitPaulConst.Units.UnitPaulConst.rsSFPAktiv, false))
 				{
 					// The stored integer selects the Indy proxy type. Unknown values leave the
 					// default unchanged.
-					switch (ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionFTPProxy, UnitMibelioConst.Units.UnitMibelioConst.rsSFPProxyart, -1))
+					switch (ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionFTPProxy, UnitPaulConst.Units.UnitPaulConst.rsSFPProxyart, -1))
 					{
 						case -1 :
 							ftp.ProxySettings.ProxyType = IdFTP.TIdFtpProxyType.fpcmNone; 
@@ -934,10 +933,10 @@ namespace UnitFormPSMImport
 							ftp.ProxySettings.ProxyType = IdFTP.TIdFtpProxyType.fpcmCustomProxy; 
 							break;
 					}
-					ftp.ProxySettings.Host = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionFTPProxy, UnitMibelioConst.Units.UnitMibelioConst.rsSFPHost, "");
-					ftp.ProxySettings.Port = ini.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionFTPProxy, UnitMibelioConst.Units.UnitMibelioConst.rsSFPPort, 0);
-					ftp.ProxySettings.UserName = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionFTPProxy, UnitMibelioConst.Units.UnitMibelioConst.rsSFPUBenutzer, "");
-					ftp.ProxySettings.Password = ini.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionFTPProxy, UnitMibelioConst.Units.UnitMibelioConst.rsSFPPasswort, "");
+					ftp.ProxySettings.Host = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionFTPProxy, UnitPaulConst.Units.UnitPaulConst.rsSFPHost, "");
+					ftp.ProxySettings.Port = ini.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionFTPProxy, UnitPaulConst.Units.UnitPaulConst.rsSFPPort, 0);
+					ftp.ProxySettings.UserName = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionFTPProxy, UnitPaulConst.Units.UnitPaulConst.rsSFPUBenutzer, "");
+					ftp.ProxySettings.Password = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionFTPProxy, UnitPaulConst.Units.UnitPaulConst.rsSFPPasswort, "");
 				}
 				
 				// Each list is downloaded independently, so one failure does not stop the others.
@@ -947,7 +946,7 @@ namespace UnitFormPSMImport
 					try
 					{
 						this.AddMessage("Lade Datei für Ackerbau herunter", true);
-						this.DownloadFromAGP(ftp, UnitMibelioConst.Units.UnitMibelioConst.rsAGPAckerbau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsAGPPath) + UnitMibelioConst.Units.UnitMibelioConst.rsAGPAckerbau);
+						this.DownloadFromAGP(ftp, UnitPaulConst.Units.UnitPaulConst.rsAGPAckerbau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsAGPPath) + UnitPaulConst.Units.UnitPaulConst.rsAGPAckerbau);
 						bAckerbauOk = true;
 					}
 					catch (System.Exception exAckerbau)
@@ -961,7 +960,7 @@ namespace UnitFormPSMImport
 					try
 					{
 						this.AddMessage("Lade Datei für Obstbau herunter", true);
-						this.DownloadFromMittelliste(ftp, UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteObstbau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsMittellistePath) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteObstbau);
+						this.DownloadFromMittelliste(ftp, UnitPaulConst.Units.UnitPaulConst.rsMittellisteObstbau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsMittellistePath) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteObstbau);
 						bObstbauOk = true;
 					}
 					catch (System.Exception exObstbau)
@@ -975,7 +974,7 @@ namespace UnitFormPSMImport
 					try
 					{
 						this.AddMessage("Lade Datei für Gemüsebau herunter", true);
-						this.DownloadFromDLR(ftp, UnitMibelioConst.Units.UnitMibelioConst.rsDLRGemuesebau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsDLRPath) + UnitMibelioConst.Units.UnitMibelioConst.rsDLRGemuesebau);
+						this.DownloadFromDLR(ftp, UnitPaulConst.Units.UnitPaulConst.rsDLRGemuesebau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsDLRPath) + UnitPaulConst.Units.UnitPaulConst.rsDLRGemuesebau);
 						bGemuesebauOk = true;
 					}
 					catch (System.Exception exGemuese)
@@ -989,7 +988,7 @@ namespace UnitFormPSMImport
 					try
 					{
 						this.AddMessage("Lade Datei für Weinbau herunter", true);
-						this.DownloadFromMittelliste(ftp, UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteWeinbau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitMibelioConst.Units.UnitMibelioConst.rsMittellistePath) + UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteWeinbau);
+						this.DownloadFromMittelliste(ftp, UnitPaulConst.Units.UnitPaulConst.rsMittellisteWeinbau, UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsMittellistePath) + UnitPaulConst.Units.UnitPaulConst.rsMittellisteWeinbau);
 						bWeinbauOk = true;
 					}
 					catch (System.Exception exWeinbau)
@@ -1009,10 +1008,10 @@ namespace UnitFormPSMImport
 
 		internal void DownloadFromMittelliste(IdFTP.TIdFTP f, string FilePath, string DestFilePath)
 		{
-			f.Host = UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteHost;
-			f.Port = int.Parse(UnitMibelioConst.Units.UnitMibelioConst.rsMittellistePort);
-			f.Username = UnitMibelioConst.Units.UnitMibelioConst.rsMittellisteUsername;
-			f.Password = UnitMibelioConst.Units.UnitMibelioConst.rsMittellistePassword;
+			f.Host = UnitPaulConst.Units.UnitPaulConst.rsMittellisteHost;
+			f.Port = int.Parse(UnitPaulConst.Units.UnitPaulConst.rsMittellistePort);
+			f.Username = UnitPaulConst.Units.UnitPaulConst.rsMittellisteUsername;
+			f.Password = UnitPaulConst.Units.UnitPaulConst.rsMittellistePassword;
 			
 			this.AddMessage("  Verbinde mit Server...", true);
 			f.Connect();
@@ -1026,10 +1025,10 @@ namespace UnitFormPSMImport
 
 		internal void DownloadFromDLR(IdFTP.TIdFTP f, string FilePath, string DestFilePath)
 		{
-			f.Host = UnitMibelioConst.Units.UnitMibelioConst.rsDLRHost;
-			f.Port = int.Parse(UnitMibelioConst.Units.UnitMibelioConst.rsDLRPort);
-			f.Username = UnitMibelioConst.Units.UnitMibelioConst.rsDLRUsername;
-			f.Password = UnitMibelioConst.Units.UnitMibelioConst.rsDLRPassword;
+			f.Host = UnitPaulConst.Units.UnitPaulConst.rsDLRHost;
+			f.Port = int.Parse(UnitPaulConst.Units.UnitPaulConst.rsDLRPort);
+			f.Username = UnitPaulConst.Units.UnitPaulConst.rsDLRUsername;
+			f.Password = UnitPaulConst.Units.UnitPaulConst.rsDLRPassword;
 			
 			this.AddMessage("  Verbinde mit Server...", true);
 			f.Connect();
@@ -1298,8 +1297,8 @@ namespace UnitFormPSMImport
 			PAKIInfo.Bienengefährlichkeit = ((TStrings) tsLine).get_Strings(33);
 			// An unparsable start date falls back to constMinDate, and an unparsable end date
 			// falls back to constMaxDate.
-			PAKIInfo.ZulassungVon = UnitCommon.Units.UnitCommon.TryConvertToDate(((TStrings) tsLine).get_Strings(34), cui_dd_mm_yyyy, UnitMibelioConst.Units.UnitMibelioConst.constMinDate);
-			PAKIInfo.ZulassungBis = UnitCommon.Units.UnitCommon.TryConvertToDate(((TStrings) tsLine).get_Strings(35), cui_dd_mm_yyyy, UnitMibelioConst.Units.UnitMibelioConst.constMaxDate);
+			PAKIInfo.ZulassungVon = UnitCommon.Units.UnitCommon.TryConvertToDate(((TStrings) tsLine).get_Strings(34), cui_dd_mm_yyyy, UnitPaulConst.Units.UnitPaulConst.constMinDate);
+			PAKIInfo.ZulassungBis = UnitCommon.Units.UnitCommon.TryConvertToDate(((TStrings) tsLine).get_Strings(35), cui_dd_mm_yyyy, UnitPaulConst.Units.UnitPaulConst.constMaxDate);
 			PAKIInfo.StatusID = 0;
 			PAKIInfo.Abstand = ((TStrings) tsLine).get_Strings(37);
 			PAKIInfo.Anwendung = ((TStrings) tsLine).get_Strings(38);
@@ -1329,10 +1328,10 @@ namespace UnitFormPSMImport
 		
 		internal void DownloadFromAGP(IdFTP.TIdFTP f, string FilePath, string DestFilePath)
 		{
-			f.Host = UnitMibelioConst.Units.UnitMibelioConst.rsAGPHost;
-			f.Port = int.Parse(UnitMibelioConst.Units.UnitMibelioConst.rsAGPPort);
-			f.Username = UnitMibelioConst.Units.UnitMibelioConst.rsAGPUsername;
-			f.Password = UnitMibelioConst.Units.UnitMibelioConst.rsAGPPassword;
+			f.Host = UnitPaulConst.Units.UnitPaulConst.rsAGPHost;
+			f.Port = int.Parse(UnitPaulConst.Units.UnitPaulConst.rsAGPPort);
+			f.Username = UnitPaulConst.Units.UnitPaulConst.rsAGPUsername;
+			f.Password = UnitPaulConst.Units.UnitPaulConst.rsAGPPassword;
 			
 			this.AddMessage("  Verbinde mit Server...", true);
 			f.Connect();

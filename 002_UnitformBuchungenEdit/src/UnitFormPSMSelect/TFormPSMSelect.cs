@@ -29,8 +29,8 @@ namespace UnitFormPSMSelect
 	using UnitFormStandard;
 	using FirebirdSql.Data.FirebirdClient;
 	using UnitFormReportViewer;
-	using UnitMibelioCommon;
-	using UnitMibelioConst;
+	using UnitPaulCommon;
+	using UnitPaulConst;
 	using UnitFormPSMEdit;
 	using UnitCommon;
 	#endregion
@@ -1623,17 +1623,17 @@ namespace UnitFormPSMSelect
 			base.Dispose(Disposing);
 		}
 		/// <summary>
-		/// The report gets its data from the V_PSM and EINHEITEN tables through TMibelioCommon,
+		/// The report gets its data from the V_PSM and EINHEITEN tables through TPaulCommon,
 		/// not from the rows shown in the grid. bVorschau chooses between an on-screen preview and
 		/// direct printing.
 		/// </summary>
 		internal void Print(bool bVorschau)
 		{
 			TFormReportViewer formReportViewer = new TFormReportViewer();
-			UnitMibelioCommon.TMibelioCommon mibelioCommon = new UnitMibelioCommon.TMibelioCommon(this.fbCon);
+			UnitPaulCommon.TPaulCommon mibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 			try
 			{
-				formReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportStammdatenPSM");
+				formReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportStammdatenPSM");
 				string[] tables = new string[2];
 				tables[0] = "V_PSM";
 				tables[1] = "EINHEITEN";
@@ -1650,7 +1650,7 @@ namespace UnitFormPSMSelect
 			finally
 			{
 				((System.IDisposable) formReportViewer).Dispose();
-				// TMibelioCommon is released with Free rather than Dispose.
+				// TPaulCommon is released with Free rather than Dispose.
 				mibelioCommon.Free();
 			}
 		}
@@ -1737,7 +1737,7 @@ namespace UnitFormPSMSelect
 			ini = new Borland.Vcl.TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 			try
 			{
-				if (ini.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsSectionBuchungen"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsSBPSMPruefung"), true))
+				if (ini.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionBuchungen"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSBPSMPruefung"), true))
 				{
 					cmdLocal = new FbCommand();
 					cmdLocal.Connection = this.fbCon;

@@ -18,7 +18,6 @@ using UnitCommon.Units;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using SplashScreenIntf;
 
 namespace UnitFormPSM_WirkstoffeEdit
 {

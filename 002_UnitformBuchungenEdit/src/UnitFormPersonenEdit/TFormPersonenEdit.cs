@@ -405,8 +405,6 @@ namespace UnitFormPersonenEdit
 
 		static TFormPersonenEdit()
 		{
-			// Makes sure the unit's class constructor has run before this form is used.
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormPersonenEdit.Units.UnitFormPersonenEdit).TypeHandle);
 		}
 	}
 }

@@ -656,12 +656,12 @@ namespace UnitFormPersonenSelect
         internal void Print(bool bVorschau)
         {
             UnitFormReportViewer.TFormReportViewer frm = new UnitFormReportViewer.TFormReportViewer();
-            UnitMibelioCommon.TMibelioCommon commdll = new UnitMibelioCommon.TMibelioCommon(fbCon);
+            UnitPaulCommon.TPaulCommon commdll = new UnitPaulCommon.TPaulCommon(fbCon);
             try
             {
                 // The report file name is the report folder path joined directly to the file name
                 // constant, so the path has to end with a separator.
-                frm.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenPersonen;
+                frm.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenPersonen;
                 // The report data is loaded separately through commdll, not taken from the grid
                 // table, so grid sorting and filtering do not affect the printout.
                 frm.DataSource = commdll.GetDataSetWithTables(new string[] {

@@ -9,7 +9,7 @@ namespace UnitFormPflanzrechner {
     using UnitFormStandard;
 
     [Borland.Delphi.TUnitNameAttribute("UnitFormPflanzrechner")]
-    public class TFormPflanzrechner : UnitFormStandard.TFormStandard {
+    public partial class TFormPflanzrechner : UnitFormStandard.TFormStandard {
         
         private System.ComponentModel.Container Components;
         private System.Windows.Forms.Panel pnlButtons;

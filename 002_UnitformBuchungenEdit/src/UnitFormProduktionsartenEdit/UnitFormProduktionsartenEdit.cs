@@ -12,11 +12,8 @@ namespace UnitFormProduktionsartenEdit
 {
 	namespace Units
 	{
-		public sealed class UnitFormProduktionsartenEdit
+		public sealed partial class UnitFormProduktionsartenEdit
 		{
-			static UnitFormProduktionsartenEdit()
-			{
-			}
 		}
 	}
 

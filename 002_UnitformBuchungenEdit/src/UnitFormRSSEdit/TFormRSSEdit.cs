@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 namespace UnitFormRSSEdit
 {
     [Borland.Delphi.TUnitName("UnitFormRSSEdit")]
-    public class TFormRSSEdit : UnitFormStandard.TFormStandard
+    public partial class TFormRSSEdit : UnitFormStandard.TFormStandard
     {
 
         #region Vom Designer generierter Code
@@ -378,9 +378,6 @@ namespace UnitFormRSSEdit
 
         static TFormRSSEdit()
         {
-            // This forces the static initializer of the unit class to run before the form type is
-            // used.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormRSSEdit.Units.UnitFormRSSEdit).TypeHandle);
         }
     }
 

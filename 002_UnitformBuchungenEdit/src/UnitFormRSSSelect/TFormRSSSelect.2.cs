@@ -6,7 +6,6 @@ using Borland.Delphi.Classes;
 using Borland.Vcl.SysUtils;
 using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors;
-using SimpleRSS_NET;
 
 namespace UnitFormRSSSelect
 {

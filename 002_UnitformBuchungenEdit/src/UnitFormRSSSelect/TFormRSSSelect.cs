@@ -17,7 +17,7 @@ namespace UnitFormRSSSelect
 	/// Attribute used by the Delphi for .NET runtime to map this class to its unit name.
 	/// </summary>
 	[TUnitName("UnitFormRSSSelect")]
-	public class TFormRSSSelect : TFormStandard
+	public partial class TFormRSSSelect : TFormStandard
 	{
 		/// <summary>
 		/// Required designer variable.

@@ -13,11 +13,11 @@ namespace UnitFormRegistrierung
 	using Borland.Vcl;
 	using UnitGlobals;
 	using UnitCommon;
-	using UnitMibelioConst;
+	using UnitPaulConst;
 	using UnitKey;
 
 	[Borland.Delphi.TUnitNameAttribute("UnitFormRegistrierung")]
-	public class TFormRegistrierung : UnitFormStandard.TFormStandard
+	public partial class TFormRegistrierung : UnitFormStandard.TFormStandard
 	{
 		private System.ComponentModel.Container Components = null;
 
@@ -282,7 +282,7 @@ namespace UnitFormRegistrierung
 				{
 					// The code is stored in its stripped form. DialogResult is set only after the
 					// write, so the dialog closes with OK only once the code is saved.
-					oIni.WriteString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionRegistrierung, UnitMibelioConst.Units.UnitMibelioConst.rsSRKey, GetCodeOnly(UnitCommon.Units.UnitCommon.ConvertString(txtCode.EditValue)));
+					oIni.WriteString(UnitPaulConst.Units.UnitPaulConst.rsSectionRegistrierung, UnitPaulConst.Units.UnitPaulConst.rsSRKey, GetCodeOnly(UnitCommon.Units.UnitCommon.ConvertString(txtCode.EditValue)));
 					this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				}
 				finally
@@ -305,7 +305,7 @@ namespace UnitFormRegistrierung
 				// it when asking for a code.
 				txtSeriennummer.Text = oKey.GetSeed();
 				oIni = new Borland.Vcl.TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
-				txtCode.EditValue = oIni.ReadString(UnitMibelioConst.Units.UnitMibelioConst.rsSectionRegistrierung, UnitMibelioConst.Units.UnitMibelioConst.rsSRKey, "");
+				txtCode.EditValue = oIni.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionRegistrierung, UnitPaulConst.Units.UnitPaulConst.rsSRKey, "");
 				// This runs quietly, so opening the dialog never shows a message box, even when
 				// the stored code is empty or invalid.
 				this.Register(true);
@@ -448,8 +448,6 @@ namespace UnitFormRegistrierung
 
 		static TFormRegistrierung()
 		{
-			// Forces the unit's class constructor to run before this form is used.
-			RuntimeHelpers.RunClassConstructor(typeof(UnitFormRegistrierung.Units.UnitFormRegistrierung).TypeHandle);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 namespace UnitFormSQLEditor
 {
 	[global::Borland.Delphi.TUnitName("UnitFormSQLEditor")]
-	public class TFormSQLEditor : global::UnitFormStandard.TFormStandard
+	public partial class TFormSQLEditor : global::UnitFormStandard.TFormStandard
 	{
 		private global::System.ComponentModel.Container Components;
 		public override void HandleKeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)

@@ -14,7 +14,7 @@ namespace UnitFormSaetzeSelect
     using System.Windows.Forms;
     using UnitCommon.Units;
     using UnitFormStandard;
-    using UnitMibelioCommon;
+    using UnitPaulCommon;
     using FirebirdSql.Data.FirebirdClient;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
@@ -483,7 +483,7 @@ namespace UnitFormSaetzeSelect
             this.daBelegungen.Fill(this.dtBelegungen);
 
             DataRow row;
-            TMibelioCommon MibelioCommon = new TMibelioCommon(this.fbCon);
+            TPaulCommon MibelioCommon = new TPaulCommon(this.fbCon);
             try
             {
                 int _para1 = 0;
@@ -504,7 +504,7 @@ namespace UnitFormSaetzeSelect
                             // The query returns a constant 0 for Kronenhoehe, so each row's real
                             // value is looked up here by its QS number. That is one lookup per
                             // row. QSID is an untyped column, so it goes through ConvertInt.
-                            row["Kronenhoehe"] = MibelioCommon.GetLastKronenhoehe(UnitCommon.Units.UnitCommon.ConvertInt(row["qsid"]));
+                            row["Kronenhoehe"] = MibelioCommon.GetLastKronenhoehe(global::UnitCommon.Units.UnitCommon.ConvertInt(row["qsid"]));
                         }
                         _para3++;
                     } while (_para3 != _para2);
@@ -535,10 +535,10 @@ namespace UnitFormSaetzeSelect
                 _para1++;
                 do
                 {
-                    Result[_para2].ParzelleID = UnitCommon.Units.UnitCommon.ConvertInt(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "ParzelleID"));
-                    Result[_para2].Satz = UnitCommon.Units.UnitCommon.ConvertString(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "Satz"));
-                    Result[_para2].QSID = UnitCommon.Units.UnitCommon.ConvertInt(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "QSID"));
-                    Result[_para2].BuchungID = UnitCommon.Units.UnitCommon.ConvertInt(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "BuchungID"));
+                    Result[_para2].ParzelleID = global::UnitCommon.Units.UnitCommon.ConvertInt(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "ParzelleID"));
+                    Result[_para2].Satz = global::UnitCommon.Units.UnitCommon.ConvertString(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "Satz"));
+                    Result[_para2].QSID = global::UnitCommon.Units.UnitCommon.ConvertInt(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "QSID"));
+                    Result[_para2].BuchungID = global::UnitCommon.Units.UnitCommon.ConvertInt(this.gvBelegungen.GetRowCellValue(RowIdxs[_para2], "BuchungID"));
                     _para2++;
                 } while (_para2 != _para1);
             }

@@ -19,7 +19,7 @@ namespace UnitFormStandard
     using UnitFormGridSettings;
     using UnitFormFilterGrid;
     using UnitCommon = UnitCommon.Units.UnitCommon;
-    using UnitMibelioConst = UnitMibelioConst.Units.UnitMibelioConst;
+    using UnitPaulConst = UnitPaulConst.Units.UnitPaulConst;
 
     [TUnitName(nameof(UnitFormStandard))]
     public class TFormStandard : Form
@@ -78,14 +78,14 @@ namespace UnitFormStandard
                 // stored bounds, though its bounds are still written on close.
                 if (Name != "formStatus")
                 {
-                    Top = ini.ReadInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFTop, Top);
-                    Left = ini.ReadInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFLeft, Left);
+                    Top = ini.ReadInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFTop, Top);
+                    Left = ini.ReadInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFLeft, Left);
                     // Only sizable forms take a stored width and height, so a fixed-size form
                     // keeps its design size even if an earlier run wrote other values.
                     if (FormBorderStyle == System.Windows.Forms.FormBorderStyle.Sizable)
                     {
-                        Width = ini.ReadInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFWidth, Width);
-                        Height = ini.ReadInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFHeight, Height);
+                        Width = ini.ReadInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFWidth, Width);
+                        Height = ini.ReadInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFHeight, Height);
                     }
                 }
             }
@@ -106,10 +106,10 @@ namespace UnitFormStandard
             ini = new TIniFile(UnitCommon.GetIniFilename());
             try
             {
-                ini.WriteInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFTop, Top);
-                ini.WriteInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFLeft, Left);
-                ini.WriteInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFHeight, Height);
-                ini.WriteInteger(string.Concat(UnitMibelioConst.rsSectionForms, "_", Name), UnitMibelioConst.rsSFWidth, Width);
+                ini.WriteInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFTop, Top);
+                ini.WriteInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFLeft, Left);
+                ini.WriteInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFHeight, Height);
+                ini.WriteInteger(string.Concat(UnitPaulConst.rsSectionForms, "_", Name), UnitPaulConst.rsSFWidth, Width);
                 ini.UpdateFile();
 
                 // Grid and lookup settings are saved while the controls still exist, before the
@@ -439,6 +439,26 @@ namespace UnitFormStandard
                 {
                     g.DeleteSelectedRows();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Klassenreferenz von TFormStandard; die Klassenreferenzen der Formulare leiten davon ab
+        /// und tragen lg als ihren Elternteil ein.
+        /// </summary>
+        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        public class m : __na21253d601aa31a4612b438b
+        {
+            public static m lg;
+
+            public m()
+            {
+                FInstanceTypeHandle = typeof(TFormStandard).TypeHandle;
+            }
+
+            static m()
+            {
+                lg = new m();
             }
         }
     }

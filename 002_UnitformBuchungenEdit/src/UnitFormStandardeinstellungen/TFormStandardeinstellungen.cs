@@ -124,7 +124,7 @@ public class TFormStandardeinstellungen : UnitFormStandard.TFormStandard
           {
             // Window layouts are stored one section per form, so every section whose name starts
             // with the rsSectionForms prefix is erased, not just one fixed section.
-            if(Borland.Vcl.Units.StrUtils.LeftStr(sections.get_Strings(i),UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms.Length)==UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms)
+            if(Borland.Vcl.Units.StrUtils.LeftStr(sections.get_Strings(i),UnitPaulConst.Units.UnitPaulConst.rsSectionForms.Length)==UnitPaulConst.Units.UnitPaulConst.rsSectionForms)
               MyIniFile.EraseSection(sections.get_Strings(i));
           }
         }
@@ -136,11 +136,11 @@ public class TFormStandardeinstellungen : UnitFormStandard.TFormStandard
       // Table, drop-down and menu settings each live in a single fixed section, which is erased
       // whole.
       if(this.chkGrideinstellungen.Checked)
-        MyIniFile.EraseSection(UnitMibelioConst.Units.UnitMibelioConst.rsSectionGridSettings);
+        MyIniFile.EraseSection(UnitPaulConst.Units.UnitPaulConst.rsSectionGridSettings);
       if(this.chkDropDowneinstellungen.Checked)
-        MyIniFile.EraseSection(UnitMibelioConst.Units.UnitMibelioConst.rsSectionLookupSettings);
+        MyIniFile.EraseSection(UnitPaulConst.Units.UnitPaulConst.rsSectionLookupSettings);
       if(this.chkMeinMenu.Checked)
-        MyIniFile.EraseSection(UnitMibelioConst.Units.UnitMibelioConst.rsSectionMenu);
+        MyIniFile.EraseSection(UnitPaulConst.Units.UnitPaulConst.rsSectionMenu);
     }
     finally
     {

@@ -12,7 +12,7 @@ using Borland.Vcl.Units;
 namespace UnitFormStundenberechnung
 {
 	[Borland.Delphi.TUnitName("UnitFormStundenberechnung")]
-	public class TFormStundenberechnung : UnitFormStandard.TFormStandard
+	public partial class TFormStundenberechnung : UnitFormStandard.TFormStandard
 	{
 		// Hier fängt der Programmcode an
 		private Container Components = null;

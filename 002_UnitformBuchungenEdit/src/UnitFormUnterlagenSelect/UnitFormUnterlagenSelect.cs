@@ -519,12 +519,12 @@ namespace UnitFormUnterlagenSelect
         internal void Print(bool bVorschau)
         {
             var fReport = new UnitFormReportViewer.TFormReportViewer();
-            var mibelioCommon = new UnitMibelioCommon.TMibelioCommon(fbCon);
+            var mibelioCommon = new UnitPaulCommon.TPaulCommon(fbCon);
             try
             {
                 // The report file name is appended to the common report path, so that path must
                 // end with a separator.
-                fReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportStammdatenUnterlagen;
+                fReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportStammdatenUnterlagen;
                 fReport.DataSource = mibelioCommon.GetDataSetWithTables(new string[] { "Unterlagen" });
 
                 if (bVorschau)
@@ -558,7 +558,7 @@ namespace UnitFormUnterlagenSelect
 	namespace Units
 	{
 		[TUnitName("UnitFormUnterlagenSelect")]
-		internal class UnitFormUnterlagenSelect
+		public partial class UnitFormUnterlagenSelect
 		{
 		}
 	}

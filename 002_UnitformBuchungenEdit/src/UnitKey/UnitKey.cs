@@ -8,7 +8,7 @@ namespace UnitKey
     using System.Security.Cryptography;
     using System.Windows.Forms;
 
-    public class TKey : IDisposable
+    public partial class TKey : IDisposable
     {
         internal TList FParameter;
         protected internal bool Disposed_;

@@ -128,6 +128,18 @@ namespace UnitListendesigner
         }
 
         /// <summary>
+        /// Klassenreferenz von TFilter; sie ist das Self der statischen Klassenmethoden oben.
+        /// </summary>
+        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        public class fb : __na21253d601aa31a4612b438b
+        {
+            public fb()
+            {
+                FInstanceTypeHandle = typeof(TFilter).TypeHandle;
+            }
+        }
+
+        /// <summary>
         /// Lookup is by name through TObjectHelper, so renaming a field changes what a given name
         /// finds.
         /// </summary>

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using FirebirdSql.Data.FirebirdClient;
 using UnitCommon.Units;
-using uPSUtils;
 
 
 namespace UnitPSMImportTools
@@ -763,8 +762,8 @@ namespace UnitPSMImportTools
                     this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@BIENENGEFAEHRLICHKEIT"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Bienengefährlichkeit, 50);
                     // constMinDate for the start and constMaxDate for the end mean an open bound
                     // and are stored as NULL. Any other date is stored as given.
-                    this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@ZULASSUNGVON"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungVon == UnitMibelioConst.Units.UnitMibelioConst.constMinDate, null, pakiinfo.ZulassungVon);
-                    this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@ZULASSUNGBIS"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungBis == UnitMibelioConst.Units.UnitMibelioConst.constMaxDate, null, pakiinfo.ZulassungBis);
+                    this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@ZULASSUNGVON"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungVon == UnitPaulConst.Units.UnitPaulConst.constMinDate, null, pakiinfo.ZulassungVon);
+                    this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@ZULASSUNGBIS"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungBis == UnitPaulConst.Units.UnitPaulConst.constMaxDate, null, pakiinfo.ZulassungBis);
                     // A status of 0 is written as NULL, like the unit IDs above.
                     this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@STATUSID"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.StatusID == 0, null, pakiinfo.StatusID);
                     this.F_cPSM_AA_KA_IndikationenInsert.Parameters["@ABSTANDAUF"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Abstand, 50);
@@ -795,8 +794,8 @@ namespace UnitPSMImportTools
                     this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@AUFLAGEN"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Auflagen, 50);
                     this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@GEFAHRENKENNZEICHEN"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Gefahrenkennzeichen, 50);
                     this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@BIENENGEFAEHRLICHKEIT"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Bienengefährlichkeit, 50);
-                    this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@ZULASSUNGVON"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungVon == UnitMibelioConst.Units.UnitMibelioConst.constMinDate, null, pakiinfo.ZulassungVon);
-                    this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@ZULASSUNGBIS"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungBis == UnitMibelioConst.Units.UnitMibelioConst.constMaxDate, null, pakiinfo.ZulassungBis);
+                    this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@ZULASSUNGVON"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungVon == UnitPaulConst.Units.UnitPaulConst.constMinDate, null, pakiinfo.ZulassungVon);
+                    this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@ZULASSUNGBIS"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.ZulassungBis == UnitPaulConst.Units.UnitPaulConst.constMaxDate, null, pakiinfo.ZulassungBis);
                     this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@STATUSID"].Value = UnitCommon.Units.UnitCommon.IIF(pakiinfo.StatusID == 0, null, pakiinfo.StatusID);
                     this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@ABSTANDAUF"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Abstand, 50);
                     this.F_cPSM_AA_KA_IndikationenUpdate.Parameters["@ANWENDUNG"].Value = UnitCommon.Units.UnitCommon.CutString(pakiinfo.Anwendung, 50);
@@ -929,7 +928,7 @@ namespace UnitPSMImportTools.Units
     /// <summary>
     /// Unit UnitPSMImportTools
     /// </summary>
-    public class UnitPSMImportTools
+    public partial class UnitPSMImportTools
     {
     }
 }

@@ -58,6 +58,11 @@ namespace UnitPaulCommon
         {
             F_fbCon = f;
         }
+
+        public void Free()
+        {
+            TObjectHelper.Free(this);
+        }
         
         /// <summary>
         /// Builds the caption for a booking from the "Mein Paul" settings in the ini file, using a

@@ -307,11 +307,11 @@ namespace UnitRSSReader
             string sBezeichnung = "", sURL = default(string);
             switch (UnitCommon.Units.UnitCommon.ApplicationType())
             {
-                case TApplicationType.atEvtatix:
+                case TApplicationType.atPaul:
                     sBezeichnung = "Evtatix";
                     sURL = "http://www.evtatix.example/rss.xml";
                     break;
-                case TApplicationType.atRenbeLix:
+                case TApplicationType.atAckerPlus:
                     sBezeichnung = "RenbeLix";
                     sURL = "http://www.renbelix.example/index.php?sid=680&displaymode=rss";
                     break;
@@ -476,6 +476,18 @@ namespace UnitRSSReader
         public static string MethodName(TRSSReader.fg Self, System.Reflection.MemberInfo ACode)
         {
             return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+        }
+
+        /// <summary>
+        /// Klassenreferenz von TRSSReader; sie ist das Self der statischen Klassenmethoden oben.
+        /// </summary>
+        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        public class fg : Borland.Delphi.__na21253d601aa31a4612b438b
+        {
+            public fg()
+            {
+                FInstanceTypeHandle = typeof(TRSSReader).TypeHandle;
+            }
         }
 
         public object FieldAddress([System.Runtime.InteropServices.In]string AName)

@@ -125,7 +125,7 @@ namespace UnitformBuchungenEdit {
           txtP_AnzahlHA.EditValue = _Pflanzrechner.MengeHa;
           // In the planting-distance layout the dialog's distance and row length are not written
           // back; they keep the values the user typed.
-          if (_Pflanzrechner.ViewType != TPlantingArrangement.paPlantingDistance) {
+          if (_Pflanzrechner.ViewType != UnitFormPflanzrechner.TViewType.vtNormal) {
             txtP_Pflanzabstand.EditValue = _Pflanzrechner.Pflanzabstand;
             txtP_Reihenlaenge.EditValue = _Pflanzrechner.Reihenlaenge;
           }
@@ -170,6 +170,12 @@ namespace UnitformBuchungenEdit {
 	(PSMAufwandzeitraum == TPSMAufwandart.paProHektar) ? true : false;
       colMengeHAKH.OptionsColumn.AllowEdit =
 	(PSMAufwandzeitraum == TPSMAufwandart.paProHektarKronenhoehe) ? true : false;
+    }
+    /// <summary>
+    /// Ablaufprotokoll: schreibt Klassenname des Absenders und Text in die Trace-Ausgabe.
+    /// </summary>
+    private void DebugOut(object Sender, string Text) {
+      System.Diagnostics.Trace.WriteLine(TObjectHelper.ClassName(Sender) + ": " + Text);
     }
     protected override void Dispose(bool Disposing) {
       if (Disposing) {

@@ -15,9 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
 using FirebirdSql.Data.FirebirdClient;
-using UnitBase;
-using UnitDatenGlobal;
-using UnitDatenModul;
 
 namespace UnitformBuchungenEdit
 {

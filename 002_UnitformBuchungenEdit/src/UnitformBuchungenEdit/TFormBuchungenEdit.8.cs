@@ -14,7 +14,7 @@ namespace UnitformBuchungenEdit
 
 		private void formBuchungenEdit_Load(System.Object sender, System.EventArgs e)
 		{
-			F_PC = new UnitMibelioCommon.TMibelioCommon(fbCon);
+			F_PC = new UnitPaulCommon.TPaulCommon(fbCon);
 			Borland.Vcl.TIniFile iniFile = null;
 			FbDataReader qBuchung = null;
 			try
@@ -23,10 +23,10 @@ namespace UnitformBuchungenEdit
 				// Panel and grid sizes are kept per form in an ini section named after the form.
 				// The current designer size is the default when no value is stored. OnResize is
 				// called afterwards so the layout is rebuilt with the restored sizes.
-				this.pnlTop.Height = iniFile.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_Top", this.pnlTop.Height);
-				this.grdBuchungen_Duengungen.Width = iniFile.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_Duengungen", this.grdBuchungen_Duengungen.Width);
-				this.pnlParzellen.Width = iniFile.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_Parzellen", this.pnlParzellen.Width);
-				this.grdBuchungen_PSM.Width = iniFile.ReadInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_PSM", this.grdBuchungen_PSM.Width);
+				this.pnlTop.Height = iniFile.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_Top", this.pnlTop.Height);
+				this.grdBuchungen_Duengungen.Width = iniFile.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_Duengungen", this.grdBuchungen_Duengungen.Width);
+				this.pnlParzellen.Width = iniFile.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_Parzellen", this.pnlParzellen.Width);
+				this.grdBuchungen_PSM.Width = iniFile.ReadInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_PSM", this.grdBuchungen_PSM.Width);
 				OnResize(null);
 			}
 			finally
@@ -407,10 +407,10 @@ namespace UnitformBuchungenEdit
 			try
 			{
 				iniFile = new Borland.Vcl.TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
-				iniFile.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_Top", this.pnlTop.Height);
-				iniFile.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_Duengungen", this.grdBuchungen_Duengungen.Width);
-				iniFile.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_PSM", this.grdBuchungen_PSM.Width);
-				iniFile.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionForms + "_" + this.Name, "Splitter_Parzellen", this.pnlParzellen.Width);
+				iniFile.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_Top", this.pnlTop.Height);
+				iniFile.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_Duengungen", this.grdBuchungen_Duengungen.Width);
+				iniFile.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_PSM", this.grdBuchungen_PSM.Width);
+				iniFile.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionForms + "_" + this.Name, "Splitter_Parzellen", this.pnlParzellen.Width);
 			}
 			finally
 			{

@@ -140,7 +140,7 @@ namespace UnitformBuchungenEdit
                                 // Owner fields are written straight into the grid. Any other
                                 // result is resolved to the plantings that are valid on the
                                 // booking date.
-                                if (tFormParzellen.ResultType == TSelectType.rtOwnerParzellen)
+                                if (tFormParzellen.ResultType == TParzelleResultType.prtParzelle)
                                 {
                                     tCommand = new FbCommand();
                                     tCommand.Connection = fbCon;

@@ -2,7 +2,7 @@ using Borland.Delphi;
 using System.Windows.Forms;
 using System.ComponentModel;
 using FirebirdSql.Data.FirebirdClient;
-using UnitMibelioCommon;
+using UnitPaulCommon;
 using UnitCommon;
 
 namespace UnitformBuchungenEdit
@@ -43,7 +43,7 @@ namespace UnitformBuchungenEdit
     /// No initializer, so this is null until it is assigned. Every use depends on that assignment
     /// having happened first.
     /// </summary>
-    internal TMibelioCommon F_PC;
+    internal TPaulCommon F_PC;
 
     private System.ComponentModel.Container Components;
     private global::FirebirdSql.Data.FirebirdClient.FbCommand FbCommand2;

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Borland.Vcl.Units;
 using DevExpress.XtraGrid.Views.Grid;
-using CrystalDecisions.CrystalReports.Engine;
 using DevExpress.XtraNavBar;
 using DevExpress.Utils;
 using System.Runtime.CompilerServices;
@@ -23,7 +22,7 @@ namespace UnitformEinstellungenBuchungenSelect
 	/// Defines the form <c>TFormEinstellungenBuchungenSelect</c>.
 	/// </summary>
 	[TUnitName("UnitformEinstellungenBuchungenSelect")]
-	public class TFormEinstellungenBuchungenSelect : TFormStandard
+	public partial class TFormEinstellungenBuchungenSelect : TFormStandard
 	{
 		
 		/// <summary>
@@ -225,7 +224,6 @@ namespace UnitformEinstellungenBuchungenSelect
 		}
 		
 		static TFormEinstellungenBuchungenSelect() {
-			RuntimeHelpers.RunClassConstructor(typeof(UnitformEinstellungenBuchungenSelect.Units.UnitformEinstellungenBuchungenSelect).TypeHandle);
 		}
 		
 		[Browsable(false)]

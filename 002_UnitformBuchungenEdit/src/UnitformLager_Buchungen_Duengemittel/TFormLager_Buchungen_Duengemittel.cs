@@ -2,7 +2,6 @@ using System;
 using Borland.Delphi;
 using Borland.Vcl;
 using UnitFormStandard;
-using UnitFrmData;
 using UnitCommon;
 using System.Drawing;
 

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Repository;
 namespace UnitformMeinMibelioFilter
 {
 	[Borland.Delphi.TUnitName("UnitformMeinMibelioFilter")]
-	public class TFormMeinMibelioFilter : UnitFormStandard.TFormStandard
+	public partial class TFormMeinMibelioFilter : UnitFormStandard.TFormStandard
 	{
 		#region TFormMeinMibelioFilter
 		private System.ComponentModel.Container Components;

@@ -11,22 +11,21 @@ namespace UnitformTerminErinnerung {
     using Borland.Vcl;
     using Borland.Vcl.Units;
     using UnitFormStandard;
-    using UnitformTerminErinnerung.Units;
     
     
 #line 4 ".\UnitformTerminErinnerung.pas"
     [Borland.Delphi.TUnitNameAttribute("UnitformTerminErinnerung")]
-    public class TFormTerminErinnerung : UnitFormStandard.TFormStandard {
+    public partial class TFormTerminErinnerung : UnitFormStandard.TFormStandard {
         
-        private System.ComponentModel.Container Components;
+        private global::System.ComponentModel.Container Components;
         
-        private System.Windows.Forms.Panel pnlButtons;
+        private global::System.Windows.Forms.Panel pnlButtons;
         
         private DevExpress.XtraEditors.SimpleButton btnSchliessen;
         
-        private System.Windows.Forms.Panel pnlTermine;
+        private global::System.Windows.Forms.Panel pnlTermine;
         
-        private System.Windows.Forms.PictureBox PictureBox1;
+        private global::System.Windows.Forms.PictureBox PictureBox1;
         
 #line 13 ".\UnitformTerminErinnerung.pas"
         /// <summary>
@@ -44,88 +43,88 @@ namespace UnitformTerminErinnerung {
         public FirebirdSql.Data.FirebirdClient.FbConnection fbCon;
         
         private void InitializeComponent() {
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TFormTerminErinnerung));
-            this.pnlButtons = new System.Windows.Forms.Panel();
+            global::System.Resources.ResourceManager resources = new global::System.Resources.ResourceManager(typeof(TFormTerminErinnerung));
+            this.pnlButtons = new global::System.Windows.Forms.Panel();
             this.btnSchliessen = new DevExpress.XtraEditors.SimpleButton();
-            this.pnlTermine = new System.Windows.Forms.Panel();
+            this.pnlTermine = new global::System.Windows.Forms.Panel();
             this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
-            this.PictureBox1 = new System.Windows.Forms.PictureBox();
+            this.PictureBox1 = new global::System.Windows.Forms.PictureBox();
             this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlButtons
             // 
             this.pnlButtons.Controls.Add(this.btnSchliessen);
-            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlButtons.Location = new System.Drawing.Point(0, 237);
+            this.pnlButtons.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+            this.pnlButtons.Location = new global::System.Drawing.Point(0, 237);
             this.pnlButtons.Name = "pnlButtons";
-            this.pnlButtons.Size = new System.Drawing.Size(444, 40);
+            this.pnlButtons.Size = new global::System.Drawing.Size(444, 40);
             this.pnlButtons.TabIndex = 6;
             // 
             // btnSchliessen
             // 
-            this.btnSchliessen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSchliessen.Image = ((System.Drawing.Image)(resources.GetObject("btnSchliessen.Image")));
-            this.btnSchliessen.Location = new System.Drawing.Point(348, 3);
+            this.btnSchliessen.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSchliessen.Image = ((global::System.Drawing.Image)(resources.GetObject("btnSchliessen.Image")));
+            this.btnSchliessen.Location = new global::System.Drawing.Point(348, 3);
             this.btnSchliessen.Name = "btnSchliessen";
-            this.btnSchliessen.Size = new System.Drawing.Size(88, 32);
+            this.btnSchliessen.Size = new global::System.Drawing.Size(88, 32);
             this.btnSchliessen.TabIndex = 1;
             this.btnSchliessen.Text = "&Schließen";
-            this.btnSchliessen.Click += new System.EventHandler(this.btnSchliessen_Click);
+            this.btnSchliessen.Click += new global::System.EventHandler(this.btnSchliessen_Click);
             // 
             // pnlTermine
             // 
             this.pnlTermine.AutoScroll = true;
-            this.pnlTermine.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlTermine.Location = new System.Drawing.Point(88, 0);
+            this.pnlTermine.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.pnlTermine.Location = new global::System.Drawing.Point(88, 0);
             this.pnlTermine.Name = "pnlTermine";
-            this.pnlTermine.Size = new System.Drawing.Size(356, 237);
+            this.pnlTermine.Size = new global::System.Drawing.Size(356, 237);
             this.pnlTermine.TabIndex = 7;
             // 
             // PictureBox1
             // 
-            this.PictureBox1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
-            this.PictureBox1.Location = new System.Drawing.Point(0, 0);
+            this.PictureBox1.Dock = global::System.Windows.Forms.DockStyle.Left;
+            this.PictureBox1.Image = ((global::System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
+            this.PictureBox1.Location = new global::System.Drawing.Point(0, 0);
             this.PictureBox1.Name = "PictureBox1";
-            this.PictureBox1.Size = new System.Drawing.Size(88, 237);
+            this.PictureBox1.Size = new global::System.Drawing.Size(88, 237);
             this.PictureBox1.TabIndex = 8;
             this.PictureBox1.TabStop = false;
             // 
             // TFormTerminErinnerung
             // 
-            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(444, 277);
+            this.AutoScaleBaseSize = new global::System.Drawing.Size(5, 13);
+            this.ClientSize = new global::System.Drawing.Size(444, 277);
             this.Controls.Add(this.pnlTermine);
             this.Controls.Add(this.PictureBox1);
             this.Controls.Add(this.pnlButtons);
-            this.MinimumSize = new System.Drawing.Size(452, 0);
+            this.MinimumSize = new global::System.Drawing.Size(452, 0);
             this.Name = "TFormTerminErinnerung";
             this.ShowInTaskbar = true;
             this.Text = "Termine";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.formTerminErinnerung_Load);
+            this.Load += new global::System.EventHandler(this.formTerminErinnerung_Load);
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
         
 #line 29 ".\UnitformTerminErinnerung.pas"
-        private void btnSchliessen_Click(object sender, System.EventArgs e) {
+        private void btnSchliessen_Click(object sender, global::System.EventArgs e) {
 #line 30 ".\UnitformTerminErinnerung.pas"
             // Setting DialogResult closes the form when it is shown modally.
-            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.DialogResult = global::System.Windows.Forms.DialogResult.OK;
         }
         
 #line 33 ".\UnitformTerminErinnerung.pas"
-        private void formTerminErinnerung_Load(object sender, System.EventArgs e) {
+        private void formTerminErinnerung_Load(object sender, global::System.EventArgs e) {
 #line 34 ".\UnitformTerminErinnerung.pas"
             // A failure to play the sound is swallowed, so the reminders still load.
             try {
 #line 35 ".\UnitformTerminErinnerung.pas"
                 Borland.Vcl.Units.MMSystem.PlaySound("SystemNotification", 0, 65537);
             }
-            catch (System.Exception __e1) {
-                object E = (__e1 is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)__e1).WrappedException : __e1);
+            catch (global::System.Exception __e1) {
+                object E = (__e1 is global::System.Runtime.CompilerServices.RuntimeWrappedException ? ((global::System.Runtime.CompilerServices.RuntimeWrappedException)__e1).WrappedException : __e1);
                 
             }
 #line 37 ".\UnitformTerminErinnerung.pas"
@@ -149,7 +148,7 @@ namespace UnitformTerminErinnerung {
         /// Stops reminders for one appointment by setting ERINNERUNG = 0. The row comes from the
         /// button's Tag.
         /// </summary>
-        protected void Button_KeineErinnerungHandler(object sender, System.EventArgs e) {
+        protected void Button_KeineErinnerungHandler(object sender, global::System.EventArgs e) {
             DevExpress.XtraEditors.SimpleButton but = ((DevExpress.XtraEditors.SimpleButton)(sender));
 #line 46 ".\UnitformTerminErinnerung.pas"
             FirebirdSql.Data.FirebirdClient.FbCommand cmdUpdate = null;
@@ -180,7 +179,7 @@ namespace UnitformTerminErinnerung {
         /// Snoozes one appointment. It reads the row's date and time editors and stores their
         /// combined value as ERINNERUNGZEIT with ERINNERUNG = 1.
         /// </summary>
-        protected void Button_ErinnerungHandler(object sender, System.EventArgs e) {
+        protected void Button_ErinnerungHandler(object sender, global::System.EventArgs e) {
 #line 73 ".\UnitformTerminErinnerung.pas"
             FirebirdSql.Data.FirebirdClient.FbCommand cmdUpdate = null;
 #line 74 ".\UnitformTerminErinnerung.pas"
@@ -249,7 +248,7 @@ namespace UnitformTerminErinnerung {
         /// Sets the reminder date and time editors of one row from the appointment start, using the
         /// chosen lead time. The row is found through the combo's Tag.
         /// </summary>
-        protected void cboErinnerungTyp_SelectedIndexChanged(object sender, System.EventArgs e) {
+        protected void cboErinnerungTyp_SelectedIndexChanged(object sender, global::System.EventArgs e) {
             DevExpress.XtraEditors.ComboBoxEdit combo = ((DevExpress.XtraEditors.ComboBoxEdit)(sender));
 #line 93 ".\UnitformTerminErinnerung.pas"
             int i;
@@ -352,9 +351,9 @@ namespace UnitformTerminErinnerung {
             // enter a date and time freely. Indexes 0 to 5 overwrite both editors.
             if ((combo.SelectedIndex != 6)) {
 #line 134 ".\UnitformTerminErinnerung.pas"
-                datErinnern.DateTime = ((System.DateTime)(Borland.Vcl.Units.DateUtils.DateOf(datErinnerungszeit)));
+                datErinnern.DateTime = ((global::System.DateTime)(Borland.Vcl.Units.DateUtils.DateOf(datErinnerungszeit)));
 #line 135 ".\UnitformTerminErinnerung.pas"
-                timeErinnern.Time = ((System.DateTime)(Borland.Vcl.Units.DateUtils.TimeOf(datErinnerungszeit)));
+                timeErinnern.Time = ((global::System.DateTime)(Borland.Vcl.Units.DateUtils.TimeOf(datErinnerungszeit)));
             }
         }
         
@@ -396,7 +395,7 @@ namespace UnitformTerminErinnerung {
 #line 158 ".\UnitformTerminErinnerung.pas"
                     // Grows the array by one per row so that index z-1 is valid before it is
                     // written.
-                    System.Array.Resize(ref this.arID, z);
+                    global::System.Array.Resize(ref this.arID, z);
 #line 159 ".\UnitformTerminErinnerung.pas"
                     this.arID[(z - 1)] = rdr.GetInt32(0);
 #line 161 ".\UnitformTerminErinnerung.pas"
@@ -508,9 +507,9 @@ namespace UnitformTerminErinnerung {
 #line 237 ".\UnitformTerminErinnerung.pas"
                     button.Tag = z;
 #line 238 ".\UnitformTerminErinnerung.pas"
-                    button.Click += new System.EventHandler(this.Button_KeineErinnerungHandler);
+                    button.Click += new global::System.EventHandler(this.Button_KeineErinnerungHandler);
 #line 240 ".\UnitformTerminErinnerung.pas"
-                    System.Windows.Forms.Label lblErinnerung = new System.Windows.Forms.Label();
+                    global::System.Windows.Forms.Label lblErinnerung = new global::System.Windows.Forms.Label();
 #line 241 ".\UnitformTerminErinnerung.pas"
                     lblErinnerung.Parent = this.pnlTermine;
 #line 242 ".\UnitformTerminErinnerung.pas"
@@ -561,7 +560,7 @@ namespace UnitformTerminErinnerung {
 #line 263 ".\UnitformTerminErinnerung.pas"
                     combo.Tag = z;
 #line 264 ".\UnitformTerminErinnerung.pas"
-                    combo.SelectedIndexChanged += new System.EventHandler(this.cboErinnerungTyp_SelectedIndexChanged);
+                    combo.SelectedIndexChanged += new global::System.EventHandler(this.cboErinnerungTyp_SelectedIndexChanged);
 #line 266 ".\UnitformTerminErinnerung.pas"
                     DevExpress.XtraEditors.DateEdit dat = new DevExpress.XtraEditors.DateEdit();
 #line 267 ".\UnitformTerminErinnerung.pas"
@@ -603,7 +602,7 @@ namespace UnitformTerminErinnerung {
 #line 285 ".\UnitformTerminErinnerung.pas"
                     butOK.Tag = z;
 #line 286 ".\UnitformTerminErinnerung.pas"
-                    butOK.Click += new System.EventHandler(this.Button_ErinnerungHandler);
+                    butOK.Click += new global::System.EventHandler(this.Button_ErinnerungHandler);
 #line 288 ".\UnitformTerminErinnerung.pas"
                     // These controls already have pnlTermine as Parent. Adding them again keeps
                     // the order of the Controls collection, which the Tag scans rely on.
@@ -637,7 +636,7 @@ namespace UnitformTerminErinnerung {
                 // the list.
                 if ((z == 0)) {
 #line 307 ".\UnitformTerminErinnerung.pas"
-                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    this.DialogResult = global::System.Windows.Forms.DialogResult.OK;
                 }
             }
             finally {
@@ -653,9 +652,6 @@ namespace UnitformTerminErinnerung {
         }
         
         static TFormTerminErinnerung() {
-            // Runs the class constructor of the UnitformTerminErinnerung unit type before this
-            // form type is first used, so its initialization is done before any instance exists.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitformTerminErinnerung.Units.UnitformTerminErinnerung).TypeHandle);
         }
     }
 }

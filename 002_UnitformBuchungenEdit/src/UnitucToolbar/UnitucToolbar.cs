@@ -11,7 +11,6 @@ using Borland.Delphi;
 
 
 //Delphi declarations
-public delegate void TClickEvent(Object Sender);
 
 
 /// <summary>

@@ -9,8 +9,8 @@ namespace unitFormAuswertungErnte
     using FirebirdSql.Data.FirebirdClient;
     using System.Data;
     using UnitDatumsauswahl;
-    using UnitMibelioCommon;
-    using UnitMibelioConst;
+    using UnitPaulCommon;
+    using UnitPaulConst;
     using UnitCommon;
     using DevExpress.XtraEditors;
     using UnitFormReportViewer;
@@ -163,7 +163,7 @@ namespace unitFormAuswertungErnte
         
         internal UnitDatumsauswahl.TDatumsauswahl F_Datumsauswahl;
 
-        internal UnitMibelioCommon.TMibelioCommon F_PC;
+        internal UnitPaulCommon.TPaulCommon F_PC;
 
         private void InitializeComponent()
         {
@@ -720,7 +720,7 @@ namespace unitFormAuswertungErnte
         {
             // F_PC takes the connection at load time, so a connection assigned after Load does not
             // reach F_PC, cPersonen or cParzellen.
-            F_PC = new TMibelioCommon(this.fbCon);
+            F_PC = new TPaulCommon(this.fbCon);
             cPersonen.Connection = fbCon;
             cParzellen.Connection = fbCon;
             // The tables are cleared and refilled from the database each time the form loads.
@@ -789,14 +789,14 @@ namespace unitFormAuswertungErnte
 
         internal void Print(bool Vorschau)
         {
-            TFormFortschritt F_Fortschritt = new TFormFortschritt(UnitMibelioConst.Units.UnitMibelioConst.rsAuswertungFortschritt);
+            TFormFortschritt F_Fortschritt = new TFormFortschritt(UnitPaulConst.Units.UnitPaulConst.rsAuswertungFortschritt);
             DataSet DS = null;
             try
             {
                 F_Fortschritt.ProgressbarMax = 10;
                 F_Fortschritt.ProgressbarPosition = 0;
                 F_Fortschritt.Show();
-                string Filename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungErnte;
+                string Filename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungErnte;
                 // Progress moves 0, 3, 6 out of 10 while the harvest table and the plot and crop
                 // tables are built.
                 DS = GetDS();
@@ -919,7 +919,7 @@ namespace unitFormAuswertungErnte
                     // max date constants, so the query always gets both parameters.
                     if (this.deVon.EditValue == null)
                     {
-                        cmAuswertung.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+                        cmAuswertung.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
                     }
                     else
                     {
@@ -928,7 +928,7 @@ namespace unitFormAuswertungErnte
                     }
                     if (this.deBis.EditValue == null) 
                     {
-                        cmAuswertung.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+                        cmAuswertung.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
                     } 
                     else 
                     {

@@ -90,7 +90,7 @@ namespace unitFormAuswertungMaschineneinsatz
 		private DevExpress.XtraGrid.Columns.GridColumn colNR;
 		private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung2;
 		internal UnitDatumsauswahl.TDatumsauswahl F_Datumsauswahl;
-		internal UnitMibelioCommon.TMibelioCommon F_PC;
+		internal UnitPaulCommon.TPaulCommon F_PC;
 
 		private void InitializeComponent()
 		{
@@ -682,7 +682,7 @@ namespace unitFormAuswertungMaschineneinsatz
 		{
 			// The connection must be set through the con property before Load, because the fill
 			// adapters and these commands use fbCon here.
-			F_PC = new UnitMibelioCommon.TMibelioCommon(fbCon);
+			F_PC = new UnitPaulCommon.TPaulCommon(fbCon);
 			cMaschinen.Connection = fbCon;
 			cParzellen.Connection = fbCon;
 			
@@ -764,7 +764,7 @@ namespace unitFormAuswertungMaschineneinsatz
 		{
 			string reportfilebasename;
 			
-			UnitFormFortschritt.TFormFortschritt F_Fortschritt = new UnitFormFortschritt.TFormFortschritt(UnitMibelioConst.Units.UnitMibelioConst.rsAuswertungFortschritt);
+			UnitFormFortschritt.TFormFortschritt F_Fortschritt = new UnitFormFortschritt.TFormFortschritt(UnitPaulConst.Units.UnitPaulConst.rsAuswertungFortschritt);
 			try
 			{
 				// Progress steps run from 0 to 10: 3 after the main data, 6 after the lookup
@@ -777,17 +777,17 @@ namespace unitFormAuswertungMaschineneinsatz
 				DataSet ds = null;
 				if (rbOhne.Checked)
 				{
-					reportfilebasename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungMaschineneinsatz_Ohne;
+					reportfilebasename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungMaschineneinsatz_Ohne;
 					ds = GetDS_Ohne();
 				}
 				else if (rbParzellenname.Checked)
 				{
-					reportfilebasename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungMaschineneinsatz_Parzellenname;
+					reportfilebasename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungMaschineneinsatz_Parzellenname;
 					ds = GetDS_Parzellenname();
 				}
 				else if (rbKulturart.Checked)
 				{
-					reportfilebasename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungMaschineneinsatz_Kulturart;
+					reportfilebasename = UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungMaschineneinsatz_Kulturart;
 					ds = GetDS_Kulturart();
 				}
 				else reportfilebasename = null;
@@ -853,10 +853,10 @@ namespace unitFormAuswertungMaschineneinsatz
 			{
 				// Same open-ended date rule as in GetMaschinenBuchungen; both must match so the
 				// three groupings cover the same bookings.
-				if (deVon.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+				if (deVon.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
 				else da.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deVon.DateTime;
 				
-				if (deBis.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+				if (deBis.EditValue == null) da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
 				else da.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = deBis.DateTime;
 				
 				da.Fill(ds, "Maschineneinsatz_OHNE");
@@ -1038,10 +1038,10 @@ namespace unitFormAuswertungMaschineneinsatz
 			cMaschinen.Prepare();
 			// An empty date field is replaced by the widest limit, so a missing "from" or "to"
 			// date means open-ended in that direction.
-			if (deVon.EditValue == null) cMaschinen.Parameters["@DATUMVON"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+			if (deVon.EditValue == null) cMaschinen.Parameters["@DATUMVON"].Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
 			else cMaschinen.Parameters["@DATUMVON"].Value = deVon.DateTime;
 				
-			if (deBis.EditValue == null) cMaschinen.Parameters["@DATUMBIS"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+			if (deBis.EditValue == null) cMaschinen.Parameters["@DATUMBIS"].Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
 			else cMaschinen.Parameters["@DATUMBIS"].Value = deBis.DateTime;
 
 			dr = cMaschinen.ExecuteReader();

@@ -15,7 +15,7 @@ namespace unitFormAuswertungMitteleinsatz
    using UnitFormStandard; 
    using DevExpress.XtraGrid.Views.Grid; 
    using UnitDatumsauswahl; 
-   using UnitMibelioCommon; 
+   using UnitPaulCommon; 
    using UnitFormFortschritt; 
    using UnitFormReportViewer;
 
@@ -204,7 +204,7 @@ namespace unitFormAuswertungMitteleinsatz
       
       internal global::UnitDatumsauswahl.TDatumsauswahl F_Datumsauswahl;
       
-      internal global::UnitMibelioCommon.TMibelioCommon F_PC;
+      internal global::UnitPaulCommon.TPaulCommon F_PC;
       
       internal global::UnitCommon.TAuswertungBruttoNetto F_BruttoNetto;
       
@@ -984,7 +984,7 @@ namespace unitFormAuswertungMitteleinsatz
       /// </summary>
       private void FormAuswertungMitteleinsatz_Load(object sender, global::System.EventArgs e)
       {
-         this.F_PC = new global::UnitMibelioCommon.TMibelioCommon(this.fbCon);
+         this.F_PC = new global::UnitPaulCommon.TPaulCommon(this.fbCon);
          this.cPSM.Connection = this.fbCon;
          this.cParzellen.Connection = this.fbCon;
          this.RefreshPSM();
@@ -1123,7 +1123,7 @@ namespace unitFormAuswertungMitteleinsatz
          TFormReportViewer FormReportViewer;
          global::System.Data.DataSet ds = null;
          string Reportname = null;
-         FormFortschritt = new global::UnitFormFortschritt.TFormFortschritt(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsAuswertungFortschritt"));
+         FormFortschritt = new global::UnitFormFortschritt.TFormFortschritt(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsAuswertungFortschritt"));
          try
          {
             FormFortschritt.ProgressbarMax = 10;
@@ -1135,7 +1135,7 @@ namespace unitFormAuswertungMitteleinsatz
                {
                   ds = this.GetDS_PSM_Ohne();
                   FormFortschritt.ProgressbarPosition = 3;
-                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_PSM_Ohne");
+                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Ohne");
                   ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                   ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
                   FormFortschritt.ProgressbarPosition = 6;
@@ -1145,7 +1145,7 @@ namespace unitFormAuswertungMitteleinsatz
                   ds = this.GetDS_Duengemittel_Ohne();
                   FormFortschritt.ProgressbarPosition = 3;
                   ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_Duengemittel_Ohne");
+                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Ohne");
                   FormFortschritt.ProgressbarPosition = 6;
                }
                
@@ -1161,7 +1161,7 @@ namespace unitFormAuswertungMitteleinsatz
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PARZELLEN", "PARZELLEN"));
-                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_PSM_Parzellenname");
+                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Parzellenname");
                      FormFortschritt.ProgressbarPosition = 6;
                   }
                   else
@@ -1170,7 +1170,7 @@ namespace unitFormAuswertungMitteleinsatz
                      FormFortschritt.ProgressbarPosition = 3;
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PARZELLEN", "PARZELLEN"));
-                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_Duengemittel_Parzellenname");
+                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Parzellenname");
                      FormFortschritt.ProgressbarPosition = 6;
                   }
                   
@@ -1185,7 +1185,7 @@ namespace unitFormAuswertungMitteleinsatz
                         FormFortschritt.ProgressbarPosition = 3;
                         ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                         ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
-                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_PSM_Kulturart");
+                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Kulturart");
                         FormFortschritt.ProgressbarPosition = 6;
                      }
                      else
@@ -1193,7 +1193,7 @@ namespace unitFormAuswertungMitteleinsatz
                         ds = this.GetDS_Duengemittel_Kulturart();
                         FormFortschritt.ProgressbarPosition = 3;
                         ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_Duengemittel_Kulturart");
+                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Kulturart");
                         FormFortschritt.ProgressbarPosition = 6;
                      }
                      
@@ -1210,7 +1210,7 @@ namespace unitFormAuswertungMitteleinsatz
                            FormFortschritt.ProgressbarPosition = 3;
                            ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                            ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
-                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_PSM_Satz");
+                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Satz");
                            FormFortschritt.ProgressbarPosition = 6;
                         }
                         else
@@ -1218,7 +1218,7 @@ namespace unitFormAuswertungMitteleinsatz
                            ds = this.GetDS_Duengemittel_Satz();
                            FormFortschritt.ProgressbarPosition = 3;
                            ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_Duengemittel_Satz");
+                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Satz");
                            FormFortschritt.ProgressbarPosition = 6;
                         }
                         
@@ -1233,7 +1233,7 @@ namespace unitFormAuswertungMitteleinsatz
                               FormFortschritt.ProgressbarPosition = 3;
                               ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                               ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
-                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_PSM_Chronologisch");
+                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Chronologisch");
                               FormFortschritt.ProgressbarPosition = 6;
                            }
                            else
@@ -1241,7 +1241,7 @@ namespace unitFormAuswertungMitteleinsatz
                               ds = this.GetDS_Duengemittel_Chronologisch();
                               FormFortschritt.ProgressbarPosition = 3;
                               ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitMibelioConst.Units.UnitMibelioConst), "UnitMibelioConst:rsReportAuswertungMitteleinsatz_Duengemittel_Chronologisch");
+                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Chronologisch");
                               FormFortschritt.ProgressbarPosition = 6;
                            }
                            
@@ -1374,7 +1374,7 @@ namespace unitFormAuswertungMitteleinsatz
             {
                // An empty date edit is replaced by constMinDate or constMaxDate, so an open bound
                // covers all bookings.
-               da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+               da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
             }
             else
             {
@@ -1383,7 +1383,7 @@ namespace unitFormAuswertungMitteleinsatz
             
             if (this.deBis.EditValue == null)
             {
-               da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+               da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
             }
             else
             {
@@ -1635,7 +1635,7 @@ namespace unitFormAuswertungMitteleinsatz
          this.cPSM.Prepare();
          if (this.deVon.EditValue == null)
          {
-            this.cPSM.Parameters["@DATUMVON"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+            this.cPSM.Parameters["@DATUMVON"].Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
          }
          else
          {
@@ -1644,7 +1644,7 @@ namespace unitFormAuswertungMitteleinsatz
          
          if (this.deBis.EditValue == null)
          {
-            this.cPSM.Parameters["@DATUMBIS"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+            this.cPSM.Parameters["@DATUMBIS"].Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
          }
          else
          {
@@ -1719,7 +1719,7 @@ namespace unitFormAuswertungMitteleinsatz
          {
             if (this.deVon.EditValue == null)
             {
-               da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+               da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
             }
             else
             {
@@ -1728,7 +1728,7 @@ namespace unitFormAuswertungMitteleinsatz
             
             if (this.deBis.EditValue == null)
             {
-               da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+               da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
             }
             else
             {
@@ -1850,7 +1850,7 @@ namespace unitFormAuswertungMitteleinsatz
          this.cPSM.Prepare();
          if (this.deVon.EditValue == null)
          {
-            this.cPSM.Parameters["@DATUMVON"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+            this.cPSM.Parameters["@DATUMVON"].Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
          }
          else
          {
@@ -1859,7 +1859,7 @@ namespace unitFormAuswertungMitteleinsatz
          
          if (this.deBis.EditValue == null)
          {
-            this.cPSM.Parameters["@DATUMBIS"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+            this.cPSM.Parameters["@DATUMBIS"].Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
          }
          else
          {
@@ -2297,7 +2297,7 @@ namespace unitFormAuswertungMitteleinsatz
             {
                if (this.deVon.EditValue == null)
                {
-                  da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+                  da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
                }
                else
                {
@@ -2306,7 +2306,7 @@ namespace unitFormAuswertungMitteleinsatz
                
                if (this.deBis.EditValue == null)
                {
-                  da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+                  da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
                }
                else
                {
@@ -2438,7 +2438,7 @@ namespace unitFormAuswertungMitteleinsatz
             {
                if (this.deVon.EditValue == null)
                {
-                  da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+                  da.SelectCommand.Parameters.Add("@DATUMVON", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
                }
                else
                {
@@ -2447,7 +2447,7 @@ namespace unitFormAuswertungMitteleinsatz
                
                if (this.deBis.EditValue == null)
                {
-                  da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+                  da.SelectCommand.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
                }
                else
                {

@@ -22,8 +22,8 @@ using UnitDatumsauswahl;
 using UnitFormFortschritt;
 using UnitFormReportViewer;
 using UnitFormStandard;
-using UnitMibelioCommon;
-using UnitMibelioConst.Units;
+using UnitPaulCommon;
+using UnitPaulConst.Units;
 
 namespace unitFormAuswertungPersoneneinsatz
 {
@@ -208,7 +208,7 @@ namespace unitFormAuswertungPersoneneinsatz
 
 		private DataColumn DataColumn15;
 
-		internal TMibelioCommon F_PC;
+		internal TPaulCommon F_PC;
 
 		private FbCommand cPersonen;
 
@@ -990,7 +990,7 @@ namespace unitFormAuswertungPersoneneinsatz
 		{
 			// fbCon must already be set through the con property, because the helper and both
 			// commands take it here.
-			F_PC = new TMibelioCommon(fbCon);
+			F_PC = new TPaulCommon(fbCon);
 			cPersonen.Connection = fbCon;
 			cParzellen.Connection = fbCon;
 			
@@ -1116,7 +1116,7 @@ namespace unitFormAuswertungPersoneneinsatz
 		/// </summary>
 		internal void Print(bool Vorschau)
 		{
-			TFormFortschritt F_Fortschritt = new TFormFortschritt(UnitMibelioConst.Units.UnitMibelioConst.rsAuswertungFortschritt);
+			TFormFortschritt F_Fortschritt = new TFormFortschritt(UnitPaulConst.Units.UnitPaulConst.rsAuswertungFortschritt);
 			try
 			{
 				F_Fortschritt.ProgressbarMax = 10;
@@ -1130,23 +1130,23 @@ namespace unitFormAuswertungPersoneneinsatz
 				if (rbOhne.Checked)
 				{
 					myDataSet_Report = GetDS_Ohne();
-					myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungPersoneneinsatz_Ohne);
+					myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungPersoneneinsatz_Ohne);
 				}
 				else if (rbParzellenname.Checked)
 				{
 					myDataSet_Report = GetDS_Parzellenname();
-					myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungPersoneneinsatz_Parzellenname);
+					myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungPersoneneinsatz_Parzellenname);
 				}
 				else if (rbKulturartPerson.Checked || rbPersonKulturart.Checked)
 				{
 					myDataSet_Report = GetDS_Kulturart();
 					if (rbKulturartPerson.Checked)
 					{
-						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungPersoneneinsatz_KulturartPerson);
+						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungPersoneneinsatz_KulturartPerson);
 					}
 					else
 					{
-						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungPersoneneinsatz_PersonKulturart);
+						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungPersoneneinsatz_PersonKulturart);
 					}
 				}
 				else if (rbPersonArbeitsverfahren.Checked || rbArbeitsverfahrenPerson.Checked)
@@ -1154,11 +1154,11 @@ namespace unitFormAuswertungPersoneneinsatz
 					myDataSet_Report = GetDS_Arbeitsverfahren();
 					if (rbPersonArbeitsverfahren.Checked)
 					{
-						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungPersoneneinsatz_PersonArbeitsverfahren);
+						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungPersoneneinsatz_PersonArbeitsverfahren);
 					}
 					else
 					{
-						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitMibelioConst.Units.UnitMibelioConst.rsReportAuswertungPersoneneinsatz_ArbeitsverfahrenPerson);
+						myReportFilename = (UnitCommon.Units.UnitCommon.GetReportPath() + UnitPaulConst.Units.UnitPaulConst.rsReportAuswertungPersoneneinsatz_ArbeitsverfahrenPerson);
 					}
 				}
 				
@@ -1249,7 +1249,7 @@ namespace unitFormAuswertungPersoneneinsatz
 				// or maximum date constant.
 				if (deVon.EditValue == null)
 				{
-					myDataAdapter.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+					myDataAdapter.SelectCommand.Parameters.Add("@DATUMVON", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
 				}
 				else
 				{
@@ -1257,7 +1257,7 @@ namespace unitFormAuswertungPersoneneinsatz
 				}
 				if (deBis.EditValue == null)
 				{
-					myDataAdapter.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+					myDataAdapter.SelectCommand.Parameters.Add("@DATUMBIS", FirebirdSql.Data.FirebirdClient.FbDbType.Date).Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
 				}
 				else
 				{
@@ -1565,7 +1565,7 @@ namespace unitFormAuswertungPersoneneinsatz
 			// open on that side.
 			if (deVon.EditValue == null)
 			{
-				cPersonen.Parameters["@DATUMVON"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMinDate;
+				cPersonen.Parameters["@DATUMVON"].Value = UnitPaulConst.Units.UnitPaulConst.constMinDate;
 			}
 			else
 			{
@@ -1574,7 +1574,7 @@ namespace unitFormAuswertungPersoneneinsatz
 			
 			if (deBis.EditValue == null)
 			{
-				cPersonen.Parameters["@DATUMBIS"].Value = UnitMibelioConst.Units.UnitMibelioConst.constMaxDate;
+				cPersonen.Parameters["@DATUMBIS"].Value = UnitPaulConst.Units.UnitPaulConst.constMaxDate;
 			}
 			else
 			{

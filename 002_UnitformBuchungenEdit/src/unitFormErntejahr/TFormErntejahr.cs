@@ -135,7 +135,7 @@ private void btnSpeichern_Click(object sender, System.EventArgs e)
     aIniFile = new TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
     try
     {
-        aIniFile.WriteInteger(UnitMibelioConst.Units.UnitMibelioConst.rsSectionAllgemein, UnitMibelioConst.Units.UnitMibelioConst.rsSAErntejahr, UnitGlobals.Units.UnitGlobals.Erntejahr);
+        aIniFile.WriteInteger(UnitPaulConst.Units.UnitPaulConst.rsSectionAllgemein, UnitPaulConst.Units.UnitPaulConst.rsSAErntejahr, UnitGlobals.Units.UnitGlobals.Erntejahr);
     }
     finally
     {

@@ -403,7 +403,7 @@ namespace unitFormKulturarten_SortenPreise
 			this.daKulturarten_Sorten_Preise.InsertCommand = this.comKulturarten_Sorten_PreiseINSERT;
 			this.daKulturarten_Sorten_Preise.SelectCommand = this.comKulturarten_Sorten_Preise;
 			this.daKulturarten_Sorten_Preise.UpdateCommand = this.comKulturarten_Sorten_PreiseUPDATE;
-			this.daKulturarten_Sorten_Preise.RowUpdating += new EventHandler<FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs>(this.daKulturarten_Sorten_Preise_RowUpdating);
+			this.daKulturarten_Sorten_Preise.RowUpdating += new System.EventHandler<FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs>(this.daKulturarten_Sorten_Preise_RowUpdating);
 			//
 			//comKulturarten_Sorten_PreiseDELETE
 			//

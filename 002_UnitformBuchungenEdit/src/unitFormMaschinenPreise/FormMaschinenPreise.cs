@@ -1260,7 +1260,7 @@ namespace unitFormMaschinenPreise.Units
 {
 	
 	
-	public class unitFormMaschinenPreise
+	public partial class unitFormMaschinenPreise
 	{
 		
 		

@@ -5,7 +5,7 @@ using UnitDatumsauswahl.Units;
 using UnitFormFortschritt.Units;
 using UnitFormReportViewer.Units;
 using UnitFormStandard.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitFormAuswertungAnbaustruktur.Units
@@ -30,7 +30,7 @@ namespace UnitFormAuswertungAnbaustruktur.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormFortschritt.Units.UnitFormFortschritt).TypeHandle);
 			// IniFiles is initialised last, just before this unit's own Initialize.
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);

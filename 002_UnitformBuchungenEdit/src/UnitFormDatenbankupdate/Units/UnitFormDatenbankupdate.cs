@@ -2,16 +2,12 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi.Units;
 using Borland.Delphi.Types;
 using Borland.Delphi;
-using UnitKonversionEURO.Units;
 using UnitCommon.Units;
 using Borland.Vcl.Units;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 using UnitFormStandard.Units;
 using UnitMibelioCommon.Units;
 using UnitGlobals.Units;
-using UnitDevExpressTools.Units;
-using UnitProzessdaten.Units;
-using UnitPaulaLiveUpdate.Units;
 using UnitFormDatenbankupdate.Units;
 namespace UnitFormDatenbankupdate.Units
 {
@@ -31,7 +27,7 @@ namespace UnitFormDatenbankupdate.Units
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
             // Initialize is empty; this constructor only fixes the order in which the dependencies

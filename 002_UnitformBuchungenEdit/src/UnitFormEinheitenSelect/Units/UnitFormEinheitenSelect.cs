@@ -11,7 +11,7 @@ using UnitFormStandard.Units;
 using UnitCommon.Units;
 using UnitFormEinheitenEdit.Units;
 using UnitFormReportViewer.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitFormEinheitenSelect.Units
@@ -30,7 +30,7 @@ namespace UnitFormEinheitenSelect.Units
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinheitenEdit.Units.UnitFormEinheitenEdit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             // Runs after all seven dependencies.
             Initialize();

@@ -5,7 +5,7 @@ namespace UnitFormEinsatzgruendeSelect.Units
     using UnitCommon.Units;
     using UnitFormEinsatzgruendeEdit.Units;
     using UnitFormReportViewer.Units;
-    using UnitPaulCommon.Units;
+    using UnitMibelioCommon.Units;
     using UnitPaulConst.Units;
 
     /// <summary>
@@ -21,12 +21,12 @@ namespace UnitFormEinsatzgruendeSelect.Units
         static UnitFormEinsatzgruendeSelect()
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinsatzgruendeEdit.Units.UnitFormEinsatzgruendeEdit).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormStandard.Units.UnitFormStandard).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitCommon.Units.UnitCommon).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormEinsatzgruendeEdit.Units.UnitFormEinsatzgruendeEdit).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             InitializeUnit();
         }
         

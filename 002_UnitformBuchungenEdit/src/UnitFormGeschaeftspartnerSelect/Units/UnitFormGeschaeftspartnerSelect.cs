@@ -13,7 +13,7 @@ using UnitCommon.Units;
 using UnitFormGeschaeftspartnerEdit.Units;
 using UnitFormGeschaeftspartnerSelect.Units;
 using UnitFormReportViewer.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitFormGeschaeftspartnerSelect.Units
@@ -32,7 +32,7 @@ namespace UnitFormGeschaeftspartnerSelect.Units
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormGeschaeftspartnerEdit.Units.UnitFormGeschaeftspartnerEdit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             // Runs after the whole chain above.
             Initialize();

@@ -12,7 +12,7 @@ using UnitCommon.Units;
 using UnitFormGewaesserartenEdit.Units;
 using UnitFormGewaesserartenSelect.Units;
 using UnitFormReportViewer.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitFormGewaesserartenSelect.Units
@@ -31,7 +31,7 @@ namespace UnitFormGewaesserartenSelect.Units
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormGewaesserartenEdit.Units.UnitFormGewaesserartenEdit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             // Runs after all listed units have been set up.
             Initialize();

@@ -117,7 +117,7 @@ public sealed class UnitFormPSMEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinheitenSelect.Units.UnitFormEinheitenSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormWirkstoffbereicheSelect.Units.UnitFormWirkstoffbereicheSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormPSM_WirkstoffeEdit.Units.UnitFormPSM_WirkstoffeEdit).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormIndikationenSelect.Units.UnitFormIndikationenSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturartenSelect.Units.UnitFormKulturartenSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
@@ -139,7 +139,7 @@ public sealed class UnitFormPSMSelect {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         // Pulls in a deep chain. UnitFormPSMEdit runs UnitFormIndikationenSelect, which in turn
         // runs UnitFormIndikationenEdit, so the indication, active-ingredient and unit-selection
@@ -183,7 +183,7 @@ public sealed class UnitFormSaetzeSelect {
 }
 
 namespace UnitFormProduktionsartenEdit.Units {
-public sealed class UnitFormProduktionsartenEdit {
+public sealed partial class UnitFormProduktionsartenEdit {
     static UnitFormProduktionsartenEdit() {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
@@ -301,7 +301,7 @@ public sealed class UnitFormBetriebSelect {
         RuntimeHelpers.RunClassConstructor(typeof(unitFormBetriebEdit.Units.unitFormBetriebEdit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         tn();
     }
     public static void tn() {
@@ -344,7 +344,7 @@ public sealed class UnitFormParzellenSelect {
         // units reached through it are ready first.
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormParzellenEdit.Units.UnitFormParzellenEdit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         tp();
     }
     public static void tp() {
@@ -375,7 +375,7 @@ public sealed class UnitFormBuchungenFormular {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormSaetzeSelect.Units.UnitFormSaetzeSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormPSMSelect.Units.UnitFormPSMSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormFortschritt.Units.UnitFormFortschritt).TypeHandle);
         tq();
@@ -396,11 +396,11 @@ public sealed class unitFormPrintQSGlobalGAP {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitDatumsauswahl.Units.UnitDatumsauswahl).TypeHandle);
         // The booking form here brings in plot, crop-type, set and product selection. All of them
-        // are ready before UnitCommon and UnitMibelioConst are reached again on the following
+        // are ready before UnitCommon and UnitPaulConst are reached again on the following
         // lines.
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenFormular.Units.UnitFormBuchungenFormular).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         tr();
     }
     public static void tr() {
@@ -517,7 +517,7 @@ public sealed class UnitformBuchungenEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormSaetzeSelect.Units.UnitFormSaetzeSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(ComboBoxWindrichtungen.Units.ComboBoxWindrichtungen).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
-        RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+        RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturartenSelect.Units.UnitFormKulturartenSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormPSMSelect.Units.UnitFormPSMSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormParzellenSelect.Units.UnitFormParzellenSelect).TypeHandle);

@@ -9,7 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 
 using UnitFormStandard.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitCommon.Units;
 using UnitPSMImportTools.Units;
 using UnitFormKulturenSelect.Units;
@@ -29,7 +29,7 @@ namespace UnitFormKulturartenEdit.Units
                 // units set up.
                 RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
                 RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
-                RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+                RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
                 RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
                 RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturenSelect.Units.UnitFormKulturenSelect).TypeHandle);
                 RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinheitenSelect.Units.UnitFormEinheitenSelect).TypeHandle);

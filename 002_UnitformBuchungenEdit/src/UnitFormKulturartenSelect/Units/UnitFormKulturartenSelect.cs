@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitFormStandard.Units;
 using UnitCommon.Units;
 using UnitFormKulturartenEdit.Units;
@@ -37,7 +37,7 @@ namespace UnitFormKulturartenSelect.Units
                 RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturarten_SortenEdit.Units.UnitFormKulturarten_SortenEdit).TypeHandle);
                 RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
                 RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-                RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+                RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
                 // Runs only after the whole list above.
                 Initialize();
             }

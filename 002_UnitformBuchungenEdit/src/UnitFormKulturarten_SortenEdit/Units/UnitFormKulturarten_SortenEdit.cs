@@ -9,7 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 
 using UnitFormStandard.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitCommon.Units;
 
 namespace UnitFormKulturarten_SortenEdit.Units
@@ -24,7 +24,7 @@ namespace UnitFormKulturarten_SortenEdit.Units
             // Starts the runtime, the base form and both common helper units before this unit.
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
             Initialize();
         }

@@ -7,7 +7,7 @@ using UnitFormLager_Mittel.Units;
 using UnitFormLagerEdit.Units;
 using UnitFormReportViewer.Units;
 using UnitFormStandard.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitFormLagerSelect.Units
@@ -32,7 +32,7 @@ namespace UnitFormLagerSelect.Units
 			// further down.
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormLagerEdit.Units.UnitFormLagerEdit).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormLager_Mittel.Units.UnitFormLager_Mittel).TypeHandle);
 			// Both booking list units initialise their own edit forms first, so by this point

@@ -4,24 +4,11 @@ namespace UnitFormMeinPaul.Units
     using UnitFormStandard.Units;
     using Borland.Vcl.Units;
     using UnitCommon.Units;
-    using UnitUCLegende.Units;
-    using UnitFormRssFeeds.Units;
     using UnitGlobals.Units;
-    using UnitPaulCommon.Units;
+    using UnitMibelioCommon.Units;
     using UnitPaulConst.Units;
-    using UnitFormMeinPaulTerminEdit.Units;
-    using UnitFormEinstellungenMeinPaul.Units;
-    using UnitFormMeinPaulNotizEdit.Units;
     using UnitformBuchungenEdit.Units;
-    using UnitFormMeinPaulDateiEdit.Units;
     using UnitFormBuchungenFormular.Units;
-    using UnitFormBuchungenSelect.Units;
-    using UnitFormMeinPaulDateiSelect.Units;
-    using UnitFormMeinPaulNotizSelect.Units;
-    using UnitFormMeinPaulTerminSelect.Units;
-    using UnitFormGssSelect.Units;
-    using UnitformMeinPaulFilter.Units;
-    using UnitFormMeinPaulMappeEdit.Units;
 
     /// <summary>
     /// Holder for the start-page unit. Its static constructor brings every unit listed below to an
@@ -60,32 +47,19 @@ namespace UnitFormMeinPaul.Units
             // unit. If two units ever list each other, the runtime returns early from the nested
             // call on the same thread, and one of them would see the other half-initialized.
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormStandard.Units.UnitFormStandard).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Graphics).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitCommon.Units.UnitCommon).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.StrUtils).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitUCLegende.Units.UnitUCLegende).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormRssFeeds.Units.UnitFormRssFeeds).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitGlobals.Units.UnitGlobals).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulTerminEdit.Units.UnitFormMeinPaulTerminEdit).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinstellungenMeinPaul.Units.UnitFormEinstellungenMeinPaul).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulNotizEdit.Units.UnitFormMeinPaulNotizEdit).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitformBuchungenEdit.Units.UnitformBuchungenEdit).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulDateiEdit.Units.UnitFormMeinPaulDateiEdit).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenFormular.Units.UnitFormBuchungenFormular).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenSelect.Units.UnitFormBuchungenSelect).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulDateiSelect.Units.UnitFormMeinPaulDateiSelect).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulNotizSelect.Units.UnitFormMeinPaulNotizSelect).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulTerminSelect.Units.UnitFormMeinPaulTerminSelect).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormGssSelect.Units.UnitFormGssSelect).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitformMeinPaulFilter.Units.UnitformMeinPaulFilter).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormMeinPaulMappeEdit.Units.UnitFormMeinPaulMappeEdit).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitGlobals.Units.UnitGlobals).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitPaulConst.Units.UnitPaulConst).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitformBuchungenEdit.Units.UnitformBuchungenEdit).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormBuchungenFormular.Units.UnitFormBuchungenFormular).TypeHandle);
             // This call comes last so it can rely on every dependency above already being
             // initialized.
             InitializeUnit();

@@ -9,14 +9,14 @@ namespace UnitFormNaehrstoffeEdit.Units
     /// Holder for the nutrient edit unit. It initializes the runtime, standard form, SysUtils and
     /// common units in that order, then runs its own initialization.
     /// </summary>
-    public sealed class UnitFormNaehrstoffeEdit
+    public sealed partial class UnitFormNaehrstoffeEdit
     {
         static UnitFormNaehrstoffeEdit()
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormStandard.Units.UnitFormStandard).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitCommon.Units.UnitCommon).TypeHandle);
             InitializeUnit();
         }
         

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 namespace UnitFormNaehrstoffeEdit.Units
 {
 	[TUnitNameAttribute("UnitFormNaehrstoffeEdit")]
-	public class UnitFormNaehrstoffeEdit
+	public partial class UnitFormNaehrstoffeEdit
 	{
 		/// <summary>
 		/// Empty initialization section, so this unit sets up no state.

@@ -3,14 +3,10 @@ namespace UnitFormPSMImport.Units
     using Borland.Delphi;
     using UnitFormStandard.Units;
     using Borland.Vcl.Units;
-    using IdFTP.Units;
-    using IdComponent.Units;
     using UnitPSMImportTools.Units;
     using UnitCommon.Units;
     using UnitPaulConst.Units;
     using UnitGlobals.Units;
-    using IdTCPConnection.Units;
-    using IdBaseComponent.Units;
 
     /// <summary>
     /// Holder for the crop protection import unit. Its static constructor initializes the Indy FTP
@@ -25,20 +21,16 @@ namespace UnitFormPSMImport.Units
         static UnitFormPSMImport()
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitFormStandard.Units.UnitFormStandard).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.StrUtils).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdFTP.Units.IdFTP).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdComponent.Units.IdComponent).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPSMImportTools.Units.UnitPSMImportTools).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitGlobals.Units.UnitGlobals).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdTCPConnection.Units.IdTCPConnection).TypeHandle);
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdBaseComponent.Units.IdBaseComponent).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitPSMImportTools.Units.UnitPSMImportTools).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitCommon.Units.UnitCommon).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitPaulConst.Units.UnitPaulConst).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(global::UnitGlobals.Units.UnitGlobals).TypeHandle);
             InitializeUnit();
         }
         

@@ -2,54 +2,14 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi.Units;
 using Borland.Delphi.Types;
 using Borland.Delphi;
-using UnitKonversionEURO.Units;
 using UnitCommon.Units;
 using Borland.Vcl.Units;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 using UnitFormStandard.Units;
 using UnitMibelioCommon.Units;
 using UnitGlobals.Units;
-using UnitDevExpressTools.Units;
-using UnitProzessdaten.Units;
-using UnitPaulaLiveUpdate.Units;
 using UnitFormGridSettings.Units;
 using UnitFormFilterGrid.Units;
-using UnitFormAufMaschine.Units;
-using UnitHelpFunctions.Units;
-using UnitformAushilfsarbeiter.Units;
-using UnitFormBackup.Units;
-using UnitDateTimeTools.Units;
-using UnitFormCropTools.Units;
-using UnitFormGiS.Units;
-using UnitFormGPSLocalisation.Units;
-using UnitFormPrinterOperator.Units;
-using UnitFormSoilSampleStatistics.Units;
-using UnitFormDashboard.Units;
-using UnitFormDatenbankEventlog.Units;
-using UnitFormDocuments.Units;
-using UnitFormFeldAuswertung.Units;
-using UnitFormFeldBearbeitungsplan.Units;
-using UnitFormFeldLandmap.Units;
-using UnitFormGoogleMap.Units;
-using UnitFormFeldSpiegel.Units;
-using UnitFormMachineAlarm.Units;
-using UnitFormMachineRouting.Units;
-using UnitFormMetosManager.Units;
-using UnitFormPaulaBestaende.Units;
-using UnitFormPaulaBetriebe.Units;
-using UnitFormPaulaRestanzeigen.Units;
-using UnitFormPaulaTerminPlanung.Units;
-using UnitFormPraezTemperatur.Units;
-using UnitFormProjectManager.Units;
-using UnitFormProzesskosten.Units;
-using UnitFormScheduler.Units;
-using UnitFormSchlagCheck.Units;
-using UnitFormSchlagKartei01.Units;
-using UnitFormShopList.Units;
-using UnitFormStatistikFormular.Units;
-using UnitFormSuchen.Units;
-using UnitFormViewPdfCreator.Units;
-using UnitFormZasterminePrint.Units;
 namespace UnitFormStandard.Units
 {
     public sealed class UnitFormStandard
@@ -69,7 +29,7 @@ namespace UnitFormStandard.Units
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             // Grid settings must precede the filter grid to keep the order identical for every
             // entry point; swapping them changes which one observes the other half-initialized.
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormGridSettings.Units.UnitFormGridSettings).TypeHandle);

@@ -11,7 +11,7 @@ using UnitFormStandard.Units;
 using UnitCommon.Units;
 using UnitFormUnterlagenEdit.Units;
 using UnitFormReportViewer.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitFormUnterlagenSelect.Units
@@ -19,7 +19,7 @@ namespace UnitFormUnterlagenSelect.Units
     /// <summary>
     /// Unit wrapper for the document selection list.
     /// </summary>
-    public sealed class UnitFormUnterlagenSelect 
+    public sealed partial class UnitFormUnterlagenSelect 
     {
         static UnitFormUnterlagenSelect()
         {
@@ -30,7 +30,7 @@ namespace UnitFormUnterlagenSelect.Units
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormUnterlagenEdit.Units.UnitFormUnterlagenEdit).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             // Runs after all listed units.
             Initialize();

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi.Units;
 using Borland.Delphi.Types;
 using Borland.Delphi;
-using UnitKonversionEURO.Units;
 using UnitCommon.Units;
 using UnitGlobals.Units;
 namespace UnitGlobals.Units

@@ -2,10 +2,9 @@ using System.Runtime.CompilerServices;
 using Borland.Delphi.Units;
 using Borland.Delphi.Types;
 using Borland.Delphi;
-using UnitKonversionEURO.Units;
 using UnitCommon.Units;
 using Borland.Vcl.Units;
-using UnitMibelioConst.Units;
+using UnitPaulConst.Units;
 using UnitMibelioCommon.Units;
 using UnitGlobals.Units;
 namespace UnitMibelioCommon.Units
@@ -22,7 +21,7 @@ namespace UnitMibelioCommon.Units
         {
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-            RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioConst.Units.UnitMibelioConst).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.IniFiles).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
             // Globals come last among the dependencies. Their initializer touches nothing but the
@@ -41,7 +40,7 @@ namespace UnitMibelioCommon.Units
         private static class UnitVars
         {
             
-            private static TMibelioCommon TMibelioCommon;
+            private static UnitPaulCommon.TPaulCommon TMibelioCommon;
         }
     }
 }

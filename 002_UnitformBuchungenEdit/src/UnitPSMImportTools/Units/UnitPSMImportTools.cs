@@ -20,7 +20,7 @@ namespace UnitPSMImportTools.Units
     /// Unit for crop-protection import helpers. It starts no form units, only the runtime, the
     /// common helpers and the constants.
     /// </summary>
-    public sealed class UnitPSMImportTools 
+    public sealed partial class UnitPSMImportTools 
     {
         static UnitPSMImportTools()
         {

@@ -1,11 +1,7 @@
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
-using IdHTTP.Units;
-using IdHTTPHeaderInfo.Units;
-using SimpleRSS.Units;
-using SimpleRSSTypes.Units;
 using UnitCommon.Units;
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitPaulConst.Units;
 
 namespace UnitRSSReader.Units
@@ -30,11 +26,7 @@ namespace UnitRSSReader.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SimpleRSS.Units.SimpleRSS).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdHTTP.Units.IdHTTP).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitPaulCommon.Units.UnitPaulCommon).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SimpleRSSTypes.Units.SimpleRSSTypes).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdHTTPHeaderInfo.Units.IdHTTPHeaderInfo).TypeHandle);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
 			// Runs only after all twelve units above have initialised; it is empty now.
 			Initialize();

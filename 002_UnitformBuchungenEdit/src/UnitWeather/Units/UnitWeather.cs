@@ -1,6 +1,5 @@
 using Borland.Delphi.Units;
 using Borland.Vcl.Units;
-using SimpleRSS.Units;
 using UnitCommon.Units;
 using UnitPaulConst.Units;
 
@@ -28,9 +27,7 @@ namespace UnitWeather.Units
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Contnrs).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SimpleRSS.Units.SimpleRSS).TypeHandle);
 			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
-			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IdURI.Units.IdURI).TypeHandle);
 			// Runs only after every dependency above has finished initialising; it is empty now,
 			// so any setup added here may rely on those units.
 			Initialize();

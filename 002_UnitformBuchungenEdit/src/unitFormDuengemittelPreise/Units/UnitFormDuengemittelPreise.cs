@@ -10,7 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-using UnitPaulCommon.Units;
+using UnitMibelioCommon.Units;
 using UnitFormStandard.Units;
 
 namespace unitFormDuengemittelPreise.Units

@@ -20,7 +20,7 @@ namespace unitFormMaschinenPreise.Units
         /// <summary>
         /// Unit wrapper for the machine price form.
         /// </summary>
-        public sealed class unitFormMaschinenPreise 
+        public sealed partial class unitFormMaschinenPreise 
         {
             static unitFormMaschinenPreise()
             {

@@ -10,7 +10,7 @@ using System.IO;
 
 namespace UnitCommon.Units
 {
-	public sealed class UnitCommon
+	public sealed partial class UnitCommon
 	{
 		#region Constants, Types and Variables
 		#endregion
