@@ -295,6 +295,13 @@ namespace DevExpress.XtraBars
         {
             if (form == null || built) return;
             built = true;
+            // Dock controls without a dock of their own take top, bottom, left, right in the order they were added.
+            DockStyle[] sides = { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right };
+            for (int i = 0; i < DockControls.Count && i < sides.Length; i++)
+                if (DockControls[i].Dock == DockStyle.None) DockControls[i].Dock = sides[i];
+            // Bars all go to the top, so the other dock areas stay empty.
+            foreach (BarDockControl d in DockControls)
+                if (d.Dock == DockStyle.Bottom) d.Height = 0; else if (d.Dock == DockStyle.Left || d.Dock == DockStyle.Right) d.Width = 0;
             Control host = DockControls.FirstOrDefault(d => d.Dock == DockStyle.Top) ?? form;
             foreach (Bar bar in Bars.Where(b => b.Visible).Reverse())
             {

@@ -401,11 +401,11 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            object ds = Properties.DataSource;
-            if (ds is DataTable t) ds = t.DefaultView;
-            if (ReferenceEquals(ds, boundSource) && Combo.DisplayMember == (Properties.DisplayMember ?? "")) return;
+            if (ReferenceEquals(Properties.DataSource, boundSource) && Combo.DisplayMember == (Properties.DisplayMember ?? "")) return;
             if (manager != null) manager.ListChanged -= OnListChanged;
-            boundSource = ds;
+            boundSource = Properties.DataSource;
+            // An own view of a table, so that sorting or filtering the table's DefaultView elsewhere leaves the list alone.
+            object ds = boundSource is DataTable t ? new DataView(t) : boundSource;
             Combo.DataSource = null;
             Combo.DisplayMember = Properties.DisplayMember ?? "";
             if (ds == null) { manager = null; return; }
@@ -531,7 +531,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TrackBarControl : TrackBar
+    public class TrackBarControl : TrackBar, ISupportInitialize
     {
         public RepositoryItemTrackBar Properties { get; }
         public event EventHandler EditValueChanged;
@@ -541,7 +541,21 @@ namespace DevExpress.XtraEditors
             Properties.Minimum = Minimum; Properties.Maximum = Maximum;
             ValueChanged += (s, e) => { EditValueChanged?.Invoke(this, e); Properties.RaiseEditValueChanged(this, e); };
         }
-        public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
+        private bool initializing;
+        private object pending;
+        /// <summary>During initialisation the value waits for Properties.Minimum/Maximum.</summary>
+        public object EditValue
+        {
+            get => pending ?? Value;
+            set { if (initializing) pending = value; else Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
+        }
+        void ISupportInitialize.BeginInit() { initializing = true; BeginInit(); }
+        void ISupportInitialize.EndInit()
+        {
+            EndInit();
+            initializing = false;
+            if (pending != null) { object v = pending; pending = null; EditValue = v; }
+        }
     }
 
     public class ListBoxControl : ListBox, ISupportInitialize

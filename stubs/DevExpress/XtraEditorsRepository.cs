@@ -231,16 +231,11 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The value of column fieldName in the data row whose ValueMember equals keyValue.</summary>
         internal object GetDataSourceValue(string fieldName, object keyValue)
         {
-            foreach (System.Data.DataRowView r in LookUpRows(DataSource))
-                if (DxValue.Same(r[ValueMember], keyValue)) return r[fieldName];
+            System.Data.DataTable t = DataSource as System.Data.DataTable ?? (DataSource as System.Data.DataView)?.Table;
+            if (t == null || !t.Columns.Contains(ValueMember) || !t.Columns.Contains(fieldName)) return null;
+            foreach (System.Data.DataRow r in t.Rows)
+                if (r.RowState != System.Data.DataRowState.Deleted && DxValue.Same(r[ValueMember], keyValue)) return r[fieldName];
             return null;
-        }
-
-        internal static IEnumerable<System.Data.DataRowView> LookUpRows(object dataSource)
-        {
-            System.Data.DataView view = dataSource as System.Data.DataView ?? (dataSource as System.Data.DataTable)?.DefaultView;
-            if (view == null) yield break;
-            foreach (System.Data.DataRowView r in view) yield return r;
         }
     }
 

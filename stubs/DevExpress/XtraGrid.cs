@@ -113,8 +113,8 @@ namespace DevExpress.XtraGrid
         /// <summary>Re-reads the data source into the rows.</summary>
         public void RefreshDataSource()
         {
-            Manager?.Refresh();
-            Invalidate();
+            if (IsCurrentCellInEditMode) EndEdit();
+            Rebind();
         }
 
         /// <summary>Binds anew when the rows no longer match the bound list (Mono's DataGridView can keep a stale row
@@ -123,7 +123,13 @@ namespace DevExpress.XtraGrid
         {
             IList list = Manager?.List;
             if (list == null || IsCurrentCellInEditMode || (CurrentRow?.IsNewRow ?? false)) return;
-            if (Rows.Count - (AllowUserToAddRows ? 1 : 0) == list.Count) return;
+            if (Rows.Count - (AllowUserToAddRows ? 1 : 0) != list.Count) Rebind();
+        }
+
+        /// <summary>Binds the data source anew, keeping the focused row.</summary>
+        private void Rebind()
+        {
+            if (base.DataSource == null) return;
             var view = mainView as ColumnView;
             int current = CurrentCell?.RowIndex ?? -1;
             object source = base.DataSource;
@@ -536,9 +542,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             object row = GetRow(rowHandle);
-            if (row is DataRowView r) r[fieldName] = value ?? DBNull.Value;
+            if (row is DataRowView r)
+            {
+                if (value != null && !(value is DateTime) && r.Row.Table.Columns[fieldName]?.DataType == typeof(DateTime)) value = DxValue.ToDate(value);
+                r[fieldName] = value ?? DBNull.Value;
+            }
             else if (row != null) TypeDescriptor.GetProperties(row).Find(fieldName, true)?.SetValue(row, value);
-            Grid?.InvalidateRow(rowHandle);
+            if (IsValidRowHandle(rowHandle)) Grid.InvalidateRow(rowHandle);
         }
         internal void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
 

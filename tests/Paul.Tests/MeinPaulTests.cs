@@ -1,5 +1,5 @@
 // Mein P.A.u.L.: a Termin and a Notiz saved through the calendar's own input forms stand in the calendar on their day;
-// a deleted Termin is gone from it. Needs the Firebird database that scripts/firebird.sh starts (settings from its ini).
+// a deleted Termin is gone from it.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +10,7 @@ using FirebirdSql.Data.FirebirdClient;
 using UnitCommon;
 using UnitFormMeinPaul;
 using Xunit;
+using static Paul.Tests.Ui;
 using UC = UnitCommon.Units.UnitCommon;
 
 namespace Paul.Tests
@@ -21,13 +22,11 @@ namespace Paul.Tests
         {
             DateTime tag = new DateTime(2031, 3, 12);
             string text = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            FbConnection con = new FbConnection();
-            UC.OpenDatabase(con);
-            Assert.Equal(System.Data.ConnectionState.Open, con.State);
+            using (TestDatenbank db = new TestDatenbank())
             using (TFormMeinPaul f = new TFormMeinPaul())
             {
-                f.fbCon = con;
-                f.fbConRSS = con;
+                f.fbCon = db.Con;
+                f.fbConRSS = db.Con;
                 f.Show();
                 SchedulerControl sched = Feld<SchedulerControl>(f, "sched");
                 SchedulerStorage stor = Feld<SchedulerStorage>(f, "stor");
@@ -55,35 +54,6 @@ namespace Paul.Tests
                 Dialog(d => d.DialogResult = DialogResult.Yes, () => UC.PerformBarItemClick(Feld<BarItem>(f, "btnLoeschen")));
                 f.Close();
             }
-            con.Close();
-        }
-
-        static T Feld<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Klick(Form d, string name)
-        {
-            ((Button)d.Controls.Find(name, true)[0]).PerformClick();
-        }
-
-        /// <summary>Runs the action that opens a modal dialog and answers that dialog once it shows; any further
-        /// dialog (an error message, say) is cancelled, so a failure ends the test instead of hanging it.</summary>
-        static void Dialog(Action<Form> antwort, Action oeffne)
-        {
-            Timer t = new Timer { Interval = 50 };
-            bool beantwortet = false;
-            t.Tick += (s, e) =>
-            {
-                Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.DialogResult == DialogResult.None);
-                if (d == null) return;
-                if (beantwortet) { d.DialogResult = DialogResult.Cancel; return; }
-                beantwortet = true;
-                antwort(d);
-            };
-            t.Start();
-            try { oeffne(); } finally { t.Dispose(); }
         }
 
         static Appointment Eintrag(SchedulerStorage stor, string text, TAppointmentType at)

@@ -196,10 +196,10 @@ namespace UnitFormMain
 			try {
 				// The 1899-01-01 default marks "never recorded". The first run only stores today's
 				// date and asks nothing, so the first reminder comes DaysToBackup days later.
-				TDateTime LastBackup = Ini.ReadDate(PaulConst.rsSDDatenbank,PaulConst.rsSDLetztesBackup,Borland.Vcl.Units.SysUtils.EncodeDate(1899,1,1));
-				int DaysToBackup = Ini.ReadInteger(PaulConst.rsSDDatenbank,PaulConst.rsSDBackErrinnerung,7);
+				TDateTime LastBackup = Ini.ReadDate(PaulConst.rsSectionDatenbank,PaulConst.rsSDLetztesBackup,Borland.Vcl.Units.SysUtils.EncodeDate(1899,1,1));
+				int DaysToBackup = Ini.ReadInteger(PaulConst.rsSectionDatenbank,PaulConst.rsSDBackErrinnerung,7);
 				if (LastBackup == Borland.Vcl.Units.SysUtils.EncodeDate(1899,1,1)) {
-					Ini.WriteDate(PaulConst.rsSDDatenbank,PaulConst.rsSDLetztesBackup,Borland.Vcl.Units.DateUtils.Today());
+					Ini.WriteDate(PaulConst.rsSectionDatenbank,PaulConst.rsSDLetztesBackup,Borland.Vcl.Units.DateUtils.Today());
 				} else if (Borland.Vcl.Units.DateUtils.DaysBetween(LastBackup,Borland.Vcl.Units.DateUtils.Today()) >= DaysToBackup) {
 					if (MessageBox.Show(this,"Das letzte Backup war am " + Borland.Vcl.Units.SysUtils.DateToStr(LastBackup) + "\r\n" + "Möchten Sie jetzt ein Backup erstellen?","Backup",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes) {
 						UnitCommon.Units.UnitCommon.PerformBarItemClick(btnDatei_Datensicherung);

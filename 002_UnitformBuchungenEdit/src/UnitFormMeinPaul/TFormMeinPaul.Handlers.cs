@@ -282,7 +282,7 @@ namespace UnitFormMeinPaul
 			if (object.Equals(sender, this.dnSched))
 			{
 				Pnt = this.dnSched.PointToClient(new Point(e.X, e.Y));
-				Datum = this.dnSched.HitTest(Pnt).Time;
+				Datum = this.dnSched.GetHitInfo(new MouseEventArgs(MouseButtons.Left, 0, Pnt.X, Pnt.Y, 0)).HitDate;
 				if (Datum == DateTime.MinValue) return;
 			}
 			else Datum = this.sched.SelectedInterval.Start;

@@ -328,8 +328,8 @@ namespace UnitRSSReader
                 if (r <= 0)
                 {
                     F_Query.CommandText = "INSERT INTO RSS (ID, URL, BEZEICHNUNG, AUFKLAPPEN, RSSArt, RSSStunden, RSSAnzahl, FIX)VALUES (GEN_ID(ID_RSS, 1), @URL, @BEZEICHNUNG, @AUFKLAPPEN, @RSSArt, @RSSStunden, @RSSAnzahl, 1)";
-                    // The insert reuses the command, which already holds the @BEZEICHNUNG
-                    // parameter from the count query.
+                    // The insert reuses the command; the count query's parameter is cleared first.
+                    F_Query.Parameters.Clear();
                     F_Query.Prepare();
                     F_Query.Parameters.Add("@URL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sURL;
                     F_Query.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sBezeichnung;

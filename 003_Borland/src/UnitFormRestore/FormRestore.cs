@@ -189,7 +189,7 @@ public class FormRestore : System.Windows.Forms.Form
 		if (Borland.Delphi.Units.System.sn(this.lPfadLetztesBackup.Text, "Noch kein Backup erstellt") != 0)
 		{
 			// If no date is stored, it falls back to 1899-01-01.
-			TDateTime letztesBackup = ini.ReadDate(UnitPaulConst.Units.UnitPaulConst.rsSDDatenbank,
+			TDateTime letztesBackup = ini.ReadDate(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank,
 					UnitPaulConst.Units.UnitPaulConst.rsSDLetztesBackup, Borland.Vcl.Units.SysUtils.EncodeDate(1899, 1, 1));
 			String s = default(String);
 			Borland.Vcl.Units.SysUtils.DateTimeToString(ref s, Borland.Vcl.Units.SysUtils.ShortDateFormat, letztesBackup);
@@ -272,7 +272,7 @@ public class FormRestore : System.Windows.Forms.Form
 			Borland.Delphi.TObjectHelper.Free(p);
 
 			// Zeitpunkt des letzten Backups merken
-			ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSDDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDLetztesBackup, Borland.Vcl.Units.DateUtils.Today());
+			ini.WriteDate(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDLetztesBackup, Borland.Vcl.Units.DateUtils.Today());
 
 			MessageBox.Show(this, "Die Rücksicherung wurde durchgeführt.\r" +
 						"\n" + "Prüfen Sie die Datei " + gbakLogFilename +

@@ -577,7 +577,23 @@ namespace DevExpress.XtraScheduler
 			if (!syncing && scheduler != null) scheduler.GoToDate(e.Start);
 		}
 
+		/// <summary>The day under the mouse position (HitDate = DateTime.MinValue outside the days).</summary>
+		public DevExpress.XtraEditors.Calendar.CalendarHitInfo GetHitInfo(MouseEventArgs e)
+		{
+			HitTestInfo hit = HitTest(e.X, e.Y);
+			return new DevExpress.XtraEditors.Calendar.CalendarHitInfo(hit.HitArea == HitArea.Date ? hit.Time : DateTime.MinValue);
+		}
+
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }
+	}
+}
+
+namespace DevExpress.XtraEditors.Calendar
+{
+	public class CalendarHitInfo
+	{
+		public CalendarHitInfo(System.DateTime hitDate) { HitDate = hitDate; }
+		public System.DateTime HitDate { get; private set; }
 	}
 }
