@@ -34,7 +34,7 @@ fi
 # The template empty.fdb is rebuilt whenever Paul.sql changes; paul.fdb (the working data) only when absent.
 sum=$(sha1sum "$sql" | cut -d' ' -f1)
 if [ ! -f "$template" ] || [ "$(cat "$template.sha1" 2>/dev/null)" != "$sum" ]; then
-  new=$data/empty.new.fdb
+  new=$data/empty.$$.fdb
   script=$(mktemp)
   trap 'rm -f "$script"' EXIT
   { echo "SET BAIL ON;"

@@ -663,7 +663,7 @@ CREATE TABLE RSS (
     ID                                 INTEGER NOT NULL,
     AUFKLAPPEN                         SMALLINT,
     BEZEICHNUNG                        VARCHAR(100),
-    FIX                                SMALLINT,
+    FIX                                SMALLINT DEFAULT 0,
     RSSANZAHL                          INTEGER,
     RSSART                             INTEGER,
     RSSSTUNDEN                         INTEGER,

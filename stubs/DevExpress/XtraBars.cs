@@ -57,9 +57,24 @@ namespace DevExpress.XtraBars
                 m.Text = link.Caption;
                 m.Enabled = enabled;
                 m.Visible = Shown && link.Visible;
-                m.Image = link.Glyph ?? ImageOf(link);
+                m.Image = Shows(link.Glyph ?? ImageOf(link));
                 m.ToolTipText = Hint;
             }
+        }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Image, object> blank = new System.Runtime.CompilerServices.ConditionalWeakTable<Image, object>();
+
+        /// <summary>The image, or null when it has no visible pixel (it would only take room in the menu).</summary>
+        private static Image Shows(Image image)
+        {
+            if (!(image is Bitmap b)) return image;
+            if (blank.TryGetValue(b, out object empty)) return (bool)empty ? null : image;
+            bool none = true;
+            for (int x = 0; x < b.Width && none; x++)
+                for (int y = 0; y < b.Height && none; y++)
+                    none = b.GetPixel(x, y).A == 0;
+            blank.Add(b, none);
+            return none ? null : image;
         }
 
         internal Image ImageOf(BarItemLink link)
@@ -310,6 +325,7 @@ namespace DevExpress.XtraBars
                 strip.Dock = DockStyle.Top;
                 if (bar.OptionsBar.MultiLine) strip.LayoutStyle = ToolStripLayoutStyle.Flow;
                 strip.Text = bar.Text;
+                strip.Font = form.Font;
                 FillMenu(strip.Items, bar.ItemLinks);
                 bar.Strip = strip;
                 bar.ItemLinks.Changed += () => { strip.Items.Clear(); FillMenu(strip.Items, bar.ItemLinks); };

@@ -72,6 +72,8 @@ namespace DevExpress.XtraGrid
             CellClick += (s, e) => (mainView as ColumnView)?.CellClicked(e.RowIndex, e.ColumnIndex, false);
             CellDoubleClick += (s, e) => (mainView as ColumnView)?.CellClicked(e.RowIndex, e.ColumnIndex, true);
             EditingControlShowing += (s, e) => (mainView as ColumnView)?.EditorShown(e.Control);
+            // A click outside the view saves the focused row (a row added with AddNewRow too) to the data source.
+            Leave += (s, e) => { if (IsCurrentCellInEditMode) EndEdit(); Manager?.EndCurrentEdit(); };
             ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) (mainView as GridView)?.RaiseFilterPopup(Columns[e.ColumnIndex].Tag as GridColumn); };
             KeyDown += (s, e) =>
             {
@@ -114,6 +116,8 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource()
         {
             if (IsCurrentCellInEditMode) EndEdit();
+            // Values set into the focused row are kept, not dropped with the binding.
+            Manager?.EndCurrentEdit();
             Rebind();
         }
 
@@ -226,6 +230,21 @@ namespace DevExpress.XtraGrid
         {
             base.OnHandleCreated(e);
             if (dirty) RebuildColumns();
+        }
+
+        /// <summary>A column taken from the bound table leaves Mono's current cell without a column; leaving it is no cell.</summary>
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0) base.OnCellLeave(e);
+        }
+
+        /// <summary>Mono's DataGridView adds a list row for the new-item row each time a cell of it is entered (also
+        /// when it follows the list's new position back into it), ending the one before, which fails on a NOT NULL
+        /// column; only the first add is made.</summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (Manager != null && Manager.Position >= 0 && Manager.Current is DataRowView v && v.IsNew) return;
+            base.OnUserAddedRow(e);
         }
 
         protected override void OnBindingContextChanged(EventArgs e)
@@ -527,7 +546,7 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
         }
 
-        public object GetRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle ? NewRowObject() : IsDataRow(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
+        public object GetRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle ? NewRowObject() : IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
 
         public object GetRowCellValue(int rowHandle, string fieldName)
@@ -594,7 +613,11 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             IBindingList list = gridControl?.Manager?.List as IBindingList;
             if (list == null || !list.AllowNew) return;
-            newRow = list.AddNew();
+            // The DataGridView's own new-item row is taken away meanwhile (Mono's DataGridView fails on a list
+            // AddNew while its current cell stands in that row).
+            bool userRow = Grid.AllowUserToAddRows;
+            Grid.AllowUserToAddRows = false;
+            try { newRow = list.AddNew(); } finally { Grid.AllowUserToAddRows = userRow; }
             int i = list.IndexOf(newRow);
             if (i >= 0 && i < Grid.Rows.Count) FocusedRowHandle = i;
         }
@@ -681,6 +704,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var c = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            // Mono shows a begun new-item row empty; its values are those of its list row.
+            if (Grid.Rows[e.RowIndex].IsNewRow && Grid.Rows[e.RowIndex].DataBoundItem is DataRowView v && c != null && v.Row.Table.Columns.Contains(c.FieldName))
+                e.Value = v[c.FieldName];
             if (c?.ColumnEdit is RepositoryItemCheckEdit ce)
             {
                 e.Value = (e.Value is bool b ? b : DxValue.Same(e.Value, ce.ValueChecked)) ? "\u2611" : "\u2610";
@@ -715,7 +741,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Raises the editor's EditValueChanged (ActiveEditor shows the new value), then writes the value to the row.</summary>
         private void ChangeOwnValue(int row, GridColumn c, object value)
         {
-            if (Grid.Rows[row].IsNewRow) return;
+            if (Grid.Rows[row].IsNewRow && Grid.Rows[row].DataBoundItem == null) return;   // the new-item row takes values once begun
             ownRow = row; ownColumn = c; ownValue = value; ownActive = true;
             try { c.ColumnEdit.RaiseEditValueChanged(ActiveEditor, EventArgs.Empty); }
             finally { if (ownActive) PostEditor(); ownActive = false; }
@@ -723,7 +749,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void ShowLookup(int row, GridColumn c, RepositoryItemLookUpEdit le)
         {
-            if (Grid.Rows[row].IsNewRow) return;
+            if (Grid.Rows[row].IsNewRow && Grid.Rows[row].DataBoundItem == null) return;
             if (lookupBox == null)
             {
                 lookupBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, BindingContext = new BindingContext(), Visible = false };

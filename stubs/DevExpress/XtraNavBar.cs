@@ -309,8 +309,7 @@ namespace DevExpress.XtraNavBar
                     if (!link.Visible) continue;
                     var l = new LinkLabel
                     {
-                        Text = link.Caption, Tag = link, AutoSize = true, Image = link.Item.SmallImage ?? ImageOf(link.Item.SmallImageIndex),
-                        ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(link.Item.SmallImage != null ? 20 : 2, 4, 2, 4),
+                        Text = link.Caption, Tag = link, AutoSize = true, Padding = new Padding(2, 4, 2, 4),
                         Enabled = link.Item.Enabled, Margin = new Padding(2)
                     };
                     if (link.Item.Appearance.Options.UseForeColor) l.LinkColor = link.Item.Appearance.ForeColor;
@@ -324,7 +323,7 @@ namespace DevExpress.XtraNavBar
             buttons.Controls.Clear();
             foreach (NavBarGroup g in Groups.Reverse())
             {
-                var b = new Button { Text = g.Caption, Tag = g, Dock = DockStyle.Top, Height = 26, FlatStyle = FlatStyle.Flat, Font = g == activeGroup ? caption.Font : Font };
+                var b = new Button { Text = g.Caption, Tag = g, Dock = DockStyle.Top, Height = 26, FlatStyle = FlatStyle.Flat, TabStop = false, Font = g == activeGroup ? caption.Font : Font };
                 b.Click += (s, e) => ActiveGroup = g;
                 buttons.Controls.Add(b);
             }
@@ -338,12 +337,6 @@ namespace DevExpress.XtraNavBar
         {
             foreach (Control l in links.Controls)
                 l.BackColor = AllowSelectedLink && activeGroup != null && l.Tag == activeGroup.SelectedLink ? SystemColors.Highlight : links.BackColor;
-        }
-
-        private Image ImageOf(int index)
-        {
-            ImageList il = SmallImages as ImageList;
-            return il != null && index >= 0 && index < il.Images.Count ? il.Images[index] : null;
         }
 
         private void OnLinkClicked(NavBarGroup group, int index)

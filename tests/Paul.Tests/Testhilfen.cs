@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Borland.Vcl;
 using FirebirdSql.Data.FirebirdClient;
+using Xunit;
 using PaulConst = UnitPaulConst.Units.UnitPaulConst;
 using UC = UnitCommon.Units.UnitCommon;
 
@@ -62,7 +63,12 @@ namespace Paul.Tests
     {
         public static T Feld<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
         }
 
         public static void Klick(Form d, string name)
@@ -71,21 +77,47 @@ namespace Paul.Tests
         }
 
         /// <summary>Runs the action that opens a modal dialog and answers that dialog once it shows; any further
-        /// dialog (an error message, say) is cancelled, so a failure ends the test instead of hanging it.</summary>
+        /// dialog (an error message, say) is closed, so a failure ends the test instead of hanging it.</summary>
         public static void Dialog(Action<Form> antwort, Action oeffne)
         {
-            Timer t = new Timer { Interval = 50 };
+            Antworten(oeffne, new[] { antwort });
+        }
+
+        /// <summary>Dialogs that follow one another, answered in turn; all of them must come.</summary>
+        public static void Dialoge(Action oeffne, params Action<Form>[] antworten)
+        {
+            Assert.Equal(antworten.Length, Antworten(oeffne, antworten));
+        }
+
+        // The innermost running Antworten answers; an outer one waits while an answer of its own opens dialogs through it.
+        static readonly System.Collections.Generic.List<object> laufend = new System.Collections.Generic.List<object>();
+
+        static int Antworten(Action oeffne, Action<Form>[] antworten)
+        {
+            int n = 0;
+            Form letzte = null;
             bool beantwortet = false;
+            Exception fehler = null;
+            object ich = new object();
+            Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
+                if (laufend[laufend.Count - 1] != ich) return;
                 Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.DialogResult == DialogResult.None);
-                if (d == null) return;
-                if (beantwortet) { d.DialogResult = DialogResult.Cancel; return; }
-                beantwortet = true;
-                antwort(d);
+                if (d == null || (d == letzte && !beantwortet)) return;
+                // a dialog still open after its answer (or one too many) is closed, so the test fails instead of hanging
+                if (d == letzte || n >= antworten.Length || fehler != null) { d.DialogResult = DialogResult.Cancel; d.Close(); return; }
+                letzte = d;
+                beantwortet = false;
+                Action<Form> a = antworten[n++];
+                // after the tick, so that a message the answer raises is answered (closed) in turn
+                d.BeginInvoke((Action)(() => { try { a(d); } catch (Exception x) { fehler = x; d.Close(); } finally { beantwortet = true; } }));
             };
+            laufend.Add(ich);
             t.Start();
-            try { oeffne(); } finally { t.Dispose(); }
+            try { oeffne(); } finally { t.Dispose(); laufend.Remove(ich); }
+            if (fehler != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fehler).Throw();
+            return n;
         }
     }
 }

@@ -226,7 +226,8 @@ namespace UnitFormBackup
                     string str3 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBenutzer, UnitPaulConst.rsSDBenutzerDefault);
                     string str4 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDKennwort, UnitPaulConst.rsSDKennwortDefault);
                     string path = UnitCommon.GetFirebirdPath() + @"bin\gbak.exe";
-                    string fileName = UnitCommon.GetWorkingPath(UnitPaulConst.rsTempPath) + "gbak_log.txt";
+                    // gbak is a native program: its file arguments use this system's path separator.
+                    string fileName = (UnitCommon.GetWorkingPath(UnitPaulConst.rsTempPath) + "gbak_log.txt").Replace('\\', Path.DirectorySeparatorChar);
                     FileInfo info = new FileInfo(fileName);
                     if (info.Exists)
                     {
@@ -251,7 +252,7 @@ namespace UnitFormBackup
                     // Every value is quoted because the backup path, user, password and database
                     // spec may contain spaces or quotes. The log file after -y is deleted
                     // beforehand, so each run gets a fresh log.
-                    string str5 = " -v -t -y " + QuoteArgument(fileName) + " -user " + QuoteArgument(str3) + " -password " + QuoteArgument(str4) + " " + QuoteArgument(pathName + ":" + str2) + " " + QuoteArgument(this.txtPfad.Text);
+                    string str5 = " -v -t -y " + QuoteArgument(fileName) + " -user " + QuoteArgument(str3) + " -password " + QuoteArgument(str4) + " " + QuoteArgument(pathName + ":" + str2) + " " + QuoteArgument(this.txtPfad.Text.Replace('\\', Path.DirectorySeparatorChar));
                     ProcessStartInfo startInfo = new ProcessStartInfo(path) {
                         Arguments = str5,
                         CreateNoWindow = true,

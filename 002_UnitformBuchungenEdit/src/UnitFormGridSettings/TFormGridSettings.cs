@@ -238,7 +238,7 @@ namespace UnitFormGridSettings
 			for(int stop = System.Convert.ToInt32(((System.Collections.CollectionBase)TV.Columns).Count - 1), cnt = i; cnt <= stop; cnt ++)
 			{
 				// The ID column is never listed, so this dialog never changes its visibility.
-				if(TV.Columns[cnt].Name != "ID")
+				if(TV.Columns[cnt].FieldName != "ID")
 				{
 					// The array grows by one for each listed column, so ar[n] always pairs with
 					// list item n.

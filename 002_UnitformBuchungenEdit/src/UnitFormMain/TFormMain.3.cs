@@ -330,8 +330,9 @@ public partial class TFormMain : Form
   /// </summary>
   private void btnDatei_Datenruecksicherung_ItemClick(object sender, ItemClickEventArgs e)
   {
-    // Rücksicherung starten
-    Process.Start(Application.StartupPath + "\\" + "AlroLix.exe");
+    // Rücksicherung starten (the program path in this system's separators, from which the started
+    // program takes its own folder)
+    Process.Start((Application.StartupPath + "\\" + "AlroLix.exe").Replace('\\', System.IO.Path.DirectorySeparatorChar));
     // Programm beenden
     Application.Exit();
   }

@@ -111,8 +111,9 @@ namespace UnitFormMain
 				}
 			}
 			// RssThread is freed on every Dispose call, including the finaliser path where
-			// disposing is false.
-			RssThread.Free();
+			// disposing is false. As Delphi's Free, nothing happens while it is nil (the form
+			// closes before the load creates it when the database cannot be opened).
+			TObjectHelper.Free(RssThread);
 			base.Dispose(disposing);
 
 		}

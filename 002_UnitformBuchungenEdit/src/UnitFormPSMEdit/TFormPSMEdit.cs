@@ -2066,7 +2066,7 @@ namespace UnitFormPSMEdit
 						fbCommand.Parameters.Add("@WARTEZEIT", FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(this.txtWartezeit.Text);
 						fbCommand.Parameters.Add("@WARTEZEITEINHEITID", FbDbType.Integer).Value = this.cboWartezeitEinheit.EditValue;
 						fbCommand.Parameters.Add("@Auflagen", FbDbType.VarChar).Value = this.txtAuflagen.Text;
-						fbCommand.Parameters.Add("@Gefahrenzeichen", FbDbType.VarChar).Value = this.txtGefahrenzeichen.Text;
+						fbCommand.Parameters.Add("@GEFAHRENKENNZEICHEN", FbDbType.VarChar).Value = this.txtGefahrenzeichen.Text;
 						fbCommand.Parameters.Add("@Bienengefaehrlichkeit", FbDbType.VarChar).Value = this.txtBienengefaehrlichkeit.Text;
 						fbCommand.Parameters.Add("@ZULASSUNGVON", FbDbType.Date).Value = this.deZulassungVon.EditValue;
 						fbCommand.Parameters.Add("@ZULASSUNGBIS", FbDbType.Date).Value = this.deZulassungBis.EditValue;
@@ -2688,15 +2688,15 @@ namespace UnitFormPSMEdit
 					}
 				}
 				
-				// In copy mode, iPSMID is reset after all data is loaded so that saving inserts a
-				// new product. iIndikationID is kept, so Save updates rather than inserts the
-				// indication row unless it is cleared as well.
+				// In copy mode, the ids are reset after all data is loaded so that saving inserts a
+				// new product with its own indication row.
 				if (this.F_ShowAsCopy)
 				{
 					this.cboAnbauart.EditValue = null;
 					this.cboKulturart.EditValue = null;
 					this.iAnbauartID = 0;
 					this.iKulturartID = 0;
+					this.iIndikationID = 0;
 					this.iPSMID = 0;
 				}
 				else

@@ -209,7 +209,7 @@ namespace UnitFormRSSEdit
                 txtBezeichnung.Text = "";
                 txtURL.Text = "";
                 cbAufklappen.Checked = true;
-                rgRssArt.SelectedIndex = 3;
+                rgRssArt.SelectedIndex = 2;
                 // These are the defaults for a new feed: 24 hours, which is within the spinner's
                 // limit of 120, or 100 items.
                 spnRSSStunden.EditValue = (byte)24;

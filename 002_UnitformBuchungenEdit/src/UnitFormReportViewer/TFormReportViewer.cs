@@ -130,9 +130,8 @@ namespace UnitFormReportViewer
         public void PrintReport()
         {
             FortschrittBeenden();
-            if (PrinterSettings.InstalledPrinters.Count == 0)
+            if (!DruckerVorhanden())
             {
-                MessageBox.Show(this, "Es ist kein Drucker eingerichtet.", "Drucken", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             PrintDocument doc = CreatePrintDocument();
@@ -193,6 +192,10 @@ namespace UnitFormReportViewer
 
         private void btnSeitenansicht_Click(object sender, EventArgs e)
         {
+            if (!DruckerVorhanden())
+            {
+                return;
+            }
             PrintPreviewDialog dlg = new PrintPreviewDialog();
             PrintDocument doc = CreatePrintDocument();
             try
@@ -210,6 +213,19 @@ namespace UnitFormReportViewer
         private void btnSchliessen_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// Ohne eingerichteten Drucker lässt sich weder drucken noch eine Seitenansicht erzeugen.
+        /// </summary>
+        private bool DruckerVorhanden()
+        {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                MessageBox.Show(this, "Es ist kein Drucker eingerichtet.", "Drucken", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            return true;
         }
 
         private void FortschrittBeenden()

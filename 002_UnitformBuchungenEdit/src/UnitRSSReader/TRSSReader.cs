@@ -334,7 +334,7 @@ namespace UnitRSSReader
                     F_Query.Parameters.Add("@URL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sURL;
                     F_Query.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = sBezeichnung;
                     F_Query.Parameters.Add("@AUFKLAPPEN", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = (Byte)1;
-                    F_Query.Parameters.Add("@RSSART", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)3;
+                    F_Query.Parameters.Add("@RSSART", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)2;
                     F_Query.Parameters.Add("@RSSSTUNDEN", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)1;
                     F_Query.Parameters.Add("@RSSANZAHL", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = (Byte)100;
                     F_Query.ExecuteNonQuery();

@@ -117,7 +117,8 @@ namespace unitFormMaschinenPreise
 			this.txtF_MwStHA = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.txtF_BruttoHA = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.RepositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-			this.GridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.gvMaschinen_Preise = new DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView();
+			this.GridView1 = this.gvMaschinen_Preise;
 			this.fbCon = new FirebirdSql.Data.FirebirdClient.FbConnection();
 			this.PanelControl1 = new DevExpress.XtraEditors.PanelControl();
 			this.spnErntejahr = new DevExpress.XtraEditors.SpinEdit();

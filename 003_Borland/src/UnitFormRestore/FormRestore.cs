@@ -230,7 +230,8 @@ public class FormRestore : System.Windows.Forms.Form
 			string Password = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDKennwort, UnitPaulConst.Units.UnitPaulConst.rsSDKennwortDefault);
 
 			string gbakPath = UnitCommon.Units.UnitCommon.GetFirebirdPath() + "bin\\gbak.exe";
-			string gbakLogFilename = UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsTempPath) + "gbak_log.txt";
+			// gbak is a native program: its file arguments use this system's path separator.
+			string gbakLogFilename = (UnitCommon.Units.UnitCommon.GetWorkingPath(UnitPaulConst.Units.UnitPaulConst.rsTempPath) + "gbak_log.txt").Replace('\\', Path.DirectorySeparatorChar);
 			FileInfo gbakLogFile = new FileInfo(gbakLogFilename);
 			// The old log is deleted so the file named afterwards holds only this run's output.
 			if (gbakLogFile.Exists)
@@ -240,7 +241,7 @@ public class FormRestore : System.Windows.Forms.Form
 			gbak = new FileInfo(gbakPath);
 			if (!gbak.Exists)
 			{
-				gbakPath = Application.StartupPath + "gbak.exe";
+				gbakPath = Application.StartupPath + "\\gbak.exe";
 				Borland.Delphi.TObjectHelper.Free(gbak);
 				gbak = new FileInfo(gbakPath);
 				if (!gbak.Exists)
@@ -257,7 +258,7 @@ public class FormRestore : System.Windows.Forms.Form
 			string gbakParams = " -v -r -y " + QuoteArgument(gbakLogFilename) + " " +
 					"-user " + QuoteArgument(Username) + " " +
 					"-password " + QuoteArgument(Password) + " " +
-					"-REP " + QuoteArgument(this.txtPfad.Text) + " " + QuoteArgument(HostAddress + ":" +
+					"-REP " + QuoteArgument(this.txtPfad.Text.Replace('\\', Path.DirectorySeparatorChar)) + " " + QuoteArgument(HostAddress + ":" +
 					LocalDatabaseFile);
 			ProcessStartInfo p = new ProcessStartInfo(gbakPath);
 			p.Arguments = gbakParams;

@@ -518,7 +518,7 @@ namespace DevExpress.XtraScheduler
 			if (over?.Appointment == hot) return;
 			hot = over?.Appointment;
 			string text = hot == null || OptionsView.ToolTipVisibility == ToolTipVisibility.Never ? null : hot.Subject;
-			if (ToolTipController != null) ToolTipController.SetToolTip(this, text);
+			if (ToolTipController != null) ToolTipController.SetToolTip(this, text, over);
 			else tip.SetToolTip(this, text);
 		}
 

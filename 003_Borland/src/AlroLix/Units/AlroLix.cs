@@ -32,8 +32,9 @@ namespace AlroLix.Units
             // Application.Run returns only when the restore window closes, so the main program
             // starts afterwards and never alongside it.
             Application.Run(new UnitFormRestore.FormRestore());
-            // Paul.exe must sit in this program's own folder.
-            Process.Start(Application.StartupPath + @"\Paul.exe");
+            // Paul.exe must sit in this program's own folder (the path in this system's separators,
+            // from which Paul.exe takes its own folder).
+            Process.Start((Application.StartupPath + @"\Paul.exe").Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
 		#endregion
 	}
