@@ -48,8 +48,10 @@ namespace Borland.Vcl.Units
         // .NET patterns read as Delphi ones, except tt (AM/PM there, LongTimeFormat here) and .NET's minute m's after the hour.
         static string FromNet(string p) { return Regex.Replace(p, "(?<=[hH][^dMy]*)mm?", m => m.Value.Replace('m', 'n')).Replace("tt", "ampm"); }
 
-        /// <summary>The system code page (UTF-8 without byte-order mark where that is the system's).</summary>
-        internal static readonly Encoding Ansi = Encoding.Default.CodePage == 65001 ? new UTF8Encoding(false) : Encoding.Default;
+        /// <summary>The system code page (UTF-8 without byte-order mark where that is the system's; Windows-1252 where the
+        /// locale offers only ASCII, as no Windows ANSI code page is ASCII and umlauts would turn into '?').</summary>
+        internal static readonly Encoding Ansi = Encoding.Default.CodePage == 65001 ? new UTF8Encoding(false)
+            : Encoding.Default.CodePage == 20127 ? Encoding.GetEncoding(1252) : Encoding.Default;
         /// <summary>Windows paths as the code writes them, with / where that is the separator.</summary>
         internal static string ToPath(string FileName)
         {
