@@ -375,14 +375,5 @@ namespace Paul.Tests
         // A toolbar button pressed, the dialog it opens answered.
         static void Bar(Form f, string knopf, Action<Form> antwort) => Dialog(antwort, () => UC.PerformBarItemClick(Feld<BarItem>(f, knopf)));
         static void Wert(Control d, string feld, object wert, string eigenschaft = "EditValue") { Control c = d.Controls.Find(feld, true)[0]; c.GetType().GetProperty(eigenschaft).SetValue(c, wert); }
-        static void Text(Form d, string feld, string wert) => d.Controls.Find(feld, true)[0].Text = wert;
-        // The grid row that holds the value, once the grid has caught up with its new columns (focused, so Bearbeiten/Löschen act on it), or -1.
-        static int Zeile(GridView gv, string feld, object wert)
-        {
-            Application.DoEvents();
-            for (int i = 0; i < gv.RowCount; i++)
-                if (Equals(gv.GetRowCellValue(i, feld)?.ToString(), wert.ToString())) { gv.FocusedRowHandle = i; return i; }
-            return -1;
-        }
     }
 }

@@ -299,13 +299,5 @@ namespace Paul.Tests
         static void Bar(Form f, string knopf, params Action<Form>[] antworten) => Dialoge(() => UC.PerformBarItemClick(Feld<BarItem>(f, knopf)), antworten);
         // A button of a form's own toolbar (TucToolbar and the like) pressed.
         static void Tb(Form f, string toolbar, string knopf) => UC.PerformBarItemClick(Feld<BarItem>(Feld<Control>(f, toolbar), knopf));
-        static void Text(Form d, string feld, string wert) => d.Controls.Find(feld, true)[0].Text = wert;
-        // The grid row that holds the value (focused, so Bearbeiten/Löschen act on it), or -1.
-        static int Zeile(GridView gv, string feld, object wert)
-        {
-            for (int i = 0; i < gv.RowCount; i++)
-                if (Equals(gv.GetRowCellValue(i, feld)?.ToString(), wert.ToString())) { gv.FocusedRowHandle = i; return i; }
-            return -1;
-        }
     }
 }

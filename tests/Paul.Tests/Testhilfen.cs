@@ -71,6 +71,21 @@ namespace Paul.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
+        public static void Text(Form d, string feld, string wert)
+        {
+            d.Controls.Find(feld, true)[0].Text = wert;
+        }
+
+        /// <summary>The grid row that holds the value, once the grid has caught up with its data (focused, so
+        /// Bearbeiten/Löschen act on it), or -1.</summary>
+        public static int Zeile(DevExpress.XtraGrid.Views.Grid.GridView gv, string feld, object wert)
+        {
+            Application.DoEvents();
+            for (int i = 0; i < gv.RowCount; i++)
+                if (Equals(gv.GetRowCellValue(i, feld)?.ToString(), wert.ToString())) { gv.FocusedRowHandle = i; return i; }
+            return -1;
+        }
+
         public static void Klick(Form d, string name)
         {
             ((Button)d.Controls.Find(name, true)[0]).PerformClick();
