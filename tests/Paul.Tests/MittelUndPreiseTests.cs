@@ -262,9 +262,9 @@ namespace Paul.Tests
             }
         }
 
-        // Preise+Kosten, each for the harvest year: the price typed into the grid is saved on closing (where the form
-        // has MwSt, Brutto follows from Netto and MwSt); "Vorjahr" then fills the next year with the year before's
-        // prices raised by the Änderung in percent.
+        // Preise+Kosten, each for the harvest year: the price typed into the grid is saved on closing with the time of
+        // the change (where the form has MwSt, Brutto follows from Netto and MwSt); "Vorjahr" then fills the next year
+        // with the year before's prices raised by the Änderung in percent.
         [Fact]
         public void PSMPreise() => PreiseUndVorjahr(db => new TFormPSMPreise { fbCon = db.Con }, "gvPSM_Preise", "PREIS", "PSM_PREISE", null,
             "INSERT INTO PSM (ID, NR, BEZEICHNUNG, AKTIV, MOBIL, VORSAAT) VALUES (3, 1, 'Delan', 1, 1, 0)");
@@ -324,16 +324,18 @@ namespace Paul.Tests
                     Wert(f, "spnErntejahr", 2030m);
                     GridView gv = Feld<GridView>(f, grid);
                     Assert.Equal(0, Zeile(gv, "NR", 1));
-                    if (gv.Columns["MWST"] != null)
+                    string mwst = spalte.Replace("PREIS", "MWST");
+                    if (mwst != spalte && gv.Columns[mwst] != null)
                     {
-                        Tippen(gv, "MWST", "19");
+                        Tippen(gv, mwst, "19");
                         Tippen(gv, spalte, "10");
-                        Assert.Equal(11.9m, Convert.ToDecimal(gv.GetRowCellValue(0, "BRUTTO")));
+                        Assert.Equal(11.9m, Convert.ToDecimal(gv.GetRowCellValue(0, spalte.Replace("PREIS", "BRUTTO"))));
                     }
                     else Tippen(gv, spalte, "10");
                     f.Close();
                 }
                 Assert.Equal(10m, Convert.ToDecimal(db.Wert("SELECT " + spalte + " FROM " + tabelle + " WHERE ERNTEJAHR = 2030")));
+                Assert.IsType<DateTime>(db.Wert("SELECT LETZTEAENDERUNG FROM " + tabelle + " WHERE ERNTEJAHR = 2030"));
                 using (Form f = oeffne(db))
                 {
                     f.Show();

@@ -565,6 +565,7 @@ namespace unitFormMaschinenPreise
 			// colV_PreisStd
 			// 
 			this.colV_PreisStd.Caption = "V_PreisStd";
+			this.colV_PreisStd.ColumnEdit = this.txtV_PreisStd;
 			this.colV_PreisStd.FieldName = "V_PreisStd";
 			this.colV_PreisStd.Name = "colV_PreisStd";
 			this.colV_PreisStd.Visible = true;
@@ -573,6 +574,7 @@ namespace unitFormMaschinenPreise
 			// colV_MwStStd
 			// 
 			this.colV_MwStStd.Caption = "V_MwStStd";
+			this.colV_MwStStd.ColumnEdit = this.txtV_MwStStd;
 			this.colV_MwStStd.FieldName = "V_MwStStd";
 			this.colV_MwStStd.Name = "colV_MwStStd";
 			this.colV_MwStStd.Visible = true;
@@ -581,6 +583,7 @@ namespace unitFormMaschinenPreise
 			// colV_PreisHA
 			// 
 			this.colV_PreisHA.Caption = "V_PreisHA";
+			this.colV_PreisHA.ColumnEdit = this.txtV_PreisHA;
 			this.colV_PreisHA.FieldName = "V_PreisHA";
 			this.colV_PreisHA.Name = "colV_PreisHA";
 			this.colV_PreisHA.Visible = true;
@@ -589,6 +592,7 @@ namespace unitFormMaschinenPreise
 			// colV_MwStHA
 			// 
 			this.colV_MwStHA.Caption = "V_MwStHA";
+			this.colV_MwStHA.ColumnEdit = this.txtV_MwStHA;
 			this.colV_MwStHA.FieldName = "V_MwStHA";
 			this.colV_MwStHA.Name = "colV_MwStHA";
 			this.colV_MwStHA.Visible = true;
@@ -597,6 +601,7 @@ namespace unitFormMaschinenPreise
 			// colF_PreisStd
 			// 
 			this.colF_PreisStd.Caption = "F_PreisStd";
+			this.colF_PreisStd.ColumnEdit = this.txtF_PreisStd;
 			this.colF_PreisStd.FieldName = "F_PreisStd";
 			this.colF_PreisStd.Name = "colF_PreisStd";
 			this.colF_PreisStd.Visible = true;
@@ -605,6 +610,7 @@ namespace unitFormMaschinenPreise
 			// colF_MwStStd
 			// 
 			this.colF_MwStStd.Caption = "F_MwStStd";
+			this.colF_MwStStd.ColumnEdit = this.txtF_MwStStd;
 			this.colF_MwStStd.FieldName = "F_MwStStd";
 			this.colF_MwStStd.Name = "colF_MwStStd";
 			this.colF_MwStStd.Visible = true;
@@ -613,6 +619,7 @@ namespace unitFormMaschinenPreise
 			// colF_PreisHA
 			// 
 			this.colF_PreisHA.Caption = "F_PreisHA";
+			this.colF_PreisHA.ColumnEdit = this.txtF_PreisHA;
 			this.colF_PreisHA.FieldName = "F_PreisHA";
 			this.colF_PreisHA.Name = "colF_PreisHA";
 			this.colF_PreisHA.Visible = true;
@@ -621,6 +628,7 @@ namespace unitFormMaschinenPreise
 			// colF_MwStHA
 			// 
 			this.colF_MwStHA.Caption = "F_MwStHA";
+			this.colF_MwStHA.ColumnEdit = this.txtF_MwStHA;
 			this.colF_MwStHA.FieldName = "F_MwStHA";
 			this.colF_MwStHA.Name = "colF_MwStHA";
 			this.colF_MwStHA.Visible = true;
@@ -629,6 +637,7 @@ namespace unitFormMaschinenPreise
 			// colV_BruttoStd
 			// 
 			this.colV_BruttoStd.Caption = "V_BruttoStd";
+			this.colV_BruttoStd.ColumnEdit = this.txtV_BruttoStd;
 			this.colV_BruttoStd.FieldName = "V_BruttoStd";
 			this.colV_BruttoStd.Name = "colV_BruttoStd";
 			this.colV_BruttoStd.Visible = true;
@@ -637,6 +646,7 @@ namespace unitFormMaschinenPreise
 			// colV_BruttoHA
 			// 
 			this.colV_BruttoHA.Caption = "V_BruttoHA";
+			this.colV_BruttoHA.ColumnEdit = this.txtV_BruttoHA;
 			this.colV_BruttoHA.FieldName = "V_BruttoHA";
 			this.colV_BruttoHA.Name = "colV_BruttoHA";
 			this.colV_BruttoHA.Visible = true;
@@ -645,6 +655,7 @@ namespace unitFormMaschinenPreise
 			// colF_BruttoStd
 			// 
 			this.colF_BruttoStd.Caption = "F_BruttoStd";
+			this.colF_BruttoStd.ColumnEdit = this.txtF_BruttoStd;
 			this.colF_BruttoStd.FieldName = "F_BruttoStd";
 			this.colF_BruttoStd.Name = "colF_BruttoStd";
 			this.colF_BruttoStd.Visible = true;
@@ -653,6 +664,7 @@ namespace unitFormMaschinenPreise
 			// colF_BruttoHA
 			// 
 			this.colF_BruttoHA.Caption = "F_BruttoHA";
+			this.colF_BruttoHA.ColumnEdit = this.txtF_BruttoHA;
 			this.colF_BruttoHA.FieldName = "F_BruttoHA";
 			this.colF_BruttoHA.Name = "colF_BruttoHA";
 			this.colF_BruttoHA.Visible = true;
@@ -661,6 +673,7 @@ namespace unitFormMaschinenPreise
 			// colLETZTEAENDERUNG
 			// 
 			this.colLETZTEAENDERUNG.Caption = "LETZTEAENDERUNG";
+			this.colLETZTEAENDERUNG.ColumnEdit = this.RepositoryItemTextEdit1;
 			this.colLETZTEAENDERUNG.FieldName = "LETZTEAENDERUNG";
 			this.colLETZTEAENDERUNG.Name = "colLETZTEAENDERUNG";
 			this.colLETZTEAENDERUNG.Visible = true;
