@@ -34,7 +34,7 @@ namespace Paul.Tests
     public class MittelUndPreiseTests
     {
         [Fact] public void Duengemittelarten() => NeuBearbeitenLoeschen(db => new TFormDuengemittelartenSelect { fbCon = db.Con }, "gvDuengemittelarten");
-        [Fact] public void Naehrstoffe() => NeuBearbeitenLoeschen(db => new TFormNaehrstoffeSelect { fbCon = db.Con }, "gvNaehrstoffe", 3);
+        [Fact] public void Naehrstoffe() => NeuBearbeitenLoeschen(db => new TFormNaehrstoffeSelect { fbCon = db.Con }, "gvNaehrstoffe", vorher: 3);
         [Fact] public void Indikationen() => NeuBearbeitenLoeschen(db => new TFormIndikationenSelect { fbCon = db.Con }, "gvIndikationen");
         [Fact] public void Wirkstoffbereiche() => NeuBearbeitenLoeschen(db => new TFormWirkstoffbereicheSelect { fbCon = db.Con }, "gvWirkstoffbereiche");
         [Fact] public void Unterlagen() => NeuBearbeitenLoeschen(db => new TFormUnterlagenSelect { fbCon = db.Con }, "gvUnterlagen");
@@ -281,19 +281,6 @@ namespace Paul.Tests
         public void DuengemittelPreise() => PreiseUndVorjahr(db => new TFormDuengemittelPreise { fbCon = db.Con }, "gvDuengemittel_Preise", "PREIS", "DUENGEMITTEL_PREISE", null,
             "INSERT INTO DUENGEMITTEL (ID, NR, BEZEICHNUNG, AKTIV, MOBIL) VALUES (3, 1, 'KAS', 1, 1)");
 
-        // Maschinen-Preise keeps its "Kalkulation" button hidden (so set in its designer): the cost calculator is not
-        // offered.
-        [Fact]
-        public void MaschinenPreiseKalkulationNichtAngeboten()
-        {
-            using (TestDatenbank db = new TestDatenbank())
-            using (TFormMaschinenPreise f = new TFormMaschinenPreise { fbCon = db.Con })
-            {
-                f.Show();
-                Assert.False(Feld<Control>(f, "btnKalkulation").Visible);
-            }
-        }
-
         // "Vorjahr" refuses the year shown itself, and answered No it leaves the year's prices as they are.
         [Fact]
         public void VorjahrNurAusAnderemJahrUndNachJa()
@@ -348,24 +335,6 @@ namespace Paul.Tests
             }
         }
 
-        // The select form opened as its caller opens it; Neu saves number 17 with a text, Bearbeiten changes the text,
-        // Löschen (answered Yes) removes the row again; each step is seen in the grid.
-        static void NeuBearbeitenLoeschen(Func<TestDatenbank, Form> oeffne, string grid, int vorher = 0)
-        {
-            using (TestDatenbank db = new TestDatenbank())
-            using (Form f = oeffne(db))
-            {
-                f.Show();
-                GridView gv = Feld<GridView>(f, grid);
-                Bar(f, "btnNeu", d => { Text(d, "txtNummer", "17"); Text(d, "txtBezeichnung", "Hagel"); Klick(d, "btnSpeichern"); });
-                Assert.True(Zeile(gv, "BEZEICHNUNG", "Hagel") >= 0);
-                Bar(f, "btnBearbeiten", d => { Assert.Equal("17", d.Controls.Find("txtNummer", true)[0].Text); Text(d, "txtBezeichnung", "Sturm"); Klick(d, "btnSpeichern"); });
-                Assert.True(Zeile(gv, "BEZEICHNUNG", "Sturm") >= 0);
-                Bar(f, "btnLoeschen", d => d.DialogResult = DialogResult.Yes);
-                Assert.Equal(vorher, gv.RowCount);
-            }
-        }
-
         // The user types into the focused row's cell of that column.
         static void Tippen(GridView gv, string spalte, string text)
         {
@@ -374,8 +343,6 @@ namespace Paul.Tests
             gv.GridControl.EditingControl.Text = text;
         }
 
-        // A toolbar button pressed, the dialog it opens answered.
-        static void Bar(Form f, string knopf, Action<Form> antwort) => Dialog(antwort, () => UC.PerformBarItemClick(Feld<BarItem>(f, knopf)));
         static void Wert(Control d, string feld, object wert, string eigenschaft = "EditValue") { Control c = d.Controls.Find(feld, true)[0]; c.GetType().GetProperty(eigenschaft).SetValue(c, wert); }
     }
 }

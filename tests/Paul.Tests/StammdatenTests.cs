@@ -168,24 +168,6 @@ namespace Paul.Tests
             }
         }
 
-        // The select form opened as TFormMain opens it; Neu saves number 7 with a text, Bearbeiten changes the text,
-        // Löschen (answered Yes) removes the row; each step is seen in the grid.
-        static void NeuBearbeitenLoeschen(Func<TestDatenbank, Form> oeffne, string grid, string feld = "txtBezeichnung", string spalte = "BEZEICHNUNG")
-        {
-            using (TestDatenbank db = new TestDatenbank())
-            using (Form f = oeffne(db))
-            {
-                f.Show();
-                GridView gv = Feld<GridView>(f, grid);
-                Bar(f, "btnNeu", d => { Text(d, "txtNummer", "7"); Text(d, feld, "Hagel"); Klick(d, "btnSpeichern"); });
-                Assert.Equal(0, Zeile(gv, spalte, "Hagel"));
-                Bar(f, "btnBearbeiten", d => { Assert.Equal("7", d.Controls.Find("txtNummer", true)[0].Text); Text(d, feld, "Sturm"); Klick(d, "btnSpeichern"); });
-                Assert.Equal(0, Zeile(gv, spalte, "Sturm"));
-                Bar(f, "btnLoeschen", d => d.DialogResult = DialogResult.Yes);
-                Assert.Equal(0, gv.RowCount);
-            }
-        }
-
         // The edit forms refuse to save (the form stays open, an error is shown) without a number, with a number
         // already given, without a text; a field without its farm; a Kulturart whose import name the user declines.
         [Fact]
@@ -295,8 +277,6 @@ namespace Paul.Tests
 
         static readonly Action<Form> Fehler = m => { Assert.Equal("Fehler", m.Text); m.DialogResult = DialogResult.OK; };
 
-        // A toolbar button of the select form pressed, the dialogs it opens (and those opened from them) answered in turn.
-        static void Bar(Form f, string knopf, params Action<Form>[] antworten) => Dialoge(() => UC.PerformBarItemClick(Feld<BarItem>(f, knopf)), antworten);
         // A button of a form's own toolbar (TucToolbar and the like) pressed.
         static void Tb(Form f, string toolbar, string knopf) => UC.PerformBarItemClick(Feld<BarItem>(Feld<Control>(f, toolbar), knopf));
     }

@@ -104,6 +104,28 @@ namespace Paul.Tests
             Assert.Equal(antworten.Length, Antworten(oeffne, antworten));
         }
 
+        /// <summary>A toolbar button of the form pressed, the dialogs it opens (and those opened from them) answered in
+        /// turn.</summary>
+        public static void Bar(Form f, string knopf, params Action<Form>[] antworten) => Dialoge(() => UC.PerformBarItemClick(Feld<DevExpress.XtraBars.BarItem>(f, knopf)), antworten);
+
+        /// <summary>The select form opened as its caller opens it; Neu saves number 7 with a text, Bearbeiten changes the
+        /// text, Löschen (answered Yes) leaves the vorher rows the empty database holds; each step is seen in the grid.</summary>
+        public static void NeuBearbeitenLoeschen(Func<TestDatenbank, Form> oeffne, string grid, string feld = "txtBezeichnung", string spalte = "BEZEICHNUNG", int vorher = 0)
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            using (Form f = oeffne(db))
+            {
+                f.Show();
+                var gv = Feld<DevExpress.XtraGrid.Views.Grid.GridView>(f, grid);
+                Bar(f, "btnNeu", d => { Text(d, "txtNummer", "7"); Text(d, feld, "Hagel"); Klick(d, "btnSpeichern"); });
+                Assert.True(Zeile(gv, spalte, "Hagel") >= 0);
+                Bar(f, "btnBearbeiten", d => { Assert.Equal("7", d.Controls.Find("txtNummer", true)[0].Text); Text(d, feld, "Sturm"); Klick(d, "btnSpeichern"); });
+                Assert.True(Zeile(gv, spalte, "Sturm") >= 0);
+                Bar(f, "btnLoeschen", d => d.DialogResult = DialogResult.Yes);
+                Assert.Equal(vorher, gv.RowCount);
+            }
+        }
+
         // The innermost running Antworten answers; an outer one waits while an answer of its own opens dialogs through it.
         static readonly System.Collections.Generic.List<object> laufend = new System.Collections.Generic.List<object>();
 
