@@ -133,7 +133,8 @@ namespace Paul.Tests
         {
             int n = 0;
             Form letzte = null;
-            bool beantwortet = false;
+            // dialogs whose answer still runs (an outer one too, while its answer opens others) are waited for
+            var laeuft = new System.Collections.Generic.List<Form>();
             Exception fehler = null;
             object ich = new object();
             Timer t = new Timer { Interval = 50 };
@@ -141,14 +142,14 @@ namespace Paul.Tests
             {
                 if (laufend[laufend.Count - 1] != ich) return;
                 Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.DialogResult == DialogResult.None);
-                if (d == null || (d == letzte && !beantwortet)) return;
+                if (d == null || laeuft.Contains(d)) return;
                 // a dialog still open after its answer (or one too many) is closed, so the test fails instead of hanging
                 if (d == letzte || n >= antworten.Length || fehler != null) { d.DialogResult = DialogResult.Cancel; d.Close(); return; }
                 letzte = d;
-                beantwortet = false;
+                laeuft.Add(d);
                 Action<Form> a = antworten[n++];
                 // after the tick, so that a message the answer raises is answered (closed) in turn
-                d.BeginInvoke((Action)(() => { try { a(d); } catch (Exception x) { fehler = x; d.Close(); } finally { beantwortet = true; } }));
+                d.BeginInvoke((Action)(() => { try { a(d); } catch (Exception x) { fehler = x; d.Close(); } finally { laeuft.Remove(d); } }));
             };
             laufend.Add(ich);
             t.Start();
