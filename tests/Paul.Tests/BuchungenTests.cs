@@ -260,7 +260,8 @@ namespace Paul.Tests
         }
 
         // "Wiederholung" every 7 days up to a date, as planned: saving the booking copies it, with its plot, onto each
-        // date; the search's timeline shows the three in the legend's colour, a day as wide as its options say.
+        // date; the search's timeline shows the three in the legend's colour, a day as wide as its options say; a month's
+        // width set there is read back when the search opens again.
         [Fact]
         public void WiederholungBisDatum()
         {
@@ -298,6 +299,19 @@ namespace Paul.Tests
                     // "Optionen" (Zoom Einstellungen): a day 60 wide.
                     Dialog(d => { Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value = 60; Klick(d, "btnSpeichern"); }, () => Klick(s, "btnOptionen"));
                     Assert.Equal(14 * 60, zeit.Controls[2].Left);
+                    // A month 90 wide (Ansicht Monat) is kept when the search is closed and read back when it opens again.
+                    Feld<DevExpress.XtraEditors.RadioGroup>(s, "rgAnsicht").EditValue = 3;
+                    Dialog(d => { Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value = 90; Klick(d, "btnSpeichern"); }, () => Klick(s, "btnOptionen"));
+                    s.Close();
+                }
+                using (TFormBuchungenSelect s = new TFormBuchungenSelect { fbCon = db.Con })
+                {
+                    s.Show();
+                    Feld<DevExpress.XtraTab.XtraTabControl>(s, "tcResult").SelectedTabPage = Feld<DevExpress.XtraTab.XtraTabPage>(s, "tpZeit");
+                    Feld<DevExpress.XtraEditors.RadioGroup>(s, "rgAnsicht").EditValue = 3;
+                    int breite = 0;
+                    Dialog(d => { breite = Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value; Klick(d, "btnAbbrechen"); }, () => Klick(s, "btnOptionen"));
+                    Assert.Equal(90, breite);
                 }
             }
         }

@@ -131,7 +131,7 @@ namespace UnitFormBuchungenSelect
                 this.txtSatz.Text = iniFile.ReadString(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSSatz, "");
                 this.iDayWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSDayWidth, 40);
                 this.iWeekWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSWeekWidth, 40);
-                this.iMonthWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSWeekWidth, 40);
+                this.iMonthWidth = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSMonthWidth, 40);
                 // 0x18 is 24.
                 this.iBuchungHeight = iniFile.ReadInteger(UnitPaulConst.rsSectionBuchungenSelect, UnitPaulConst.rsSBSBuchungHeight, 0x18);
                 // The view defaults to 1 when no view was saved.
