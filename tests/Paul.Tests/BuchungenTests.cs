@@ -1,6 +1,7 @@
 // Buchungen: bookings of field work saved through TFormBuchungenEdit (opened as its callers open it), one per save path
 // (plots, Sätze, fertiliser, PSM, persons and machines, repetition), found and changed in TFormBuchungenSelect; the
-// demo licence refuses the 21st booking; the harvest year of the status bar; the plot rules of CheckEingaben.
+// demo licence refuses the 21st booking; the harvest year of the status bar; the plot rules of CheckEingaben; the
+// harvest report per ha.
 using System;
 using System.Data;
 using System.Linq;
@@ -10,6 +11,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using UnitformBuchungenEdit;
 using Borland.Vcl;
 using UnitFormBuchungenSelect;
+using unitFormAuswertungErnte;
+using UnitFormReportViewer;
 using Xunit;
 using static Paul.Tests.Ui;
 using PaulConst = UnitPaulConst.Units.UnitPaulConst;
@@ -312,6 +315,30 @@ namespace Paul.Tests
                     int breite = 0;
                     Dialog(d => { breite = Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value; Klick(d, "btnAbbrechen"); }, () => Klick(s, "btnOptionen"));
                     Assert.Equal(90, breite);
+                }
+            }
+        }
+
+        // Berichte > Ernte, opened as TFormMain's menu handler opens it (the demo locks the menu): 500 kg harvested on the
+        // Satz of the 2.5 ha plot stand in the "Ernte" table handed to TFormReportViewer as 500 and 200 per ha.
+        [Fact]
+        public void ErnteAuswertungJeHektar()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                Stammdaten(db);
+                Satz(db);
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_ERNTE, E_MENGE, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 7, 1, 500, 0)", Tag, Tag.Year);
+                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
+                using (TFormAuswertungErnte f = new TFormAuswertungErnte { con = db.Con })
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Feld<GridView>(f, "gvParzellen").SelectRow(0);
+                    DataRow ernte = null;
+                    Dialog(v => { ernte = ((TFormReportViewer)v).DataSource.Tables["Ernte"].Rows[0]; Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
+                    Assert.Equal(500m, ernte["Menge"]);
+                    Assert.Equal(200m, ernte["MengeHA"]);
                 }
             }
         }

@@ -962,9 +962,7 @@ namespace unitFormAuswertungErnte
                             Reader_Bestand = cmBestand.ExecuteReader();
                             if (Reader_Bestand.Read())
                             {
-                                // The summed P_FLAECHE goes through ConvertInt, so the total area
-                                // used for sharing is a whole number.
-                                F_Gesamt = UnitCommon.Units.UnitCommon.ConvertInt(Reader_Bestand["Flaeche"]);
+                                F_Gesamt = UnitCommon.Units.UnitCommon.ConvertFloat(Reader_Bestand["Flaeche"]);
                             }
                             Reader_Bestand.Close();
                             LastBuchungID = UnitCommon.Units.UnitCommon.ConvertInt(Reader_Auswertung["ID"]);
