@@ -1,6 +1,7 @@
 // Buchungen: bookings of field work saved through TFormBuchungenEdit (opened as its callers open it), one per save path
 // (plots, Sätze, fertiliser, PSM, persons and machines, repetition), found and changed in TFormBuchungenSelect; the
-// demo licence refuses the 21st booking; the harvest year of the status bar; the plot rules of CheckEingaben.
+// demo licence refuses the 21st booking; the harvest year of the status bar; the plot rules of CheckEingaben; the
+// harvest report per ha.
 using System;
 using System.Data;
 using System.Linq;
@@ -10,6 +11,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using UnitformBuchungenEdit;
 using Borland.Vcl;
 using UnitFormBuchungenSelect;
+using unitFormAuswertungErnte;
+using UnitFormReportViewer;
 using Xunit;
 using static Paul.Tests.Ui;
 using PaulConst = UnitPaulConst.Units.UnitPaulConst;
@@ -260,7 +263,8 @@ namespace Paul.Tests
         }
 
         // "Wiederholung" every 7 days up to a date, as planned: saving the booking copies it, with its plot, onto each
-        // date; the search's timeline shows the three in the legend's colour, a day as wide as its options say.
+        // date; the search's timeline shows the three in the legend's colour, a day as wide as its options say; a month's
+        // width set there is read back when the search opens again.
         [Fact]
         public void WiederholungBisDatum()
         {
@@ -298,6 +302,43 @@ namespace Paul.Tests
                     // "Optionen" (Zoom Einstellungen): a day 60 wide.
                     Dialog(d => { Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value = 60; Klick(d, "btnSpeichern"); }, () => Klick(s, "btnOptionen"));
                     Assert.Equal(14 * 60, zeit.Controls[2].Left);
+                    // A month 90 wide (Ansicht Monat) is kept when the search is closed and read back when it opens again.
+                    Feld<DevExpress.XtraEditors.RadioGroup>(s, "rgAnsicht").EditValue = 3;
+                    Dialog(d => { Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value = 90; Klick(d, "btnSpeichern"); }, () => Klick(s, "btnOptionen"));
+                    s.Close();
+                }
+                using (TFormBuchungenSelect s = new TFormBuchungenSelect { fbCon = db.Con })
+                {
+                    s.Show();
+                    Feld<DevExpress.XtraTab.XtraTabControl>(s, "tcResult").SelectedTabPage = Feld<DevExpress.XtraTab.XtraTabPage>(s, "tpZeit");
+                    Feld<DevExpress.XtraEditors.RadioGroup>(s, "rgAnsicht").EditValue = 3;
+                    int breite = 0;
+                    Dialog(d => { breite = Feld<DevExpress.XtraEditors.TrackBarControl>(d, "tbcWidth").Value; Klick(d, "btnAbbrechen"); }, () => Klick(s, "btnOptionen"));
+                    Assert.Equal(90, breite);
+                }
+            }
+        }
+
+        // Berichte > Ernte, opened as TFormMain's menu handler opens it (the demo locks the menu): 500 kg harvested on the
+        // Satz of the 2.5 ha plot stand in the "Ernte" table handed to TFormReportViewer as 500 and 200 per ha.
+        [Fact]
+        public void ErnteAuswertungJeHektar()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                Stammdaten(db);
+                Satz(db);
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_ERNTE, E_MENGE, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 7, 1, 500, 0)", Tag, Tag.Year);
+                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
+                using (TFormAuswertungErnte f = new TFormAuswertungErnte { con = db.Con })
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Feld<GridView>(f, "gvParzellen").SelectRow(0);
+                    DataRow ernte = null;
+                    Dialog(v => { ernte = ((TFormReportViewer)v).DataSource.Tables["Ernte"].Rows[0]; Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
+                    Assert.Equal(500m, ernte["Menge"]);
+                    Assert.Equal(200m, ernte["MengeHA"]);
                 }
             }
         }
