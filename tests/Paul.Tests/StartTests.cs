@@ -81,6 +81,20 @@ namespace Paul.Tests
             }
         }
 
+        // Start on a database that cannot be opened: Abbrechen in the database settings closes Paul, the start goes no further.
+        [Fact]
+        public void StartOhneDatenbankEndetMitAbbrechen()
+        {
+            using (var db = new TestDatenbank())
+            using (TFormMain f = new TFormMain())
+            {
+                db.Einstellungen(db.Datei + ".fehlt");
+                Ui.Dialoge(() => f.Show(), d => { Assert.IsType<UnitFormDatenbankeinstellungen.TFormDatenbankeinstellungen>(d); Ui.Klick(d, "btnAbbrechen"); });
+                Application.DoEvents();
+                Assert.True(f.IsDisposed);
+            }
+        }
+
         [Fact]
         public void DatensicherungWirdMitAlroLixZurueckgesichert()
         {

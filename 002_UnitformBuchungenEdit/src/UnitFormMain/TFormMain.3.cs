@@ -90,12 +90,11 @@ public partial class TFormMain : Form
 
       // Datenbank öffnen
       LoadDatabase();
-      // If the connection did not open, startup skips the version check, backup check and reminder
-      // timer, but the code after this block still runs, because Application.Exit only posts the
-      // quit and does not return from this method.
+      // If the connection did not open, the settings dialog was cancelled: LoadDatabase has posted
+      // the quit, and startup ends here.
       if (fbCon.State != ConnectionState.Open)
       {
-        Application.Exit();
+        return;
       }
       else
       {

@@ -215,8 +215,8 @@ namespace UnitFormMain
 			fbCon = new FbConnection();
 			bool Terminate;
 			// The loop repeats until the database opens or the settings dialog is cancelled.
-			// Cancel sets Terminate to end the loop, because Application.Exit only queues the
-			// shutdown and returns here.
+			// Cancel sets Terminate to end the loop and posts Application.Exit: called at once it
+			// would close and dispose this form while it is still loading.
 			do {
 				Terminate = UnitCommon.Units.UnitCommon.OpenDatabase(fbCon);
 				if (!Terminate) {
@@ -224,7 +224,7 @@ namespace UnitFormMain
 						FormDatenbankeinstellungen.Owner = this;
 						if (FormDatenbankeinstellungen.ShowDialog() == DialogResult.Cancel) {
 							Terminate = true;
-							Application.Exit();
+							BeginInvoke(new MethodInvoker(Application.Exit));
 						}
 					}
 				}
