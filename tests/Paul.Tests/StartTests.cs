@@ -95,6 +95,20 @@ namespace Paul.Tests
             }
         }
 
+        // Tip of the day: the start shows the bubble with the one tip in the database.
+        [Fact]
+        public void TippDesTagesErscheintBeimStart()
+        {
+            using (var db = new TestDatenbank())
+            using (TFormMain f = new TFormMain())
+            {
+                db.Wert("INSERT INTO TIPPS (ID, TIPP) VALUES (1, @P0)", "Spritzfolge planen");
+                Ui.Dialog(d => d.Close(), () => f.Show());
+                Assert.True(Ui.Feld<Panel>(f, "pnlSprechblase").Visible && Ui.Feld<PictureBox>(f, "picPSB").Visible);
+                Assert.Equal("Spritzfolge planen", Ui.Feld<Control>(f, "lSprechblase").Text);
+            }
+        }
+
         [Fact]
         public void DatensicherungWirdMitAlroLixZurueckgesichert()
         {

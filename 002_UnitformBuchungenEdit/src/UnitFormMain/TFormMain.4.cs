@@ -270,14 +270,15 @@ namespace UnitFormMain
 				// With no rows the speech bubble keeps its current text and no second query runs.
 				if (RecNo > 0) {
 					Borland.Delphi.Units.System.Randomize();
-					// Random(RecNo-1) yields 0..RecNo-2, so N runs from 1 to RecNo-1 and SKIP N
-					// never passes the last row. Example: 5 tips give N in 1..4, skipping 1 to 4
-					// of the ID-descending rows. The newest tip (skip 0) is never chosen.
-					int N = Borland.Delphi.Units.System.Random(RecNo-1) + 1;
+					// Random(RecNo) yields 0..RecNo-1, so SKIP N can pick every tip and never passes
+					// the last row.
+					int N = Borland.Delphi.Units.System.Random(RecNo);
 					FbComm.CommandText = @"SELECT FIRST 1 SKIP " + N.ToString() + @" TIPP FROM TIPPS ORDER BY ID DESC";
 					DataReader = FbComm.ExecuteReader();
 					if (DataReader.Read()) {
 						lSprechblase.Text = UnitCommon.Units.UnitCommon.ConvertString(DataReader.GetValue(0));
+						pnlSprechblase.Visible = true;
+						picPSB.Visible = true;
 					}
 					DataReader.Close();
 				}
