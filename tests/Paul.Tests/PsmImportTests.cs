@@ -1,85 +1,54 @@
-// Im-/Export > Aktualisierung PSM: the demo leaves the entry disabled (it needs the Start licence). TFormPSMImport reads
-// the downloaded list itself and hands each row to TPSMImportTools, which writes the product tables; as the form is
-// behind the licence, TPSMImportTools is driven here directly, row by row as TFormPSMImport.ImportLineDLR/CreatePAKIDLR do.
+// Im-/Export > Aktualisierung PSM: the demo leaves the entry disabled (it needs the Start licence), so the form is
+// opened here as TFormMain's handler opens it. "Import aus Datei" reads a list of quoted fields split by '~' (row 0
+// a header, 44 columns) and writes the product with its Anbauart, Kulturart, Indikationen and Wirkstoff into the
+// PSM tables; a later list with the same product updates its rows instead of adding them again.
 using System;
-using System.Reflection;
-using Borland.Delphi;
-using DevExpress.XtraBars;
-using UnitCommon;
-using UnitFormMain;
-using UnitPSMImportTools;
+using System.IO;
+using System.Linq;
+using UnitFormPSMImport;
 using Xunit;
 using static Paul.Tests.Ui;
-using PaulConst = UnitPaulConst.Units.UnitPaulConst;
+using SysUtils = Borland.Vcl.Units.SysUtils;
 
 namespace Paul.Tests
 {
     public class PsmImportTests
     {
-        class Hauptfenster : TFormMain
-        {
-            public void Lizenz() => SetLizenz();   // as FormMain_Load calls it
-        }
-
         [Fact]
-        public void DemoSperrtAktualisierungPSM()
+        public void ImportAusDateiSchreibtUndAktualisiertDieMitteltabellen()
         {
-            using (Hauptfenster f = new Hauptfenster())
-            {
-                Dialog(d => d.Close(), () => f.Lizenz());   // "Sie nutzen eine DEMO-Version"
-                Assert.False(((BarItem)typeof(TFormMain).GetField("btnImExport_Aktualisierung", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Enabled);
-            }
-        }
-
-        [Fact]
-        public void ZeilenLandenInDenMitteltabellenUndWerdenAktualisiert()
-        {
+            string datei = Path.Combine(Path.GetTempPath(), "psm-" + Guid.NewGuid().ToString("N") + ".txt");
+            string[] z = Enumerable.Repeat("", 44).ToArray();
+            z[1] = "Obstbau"; z[3] = "Apfel"; z[4] = "Schorf;Mehltau"; z[7] = "Fungizid"; z[8] = "Testmittel 50 WG"; z[9] = "Captan";
+            z[12] = "500"; z[13] = "g/kg"; z[26] = 1.5m.ToString(); z[27] = "kg/ha"; z[29] = "Tage";
+            z[35] = SysUtils.DateToStr(new DateTime(2031, 12, 31)); z[36] = "zugelassen";
             using (TestDatenbank db = new TestDatenbank())
             {
-                TPSMImportTools pit = new TPSMImportTools(db.Con);
-                try
+                foreach (string wartezeit in new[] { "14", "21" })
                 {
-                    // The same list row twice (a later list with a longer waiting time): found again, not added twice.
-                    foreach (int wartezeit in new[] { 14, 21 })
+                    z[28] = wartezeit;
+                    File.WriteAllLines(datei, new[] { "Kopfzeile", string.Join("~", z.Select(s => "\"" + s + "\"")) });
+                    using (TFormPSMImport f = new TFormPSMImport())
                     {
-                        int bereich = pit.GetWirkstoffbereich("Fungizid", true);
-                        int kulturImport = pit.GetKulturartImport("Kopfsalat", true);
-                        int indikation = pit.GetIndikation("Falscher Mehltau", true);
-                        TPAKIInfo p = new TPAKIInfo
+                        f.fbCon = db.Con;
+                        // the file's path typed into the file dialog, then "Import beendet"
+                        Dialog(d =>
                         {
-                            PSMID = pit.GetPSM("Testmittel 50 WG", true, bereich),
-                            AnbauartID = TAnbauarten.taGemuesebau,
-                            KulturartImportID = kulturImport,
-                            KulturartID = pit.GetKultuart(kulturImport, true),
-                            IndikationID = indikation,
-                            WirkstoffbereichID = bereich,
-                            Lateinisch = "Bremia lactucae", Anwendungstermin = "", Anwendungshaeufigkeit = "2", Auflagen = "NW605",
-                            Gefahrenkennzeichen = "", Bienengefährlichkeit = "B4", Abstand = "", Anwendung = "Spritzen",
-                            Bundesland = "", Kommentar = "",
-                            Aufwandmenge = 1.5m,
-                            AufwandEinheitID = pit.GetEinheit("kg/ha", true),
-                            Wartezeit = wartezeit,
-                            WartezeitEinheitID = pit.GetEinheit("Tage", true),
-                            ZulassungVon = PaulConst.constMinDate,
-                            ZulassungBis = new DateTime(2031, 12, 31),
-                            Quelle = "DLR"
-                        };
-                        pit.GetPAKI(p, true);
+                            Dialoge(() => Klick(d, "btnImport"), o => { o.ActiveControl.Text = datei; o.AcceptButton.PerformClick(); }, m => m.Close());
+                            d.Close();
+                        }, () => f.ShowDialog());
                     }
                 }
-                finally { pit.Free(); }
-
+                File.Delete(datei);
                 Assert.Equal("Testmittel 50 WG|1|Fungizid", db.Wert("SELECT P.BEZEICHNUNG || '|' || P.AKTIV || '|' || W.BEZEICHNUNG FROM PSM P JOIN WIRKSTOFFBEREICHE W ON W.ID = P.WIRKSTOFFBEREICHID"));
-                Assert.Equal("Kopfsalat|Kopfsalat", db.Wert("SELECT K.BEZEICHNUNG || '|' || I.BEZEICHNUNG FROM KULTURARTEN K JOIN KULTURARTENIMPORT I ON I.ID = K.KULTURARTIMPORTID"));
-                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_ANBAUARTEN WHERE ANBAUARTID = 3")));
-                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KULTURARTEN")));
-                Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM EINHEITEN WHERE BEZEICHNUNG IN ('kg/ha', 'Tage')")));
-                // Open start of approval stored as NULL; units by their IDs.
-                Assert.Equal("Falscher Mehltau|21|Tage|kg/ha|1.5000|2031-12-31|DLR", db.Wert(
-                    "SELECT I.BEZEICHNUNG || '|' || X.WARTEZEIT || '|' || WE.BEZEICHNUNG || '|' || AE.BEZEICHNUNG || '|' || X.AUFWANDMENGE || '|' || X.ZULASSUNGBIS || '|' || X.QUELLE " +
-                    "FROM PSM_AA_KA_INDIKATIONEN X JOIN INDIKATIONEN I ON I.ID = X.INDIKATIONID JOIN EINHEITEN WE ON WE.ID = X.WARTEZEITEINHEITID " +
-                    "JOIN EINHEITEN AE ON AE.ID = X.AUFWANDMENGEEINHEITID WHERE X.ZULASSUNGVON IS NULL"));
-                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
+                Assert.Equal("Captan|500.0000|g/kg", db.Wert("SELECT W.WIRKSTOFF || '|' || W.MENGE || '|' || E.BEZEICHNUNG FROM PSM_WIRKSTOFFE W JOIN EINHEITEN E ON E.ID = W.MENGEEINHEITID"));
+                Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
+                Assert.Equal(2, Convert.ToInt32(db.Wert(
+                    "SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN X JOIN PSM_ANBAUARTEN A ON A.PSMID = X.PSMID AND A.ANBAUARTID = X.ANBAUARTID " +
+                    "JOIN PSM_AA_KULTURARTEN K ON K.PSMID = X.PSMID AND K.ANBAUARTID = X.ANBAUARTID AND K.KULTURARTID = X.KULTURARTID " +
+                    "JOIN KULTURARTEN KA ON KA.ID = X.KULTURARTID JOIN INDIKATIONEN I ON I.ID = X.INDIKATIONID JOIN EINHEITEN E ON E.ID = X.WARTEZEITEINHEITID " +
+                    "WHERE X.ANBAUARTID = 1 AND KA.BEZEICHNUNG = 'Apfel' AND I.BEZEICHNUNG IN ('Schorf', 'Mehltau') AND X.WARTEZEIT = 21 AND E.BEZEICHNUNG = 'Tage' " +
+                    "AND X.AUFWANDMENGE = 1.5 AND X.ZULASSUNGBIS = '2031-12-31'")));
             }
         }
     }

@@ -240,7 +240,6 @@ namespace UnitFormPSMImport
 			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KOMMENTAR", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AKT_DAT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenInsert.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			//
 			//comStati
 			//
@@ -474,7 +473,6 @@ namespace UnitFormPSMImport
 			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KOMMENTAR", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@AKT_DAT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
-			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANWENDUNGSTERMIN", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
 			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ANBAUARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			this.comPSM_AA_KA_IndikationenUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@KulturartID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
