@@ -27,10 +27,10 @@ namespace Paul.Tests
                 foreach (string wartezeit in new[] { "14", "21" })
                 {
                     z[28] = wartezeit;
-                    File.WriteAllLines(datei, new[] { "Kopfzeile", string.Join("~", z.Select(s => "\"" + s + "\"")) });
                     using (TFormPSMImport f = new TFormPSMImport())
                     {
                         f.fbCon = db.Con;
+                        File.WriteAllLines(datei, new[] { "Kopfzeile", string.Join("~", z.Select(s => "\"" + s + "\"")) });
                         // the file's path typed into the file dialog, then "Import beendet"
                         Dialog(d =>
                         {
