@@ -114,7 +114,7 @@ CREATE TABLE BUCHUNGEN (
     E_HEKTOLITERGEWICHT                NUMERIC(15,4),
     E_MENGE                            NUMERIC(15,4),
     GEPLANT                            SMALLINT,
-    ISTWIEDERHOLUNG                    SMALLINT,
+    ISTWIEDERHOLUNG                    SMALLINT DEFAULT 0,
     K_KRONENHOEHE                      NUMERIC(15,4),
     NIEDERSCHLAG                       NUMERIC(15,4),
     P_ANZAHL                           INTEGER,

@@ -1,5 +1,5 @@
-// Mein P.A.u.L.: a Termin and a Notiz saved through the calendar's own input forms stand in the calendar on their day;
-// a deleted Termin is gone from it.
+// Mein P.A.u.L.: a Termin, a Notiz and a booking saved through the calendar's own input forms stand in the calendar on
+// their day; a deleted Termin is gone from it.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -52,6 +52,38 @@ namespace Paul.Tests
                 sched.SelectedAppointments.Clear();
                 sched.SelectedAppointments.Add(Eintrag(stor, text, TAppointmentType.atNotiz));
                 Dialog(d => d.DialogResult = DialogResult.Yes, () => UC.PerformBarItemClick(Feld<BarItem>(f, "btnLoeschen")));
+                f.Close();
+            }
+        }
+
+        // "Neue Buchung" on the chosen day: the booking saved in TFormBuchungenEdit stands in the calendar on that day
+        // once the week is read anew (ISTWIEDERHOLUNG, which the editor leaves out, is read as a flag).
+        [Fact]
+        public void NeueBuchungStehtAmTag()
+        {
+            DateTime tag = new DateTime(2031, 3, 12);
+            // The licence as the program sets it at start-up (the demo: 20 bookings).
+            using (UnitFormMain.TFormMain m = new UnitFormMain.TFormMain())
+                Dialog(d => d.DialogResult = DialogResult.OK, () => typeof(UnitFormMain.TFormMain).GetMethod("SetLizenz", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, null));
+            using (TestDatenbank db = new TestDatenbank())
+            using (TFormMeinPaul f = new TFormMeinPaul())
+            {
+                f.fbCon = db.Con;
+                f.fbConRSS = db.Con;
+                f.Show();
+                SchedulerControl sched = Feld<SchedulerControl>(f, "sched");
+                sched.GoToDate(tag);
+                Dialog(d =>
+                {
+                    Feld<ListBox>(d, "lstBuchungsarten").SetSelected(0, true);
+                    Feld<Control>(d, "txtBB_Flaeche").Text = "1";
+                    Klick(d, "btnSpeichern");
+                }, () => UC.PerformBarItemClick(Feld<BarItem>(f, "btnBuchung")));
+                int id = Convert.ToInt32(db.Wert("SELECT ID FROM BUCHUNGEN"));
+                SchedulerStorage stor = Feld<SchedulerStorage>(f, "stor");
+                Appointment a = Enumerable.Range(0, stor.Appointments.Count).Select(i => stor.Appointments[i])
+                    .FirstOrDefault(x => x.Tag is TAppointmentInfo && ((TAppointmentInfo)x.Tag).at == TAppointmentType.atBodenbearbeitung && ((TAppointmentInfo)x.Tag).iID == id);
+                Assert.Equal(tag, a?.Start.Date);
                 f.Close();
             }
         }
