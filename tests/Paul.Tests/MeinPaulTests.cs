@@ -1,5 +1,5 @@
 // Mein P.A.u.L.: a Termin, a Notiz and a booking saved through the calendar's own input forms stand in the calendar on
-// their day; a deleted Termin is gone from it.
+// their day; a deleted Termin is gone from it; a folder that holds a file opens.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -85,6 +85,30 @@ namespace Paul.Tests
                     .FirstOrDefault(x => x.Tag is TAppointmentInfo && ((TAppointmentInfo)x.Tag).at == TAppointmentType.atBodenbearbeitung && ((TAppointmentInfo)x.Tag).iID == id);
                 Assert.Equal(tag, a?.Start.Date);
                 f.Close();
+            }
+        }
+
+        // "Mappe bearbeiten" on a folder that holds a file: the folder dialog lists the file on its extension's page.
+        [Fact]
+        public void MappeMitDateiOeffnen()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                db.Wert("INSERT INTO MAPPEN (ID, BEZEICHNUNG) VALUES (1, 'Ordner')");
+                db.Wert("INSERT INTO DATEIEN (ID, LINK, BEZEICHNUNG, DATUM, TYP) VALUES (1, 'plan.pdf', 'Plan', @P0, 1)", new DateTime(2031, 3, 12));
+                db.Wert("INSERT INTO DATEIEN_MAPPEN (DATEIID, MAPPEID) VALUES (1, 1)");
+                using (TFormMeinPaul f = new TFormMeinPaul())
+                {
+                    f.fbCon = db.Con;
+                    f.fbConRSS = db.Con;
+                    f.Show();
+                    Feld<DevExpress.XtraNavBar.NavBarControl>(f, "nbMappen").SelectedLink = Feld<DevExpress.XtraNavBar.NavBarGroup>(f, "nbgMappen").ItemLinks[0];
+                    int zeilen = -1;
+                    Dialog(d => { zeilen = ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)d.Controls.Find("grdDateien_.pdf", true)[0]).MainView).RowCount; d.Close(); },
+                        () => Klick(f, "btnMappeBearbeiten"));
+                    Assert.Equal(1, zeilen);
+                    f.Close();
+                }
             }
         }
 

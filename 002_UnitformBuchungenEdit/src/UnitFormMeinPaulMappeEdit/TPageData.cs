@@ -77,7 +77,7 @@ namespace UnitFormMeinPaulMappeEdit
 			F_dt.Columns.Add("Bezeichnung", typeof(string));
 			F_dt.Columns.Add("Typ", typeof(short));
 			F_dt.Columns.Add("Link", typeof(string));
-			F_dt.Columns.Add("Datum", typeof(TDateTime));
+			F_dt.Columns.Add("Datum", typeof(DateTime));
 			F_dt.Clear();
 			F_page = ctrl.TabPages.Add(F_Extension);
 			// Layout stays suspended until both ResumeLayout calls at the end, so the grid is laid
