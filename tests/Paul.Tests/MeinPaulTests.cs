@@ -1,5 +1,5 @@
-// Mein P.A.u.L.: a Termin and a Notiz saved through the calendar's own input forms stand in the calendar on their day;
-// a deleted Termin is gone from it.
+// Mein P.A.u.L.: a Termin, a Notiz and a booking saved through the calendar's own input forms stand in the calendar on
+// their day; a deleted Termin is gone from it; a folder that holds a file opens.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -53,6 +53,62 @@ namespace Paul.Tests
                 sched.SelectedAppointments.Add(Eintrag(stor, text, TAppointmentType.atNotiz));
                 Dialog(d => d.DialogResult = DialogResult.Yes, () => UC.PerformBarItemClick(Feld<BarItem>(f, "btnLoeschen")));
                 f.Close();
+            }
+        }
+
+        // "Neue Buchung" on the chosen day: the booking saved in TFormBuchungenEdit stands in the calendar on that day
+        // once the week is read anew (ISTWIEDERHOLUNG, which the editor leaves out, is read as a flag).
+        [Fact]
+        public void NeueBuchungStehtAmTag()
+        {
+            DateTime tag = new DateTime(2031, 3, 12);
+            // The licence as the program sets it at start-up (the demo: 20 bookings).
+            using (UnitFormMain.TFormMain m = new UnitFormMain.TFormMain())
+                Dialog(d => d.DialogResult = DialogResult.OK, () => typeof(UnitFormMain.TFormMain).GetMethod("SetLizenz", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, null));
+            using (TestDatenbank db = new TestDatenbank())
+            using (TFormMeinPaul f = new TFormMeinPaul())
+            {
+                f.fbCon = db.Con;
+                f.fbConRSS = db.Con;
+                f.Show();
+                SchedulerControl sched = Feld<SchedulerControl>(f, "sched");
+                sched.GoToDate(tag);
+                Dialog(d =>
+                {
+                    Feld<ListBox>(d, "lstBuchungsarten").SetSelected(0, true);
+                    Feld<Control>(d, "txtBB_Flaeche").Text = "1";
+                    Klick(d, "btnSpeichern");
+                }, () => UC.PerformBarItemClick(Feld<BarItem>(f, "btnBuchung")));
+                int id = Convert.ToInt32(db.Wert("SELECT ID FROM BUCHUNGEN"));
+                SchedulerStorage stor = Feld<SchedulerStorage>(f, "stor");
+                Appointment a = Enumerable.Range(0, stor.Appointments.Count).Select(i => stor.Appointments[i])
+                    .FirstOrDefault(x => x.Tag is TAppointmentInfo && ((TAppointmentInfo)x.Tag).at == TAppointmentType.atBodenbearbeitung && ((TAppointmentInfo)x.Tag).iID == id);
+                Assert.Equal(tag, a?.Start.Date);
+                f.Close();
+            }
+        }
+
+        // "Mappe bearbeiten" on a folder that holds a file: the folder dialog lists the file on its extension's page.
+        [Fact]
+        public void MappeMitDateiOeffnen()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                db.Wert("INSERT INTO MAPPEN (ID, BEZEICHNUNG) VALUES (1, 'Ordner')");
+                db.Wert("INSERT INTO DATEIEN (ID, LINK, BEZEICHNUNG, DATUM, TYP) VALUES (1, 'plan.pdf', 'Plan', @P0, 1)", new DateTime(2031, 3, 12));
+                db.Wert("INSERT INTO DATEIEN_MAPPEN (DATEIID, MAPPEID) VALUES (1, 1)");
+                using (TFormMeinPaul f = new TFormMeinPaul())
+                {
+                    f.fbCon = db.Con;
+                    f.fbConRSS = db.Con;
+                    f.Show();
+                    Feld<DevExpress.XtraNavBar.NavBarControl>(f, "nbMappen").SelectedLink = Feld<DevExpress.XtraNavBar.NavBarGroup>(f, "nbgMappen").ItemLinks[0];
+                    int zeilen = -1;
+                    Dialog(d => { zeilen = ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)d.Controls.Find("grdDateien_.pdf", true)[0]).MainView).RowCount; d.Close(); },
+                        () => Klick(f, "btnMappeBearbeiten"));
+                    Assert.Equal(1, zeilen);
+                    f.Close();
+                }
             }
         }
 
