@@ -27,12 +27,12 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         internal Action Changed;
-        private bool useFont, useBackColor, useForeColor;
+        private bool useFont, useBackColor, useForeColor, useTextOptions;
         public bool UseFont { get => useFont; set { useFont = value; Changed?.Invoke(); } }
         public bool UseBackColor { get => useBackColor; set { useBackColor = value; Changed?.Invoke(); } }
         public bool UseForeColor { get => useForeColor; set { useForeColor = value; Changed?.Invoke(); } }
         public bool UseBorderColor { get; set; }
-        public bool UseTextOptions { get; set; }
+        public bool UseTextOptions { get => useTextOptions; set { useTextOptions = value; Changed?.Invoke(); } }
     }
 
     /// <summary>Colours, font and text alignment; a control applies what its Use* flags switch on, and a change is passed on at once.</summary>

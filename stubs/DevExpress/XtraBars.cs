@@ -54,17 +54,19 @@ namespace DevExpress.XtraBars
             foreach (ToolStripItem m in menuItems)
             {
                 var link = (BarItemLink)m.Tag;
-                m.Text = link.Caption;
+                Image image = link.Glyph ?? ImageOf(link);
+                // An item without a caption keeps its image's room, or shows its Hint where it has no image.
+                m.Text = link.Caption != "" || image != null ? link.Caption : Hint;
                 m.Enabled = enabled;
                 m.Visible = Shown && link.Visible;
-                m.Image = Shows(link.Glyph ?? ImageOf(link));
+                m.Image = link.Caption == "" ? image : Shows(image);
                 m.ToolTipText = Hint;
             }
         }
 
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Image, object> blank = new System.Runtime.CompilerServices.ConditionalWeakTable<Image, object>();
 
-        /// <summary>The image, or null when it has no visible pixel (it would only take room in the menu).</summary>
+        /// <summary>The image, or null when it has no visible pixel (beside a caption it would only take room in the menu).</summary>
         private static Image Shows(Image image)
         {
             if (!(image is Bitmap b)) return image;

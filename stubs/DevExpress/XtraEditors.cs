@@ -205,20 +205,33 @@ namespace DevExpress.XtraEditors
         public virtual void ClosePopup() { if (inner is ComboBox c) c.DroppedDown = false; }
     }
 
-    /// <summary>A date on a DateTimePicker; EditValue is a DateTime or null (shown empty).</summary>
+    /// <summary>A date typed into the text box (taken on Enter or when the user leaves it) or picked in the MonthCalendar
+    /// that its button drops down; EditValue is a DateTime or null (shown empty).</summary>
     public class DateEdit : PopupBaseEdit
     {
+        private MonthCalendar calendar;
+        private CalendarDropDown drop;
+
+        /// <summary>A chosen day counts as a click on the drop-down's item, which on Mono also gives the keyboard back (Close() alone keeps it).</summary>
+        private sealed class CalendarDropDown : ToolStripDropDown
+        {
+            internal void Choose() { OnItemClicked(new ToolStripItemClickedEventArgs(Items[0])); Close(ToolStripDropDownCloseReason.ItemClicked); }
+        }
+
+        public DateEdit()
+        {
+            var b = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false };
+            b.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, b.ClientRectangle, ButtonState.Normal);
+            b.Click += (s, e) => ShowCalendar();
+            Controls.Add(b);
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         protected override Control CreateInner()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Short };
-            p.ValueChanged += (s, e) => { if (updating == 0) SetEditValue(p.Value.Date, true); };
-            p.CloseUp += (s, e) =>
-            {
-                if (updating == 0 && EditValue == null) SetEditValue(p.Value.Date, true);
-                if (updating == 0) { UpdateDisplay(); RaiseCloseUp(EditValue); }
-            };
-            return p;
+            var t = new TextBox();
+            t.Leave += (s, e) => Take(t.Text);
+            t.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Take(t.Text); };
+            return t;
         }
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)properties;
         protected override object Normalize(object value) => DxValue.ToDate(value);
@@ -229,20 +242,31 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
-        protected override void ShowValue(object value)
+        /// <summary>A typed date becomes EditValue, an emptied field null where null is allowed; other text shows the value again.</summary>
+        private void Take(string text)
         {
-            var p = (DateTimePicker)inner;
-            if (value is DateTime d && d >= p.MinDate && d <= p.MaxDate)
-            {
-                p.Format = DateTimePickerFormat.Short;
-                p.Value = d;
-            }
-            else
-            {
-                p.Format = DateTimePickerFormat.Custom;
-                p.CustomFormat = " ";
-            }
+            if (text == Text) return;
+            if (DateTime.TryParse(text, out DateTime d)) SetEditValue(d.Date, true);
+            else if (text.Trim() == "" && Properties.AllowNullInput != DefaultBoolean.False) SetEditValue(null, true);
+            UpdateDisplay();
         }
+
+        private void ShowCalendar()
+        {
+            if (Properties.ReadOnly || !RaiseQueryPopUp()) return;
+            if (drop == null)
+            {
+                calendar = new MonthCalendar { MaxSelectionCount = 1 };
+                drop = new CalendarDropDown { Padding = Padding.Empty };
+                drop.Items.Add(new ToolStripControlHost(calendar));
+                calendar.DateSelected += (s, e) => { SetEditValue(e.Start.Date, true); UpdateDisplay(); drop.Choose(); };
+                drop.Closed += (s, e) => RaiseCloseUp(EditValue);
+            }
+            calendar.SetDate(EditValue is DateTime v ? v : DateTime.Today);
+            drop.Show(this, 0, Height);
+        }
+
+        protected override void ShowValue(object value) => inner.Text = value is DateTime d ? d.ToShortDateString() : "";
 
         public override string Text { get => EditValue is DateTime d ? d.ToShortDateString() : ""; set => EditValue = value; }
     }
@@ -605,11 +629,19 @@ namespace DevExpress.XtraEditors
             if (!AllowFocus) SetStyle(ControlStyles.Selectable, false);
             if (Image != null && Text != "") TextImageRelation = TextImageRelation.ImageBeforeText;
         }
+        /// <summary>Mono's Button leaves out a text taller than its height less 8 pixels (the 20-pixel buttons TFormTerminErinnerung makes); DevExpress shows it.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null && TextRenderer.MeasureText(Text, Font).Height > Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class LabelControl : Label, ISupportInitialize
     {
-        public LabelControl() { AutoSize = true; Appearance.Changed = () => { if (IsHandleCreated) Appearance.ApplyTo(this); }; }
+        /// <summary>Grows with its text; text options switch that off as soon as they are set, so the designer's size stays.</summary>
+        public LabelControl() { AutoSize = true; Appearance.Changed = () => { if (Appearance.Options.UseTextOptions) AutoSize = false; if (IsHandleCreated) Appearance.ApplyTo(this); }; }
         public void BeginInit() { }
         public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -618,10 +650,16 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             Appearance.ApplyTo(this);
             if (Appearance.Options.UseTextOptions)
-            {
-                AutoSize = false;
                 TextAlign = AppearanceObject.ToContent(Appearance.TextOptions.HAlignment, Appearance.TextOptions.VAlignment);
-            }
+        }
+        /// <summary>Mono's Label leaves out a text taller than the label (lblWeatherTitle's 10 pt in 14 pixels); DevExpress shows it.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int a = (int)TextAlign;
+            if (TextRenderer.MeasureText(Text, Font).Height > Height)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter
+                    | ((a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : (a & 0x444) != 0 ? TextFormatFlags.Right : TextFormatFlags.Left));
         }
     }
 
