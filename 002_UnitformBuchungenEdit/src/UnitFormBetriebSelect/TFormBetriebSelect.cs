@@ -269,6 +269,7 @@ namespace UnitFormBetriebSelect
             this.btnLetzter.ImageIndex = 6;
             this.btnLetzter.Name = "btnLetzter";
             this.btnLetzter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLetzter_ItemClick);
+            this.BarSubItem1.Hint = "Drucken/Vorschau";
             this.BarSubItem1.Id = 9;
             this.BarSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.btnVorschau),
