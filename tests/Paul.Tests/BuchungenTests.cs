@@ -450,12 +450,7 @@ namespace Paul.Tests
             return f;
         }
 
-        // The licence as the program sets it at start-up: no key, so TFormMain.SetLizenz makes it the demo.
-        static BuchungenTests()
-        {
-            using (UnitFormMain.TFormMain m = new UnitFormMain.TFormMain())
-                Dialog(d => d.DialogResult = DialogResult.OK, () => Rufe(m, "SetLizenz"));
-        }
+        static BuchungenTests() => Demolizenz();
 
         // "Speichern & Schließen"; the text of the message that refused it, or null when the form closed with OK.
         static string Speichern(Form f)
@@ -500,8 +495,5 @@ namespace Paul.Tests
             t.Start();
             try { oeffne(); } finally { t.Dispose(); }
         }
-
-        static object Rufe(object o, string name, params object[] args) =>
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
     }
 }

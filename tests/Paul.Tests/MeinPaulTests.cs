@@ -2,7 +2,6 @@
 // their day; a deleted Termin is gone from it; a folder that holds a file opens.
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraScheduler;
@@ -23,11 +22,8 @@ namespace Paul.Tests
             DateTime tag = new DateTime(2031, 3, 12);
             string text = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (TestDatenbank db = new TestDatenbank())
-            using (TFormMeinPaul f = new TFormMeinPaul())
+            using (TFormMeinPaul f = Oeffnen(db))
             {
-                f.fbCon = db.Con;
-                f.fbConRSS = db.Con;
-                f.Show();
                 SchedulerControl sched = Feld<SchedulerControl>(f, "sched");
                 SchedulerStorage stor = Feld<SchedulerStorage>(f, "stor");
                 sched.GoToDate(tag);
@@ -62,17 +58,11 @@ namespace Paul.Tests
         public void NeueBuchungStehtAmTag()
         {
             DateTime tag = new DateTime(2031, 3, 12);
-            // The licence as the program sets it at start-up (the demo: 20 bookings).
-            using (UnitFormMain.TFormMain m = new UnitFormMain.TFormMain())
-                Dialog(d => d.DialogResult = DialogResult.OK, () => typeof(UnitFormMain.TFormMain).GetMethod("SetLizenz", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, null));
+            Demolizenz();   // the demo allows 20 bookings
             using (TestDatenbank db = new TestDatenbank())
-            using (TFormMeinPaul f = new TFormMeinPaul())
+            using (TFormMeinPaul f = Oeffnen(db))
             {
-                f.fbCon = db.Con;
-                f.fbConRSS = db.Con;
-                f.Show();
-                SchedulerControl sched = Feld<SchedulerControl>(f, "sched");
-                sched.GoToDate(tag);
+                Feld<SchedulerControl>(f, "sched").GoToDate(tag);
                 Dialog(d =>
                 {
                     Feld<ListBox>(d, "lstBuchungsarten").SetSelected(0, true);
@@ -97,11 +87,8 @@ namespace Paul.Tests
                 db.Wert("INSERT INTO MAPPEN (ID, BEZEICHNUNG) VALUES (1, 'Ordner')");
                 db.Wert("INSERT INTO DATEIEN (ID, LINK, BEZEICHNUNG, DATUM, TYP) VALUES (1, 'plan.pdf', 'Plan', @P0, 1)", new DateTime(2031, 3, 12));
                 db.Wert("INSERT INTO DATEIEN_MAPPEN (DATEIID, MAPPEID) VALUES (1, 1)");
-                using (TFormMeinPaul f = new TFormMeinPaul())
+                using (TFormMeinPaul f = Oeffnen(db))
                 {
-                    f.fbCon = db.Con;
-                    f.fbConRSS = db.Con;
-                    f.Show();
                     Feld<DevExpress.XtraNavBar.NavBarControl>(f, "nbMappen").SelectedLink = Feld<DevExpress.XtraNavBar.NavBarGroup>(f, "nbgMappen").ItemLinks[0];
                     int zeilen = -1;
                     Dialog(d => { zeilen = ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)d.Controls.Find("grdDateien_.pdf", true)[0]).MainView).RowCount; d.Close(); },
@@ -110,6 +97,14 @@ namespace Paul.Tests
                     f.Close();
                 }
             }
+        }
+
+        // Mein P.A.u.L. as TFormMain opens it, on the test's database.
+        static TFormMeinPaul Oeffnen(TestDatenbank db)
+        {
+            TFormMeinPaul f = new TFormMeinPaul { fbCon = db.Con, fbConRSS = db.Con };
+            f.Show();
+            return f;
         }
 
         static Appointment Eintrag(SchedulerStorage stor, string text, TAppointmentType at)

@@ -86,6 +86,17 @@ namespace Paul.Tests
             return -1;
         }
 
+        /// <summary>A method of the object called by name, as its event or the program calls it.</summary>
+        public static object Rufe(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        /// <summary>The licence as the program sets it at start-up: no key, so TFormMain.SetLizenz makes it the demo.</summary>
+        public static void Demolizenz()
+        {
+            using (UnitFormMain.TFormMain m = new UnitFormMain.TFormMain())
+                Dialog(d => d.DialogResult = DialogResult.OK, () => Rufe(m, "SetLizenz"));
+        }
+
         public static void Klick(Form d, string name)
         {
             ((Button)d.Controls.Find(name, true)[0]).PerformClick();
