@@ -1,10 +1,12 @@
 // Im-/Export > Aktualisierung PSM: the demo leaves the entry disabled (it needs the Start licence), so the form is
 // opened here as TFormMain's handler opens it. "Import aus Datei" reads a list of quoted fields split by '~' (row 0
 // a header, 44 columns) and writes the product with its Anbauart, Kulturart, Indikationen and Wirkstoff into the
-// PSM tables; a later list with the same product updates its rows instead of adding them again.
+// PSM tables; a later list with the same product updates its rows instead of adding them again. The list is written in
+// Windows-1252; indications are split on '|' or ';'.
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using UnitFormPSMImport;
 using Xunit;
 using static Paul.Tests.Ui;
@@ -30,7 +32,8 @@ namespace Paul.Tests
                     using (TFormPSMImport f = new TFormPSMImport())
                     {
                         f.fbCon = db.Con;
-                        File.WriteAllLines(datei, new[] { "Kopfzeile", string.Join("~", z.Select(s => "\"" + s + "\"")) });
+                        string l = string.Join("~", z.Select(s => "\"" + s + "\""));
+                        File.WriteAllLines(datei, new[] { "Kopfzeile", l, l.Replace("Obstbau", "Gemüsebau").Replace("Schorf;Mehltau", "Echter Mehltau|Septoria-Blattduerre") }, Encoding.GetEncoding(1252));
                         // the file's path typed into the file dialog, then "Import beendet"
                         Dialog(d =>
                         {
@@ -42,7 +45,9 @@ namespace Paul.Tests
                 File.Delete(datei);
                 Assert.Equal("Testmittel 50 WG|1|Fungizid", db.Wert("SELECT P.BEZEICHNUNG || '|' || P.AKTIV || '|' || W.BEZEICHNUNG FROM PSM P JOIN WIRKSTOFFBEREICHE W ON W.ID = P.WIRKSTOFFBEREICHID"));
                 Assert.Equal("Captan|500.0000|g/kg", db.Wert("SELECT W.WIRKSTOFF || '|' || W.MENGE || '|' || E.BEZEICHNUNG FROM PSM_WIRKSTOFFE W JOIN EINHEITEN E ON E.ID = W.MENGEEINHEITID"));
-                Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
+                Assert.Equal(4, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
+                Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN X JOIN INDIKATIONEN I ON I.ID = X.INDIKATIONID " +
+                    "WHERE X.ANBAUARTID = 3 AND I.BEZEICHNUNG IN ('Echter Mehltau', 'Septoria-Blattduerre')")));
                 Assert.Equal(2, Convert.ToInt32(db.Wert(
                     "SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN X JOIN PSM_ANBAUARTEN A ON A.PSMID = X.PSMID AND A.ANBAUARTID = X.ANBAUARTID " +
                     "JOIN PSM_AA_KULTURARTEN K ON K.PSMID = X.PSMID AND K.ANBAUARTID = X.ANBAUARTID AND K.KULTURARTID = X.KULTURARTID " +

@@ -179,7 +179,7 @@ namespace UnitCommon.Units
 
         public static string FileToString(string FileName)
         {
-            return File.ReadAllText(FileName, Encoding.Default);
+            return File.ReadAllText(FileName, Encoding.GetEncoding(1252));
         }
 
         public static void SaveListBoxToFile(ListBox List, string FileName)

@@ -1670,7 +1670,7 @@ namespace UnitFormPSMImport
 			TStringList tslIndikationen = null;
 			// Indications are split on '|' when one is present and on ';' otherwise. A field with
 			// no separator becomes a single indication.
-			if (Borland.Vcl.Units.StrUtils.PosEx(((TStrings) tsLine).get_Strings(4), "|", 1) > 0)
+			if (Borland.Vcl.Units.StrUtils.PosEx("|", ((TStrings) tsLine).get_Strings(4), 1) > 0)
 			{
 				tslIndikationen = UnitCommon.Units.UnitCommon.Split(((TStrings) tsLine).get_Strings(4), '|', false, false);
 			}
