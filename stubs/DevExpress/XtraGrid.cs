@@ -70,7 +70,7 @@ namespace DevExpress.XtraGrid
             RowsRemoved += (s, e) => CheckFocusLater();
             CellFormatting += (s, e) => (mainView as ColumnView)?.FormatCell(e);
             CellClick += (s, e) => (mainView as ColumnView)?.CellClicked(e.RowIndex, e.ColumnIndex, false);
-            CellDoubleClick += (s, e) => (mainView as ColumnView)?.CellClicked(e.RowIndex, e.ColumnIndex, true);
+            CellDoubleClick += (s, e) => (mainView as ColumnView)?.CellDoubleClicked(e.RowIndex, e.ColumnIndex);
             EditingControlShowing += (s, e) => (mainView as ColumnView)?.EditorShown(e.Control);
             // A click outside the view saves the focused row (a row added with AddNewRow too) to the data source.
             Leave += (s, e) => { if (IsCurrentCellInEditMode) EndEdit(); Manager?.EndCurrentEdit(); };
@@ -350,8 +350,9 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>Editable in the grid: view editable, column allows it, editor not read-only.</summary>
         internal bool CanEdit => view != null && view.Editable && OptionsColumn.AllowEdit && !OptionsColumn.ReadOnly && !(columnEdit?.ReadOnly ?? false);
 
-        /// <summary>Check and lookup cells are edited by the view itself (click toggles, a drop-down list picks), not by the DataGridView.</summary>
-        internal bool OwnEditor => columnEdit is RepositoryItemCheckEdit || columnEdit is RepositoryItemLookUpEdit;
+        /// <summary>Check, lookup and text-less combo cells are edited by the view itself (click toggles, a drop-down list picks), not by the DataGridView.</summary>
+        internal bool OwnEditor => columnEdit is RepositoryItemCheckEdit || columnEdit is RepositoryItemLookUpEdit
+            || (columnEdit as RepositoryItemComboBox)?.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
 
         internal DataGridViewColumn CreateGridColumn(bool editable, bool autoWidth)
         {
@@ -594,8 +595,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int[] GetSelectedRows()
         {
             if (Grid == null) return new int[0];
-            if (!Grid.MultiSelect)
-                return IsDataRow(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
+            if (!Grid.MultiSelect)   // the focused row, a begun new-item row too
+                return GetRow(FocusedRowHandle) != null ? new[] { FocusedRowHandle } : new int[0];
             var rows = new SortedSet<int>(Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             foreach (DataGridViewCell c in Grid.SelectedCells) rows.Add(c.RowIndex);
             if (rows.Count == 0 && IsDataRow(FocusedRowHandle)) rows.Add(FocusedRowHandle);
@@ -719,7 +720,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        // --- the view's own cell editors: check cells toggle on click, lookup cells pick from a drop-down list ------
+        // --- the view's own cell editors: check cells toggle on click, lookup and text-less combo cells pick from a drop-down list
         private ComboBox lookupBox;
         private GridColumn ownColumn;
         private int ownRow;
@@ -734,8 +735,15 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (!popup) ChangeOwnValue(row, c, DxValue.Same(GetRowCellValue(row, c), ce.ValueChecked) ? ce.ValueUnchecked : ce.ValueChecked);
             }
-            else if (c.ColumnEdit is RepositoryItemLookUpEdit le) ShowLookup(row, c, le);
+            else if (c.OwnEditor) ShowLookup(row, c, c.ColumnEdit as RepositoryItemLookUpEdit);
             else if (popup && c.ColumnEdit is RepositoryItemPopupBase pb) pb.RaiseQueryPopUp(ActiveEditor, new CancelEventArgs());
+        }
+
+        /// <summary>A read-only editor is still shown, so a double-click on its cell raises its DoubleClick.</summary>
+        internal void CellDoubleClicked(int row, int col)
+        {
+            if (row >= 0 && col >= 0 && Editable && (Grid.Columns[col].Tag as GridColumn)?.ColumnEdit is RepositoryItem r && r.ReadOnly) r.RaiseDoubleClick(ActiveEditor, EventArgs.Empty);
+            else CellClicked(row, col, true);
         }
 
         /// <summary>Raises the editor's EditValueChanged (ActiveEditor shows the new value), then writes the value to the row.</summary>
@@ -760,9 +768,11 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             ownRow = row; ownColumn = c;
             lookupBox.DataSource = null;
-            lookupBox.DisplayMember = le.DisplayMember;
+            lookupBox.Items.Clear();
+            lookupBox.DisplayMember = le?.DisplayMember ?? "";
             lookupBox.ValueMember = "";
-            lookupBox.DataSource = le.DataSource is DataTable t ? new DataView(t) : le.DataSource;
+            if (le != null) lookupBox.DataSource = le.DataSource is DataTable t ? new DataView(t) : le.DataSource;
+            else lookupBox.Items.AddRange(((RepositoryItemComboBox)c.ColumnEdit).Items.ToArray());
             object current = GetRowCellValue(row, c);
             lookupBox.SelectedIndex = lookupBox.Items.Cast<object>().ToList().FindIndex(i => DxValue.Same(ItemValue(i), current));
             int col = Grid.Columns.Cast<DataGridViewColumn>().First(x => x.Tag == c).Index;
@@ -770,7 +780,7 @@ namespace DevExpress.XtraGrid.Views.Base
             lookupBox.Visible = true;
             lookupBox.BringToFront();
             lookupBox.Focus();
-            le.RaiseEnter(ActiveEditor, EventArgs.Empty);
+            c.ColumnEdit.RaiseEnter(ActiveEditor, EventArgs.Empty);
         }
 
         private object ItemValue(object item)
