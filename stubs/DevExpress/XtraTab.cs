@@ -99,7 +99,14 @@ namespace DevExpress.XtraTab
             }
             if (pendingSelected != null && shown.Contains(pendingSelected)) keep = pendingSelected;
             if (keep != null && shown.Contains(keep) && SelectedTab != keep) SelectedTab = keep;
+            FitHeaders();
         }
+
+        /// <summary>Mono wraps left headers one header late and cuts off the one past the bottom: headers that don't fit
+        /// in one column go into one row on top, which Mono scrolls with arrow buttons.</summary>
+        private void FitHeaders() { if (Alignment == TabAlignment.Left && RowCount > 1) Multiline = false; }
+        protected override void CreateHandle() { base.CreateHandle(); FitHeaders(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeaders(); }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
