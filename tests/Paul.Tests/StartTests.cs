@@ -95,6 +95,22 @@ namespace Paul.Tests
             }
         }
 
+        // Start on a database that is not Paul's (no generator VERSION): after its message Paul ends, the start goes no further.
+        [Fact]
+        public void StartAufFremderDatenbankEndetNachDerMeldung()
+        {
+            using (var db = new TestDatenbank())
+            using (TFormMain f = new TFormMain())
+            {
+                db.Con.Close();
+                FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+                FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase("DataSource=localhost;User=SYSDBA;Password=masterkey;Database=" + db.Datei, overwrite: true);
+                Ui.Dialoge(() => f.Show(), d => { Assert.Equal("Datenbankversion", d.Text); d.Close(); });
+                Application.DoEvents();
+                Assert.True(f.IsDisposed);
+            }
+        }
+
         // Tip of the day: the start shows the bubble with the one tip in the database.
         [Fact]
         public void TippDesTagesErscheintBeimStart()

@@ -100,7 +100,10 @@ public partial class TFormMain : Form
       {
         // Datenbankversion prüfen
         if (!global::UnitCommon.Units.UnitCommon.CheckDatabaseVersion(fbCon))
-          Application.Exit();
+        {
+          BeginInvoke(new MethodInvoker(Application.Exit));
+          return;
+        }
 
         // Prüfung, ob Datenbanksicherung erfolgt ist
         CheckBackup();
