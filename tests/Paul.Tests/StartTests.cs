@@ -104,7 +104,7 @@ namespace Paul.Tests
             {
                 db.Con.Close();
                 FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
-                FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase("DataSource=localhost;User=SYSDBA;Password=masterkey;Database=" + db.Datei, overwrite: true);
+                FirebirdSql.Data.FirebirdClient.FbConnection.CreateDatabase(db.Con.ConnectionString, overwrite: true);
                 Ui.Dialoge(() => f.Show(), d => { Assert.Equal("Datenbankversion", d.Text); d.Close(); });
                 Application.DoEvents();
                 Assert.True(f.IsDisposed);
