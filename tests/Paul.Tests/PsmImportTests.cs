@@ -2,7 +2,7 @@
 // opened here as TFormMain's handler opens it. "Import aus Datei" reads a list of quoted fields split by '~' (row 0
 // a header, 44 columns) and writes the product with its Anbauart, Kulturart, Indikationen and Wirkstoff into the
 // PSM tables; a later list with the same product updates its rows instead of adding them again. The list is written in
-// Windows-1252; indications are split on '|' or ';'.
+// Windows-1252; indications are split on '|' or ';'. A line that fails is reported in PSMImport.log.
 using System;
 using System.IO;
 using System.Linq;
@@ -33,7 +33,7 @@ namespace Paul.Tests
                     {
                         f.fbCon = db.Con;
                         string l = string.Join("~", z.Select(s => "\"" + s + "\""));
-                        File.WriteAllLines(datei, new[] { "Kopfzeile", l, l.Replace("Obstbau", "Gemüsebau").Replace("Schorf;Mehltau", "Echter Mehltau|Septoria-Blattduerre") }, Encoding.GetEncoding(1252));
+                        File.WriteAllLines(datei, new[] { "Kopfzeile", l, l.Replace("Obstbau", "Gemüsebau").Replace("Schorf;Mehltau", "Echter Mehltau|Septoria-Blattduerre"), l.Replace(z[35], "31.13.2031") }, Encoding.GetEncoding(1252));
                         // the file's path typed into the file dialog, then "Import beendet"
                         Dialog(d =>
                         {
@@ -43,6 +43,8 @@ namespace Paul.Tests
                     }
                 }
                 File.Delete(datei);
+                // the refused line's message stands in the log, written in Windows-1252
+                Assert.Contains("'31.13.2031' ist kein gültiges Datum", File.ReadAllText(UnitCommon.Units.UnitCommon.GetApplicationDataPath() + "PSMImport.log", Encoding.GetEncoding(1252)));
                 Assert.Equal("Testmittel 50 WG|1|Fungizid", db.Wert("SELECT P.BEZEICHNUNG || '|' || P.AKTIV || '|' || W.BEZEICHNUNG FROM PSM P JOIN WIRKSTOFFBEREICHE W ON W.ID = P.WIRKSTOFFBEREICHID"));
                 Assert.Equal("Captan|500.0000|g/kg", db.Wert("SELECT W.WIRKSTOFF || '|' || W.MENGE || '|' || E.BEZEICHNUNG FROM PSM_WIRKSTOFFE W JOIN EINHEITEN E ON E.ID = W.MENGEEINHEITID"));
                 Assert.Equal(4, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));

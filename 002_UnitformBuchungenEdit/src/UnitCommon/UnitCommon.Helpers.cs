@@ -187,7 +187,7 @@ namespace UnitCommon.Units
             StringBuilder sb = new StringBuilder();
             foreach (object o in List.Items)
                 sb.AppendLine(ConvertString(o));
-            File.WriteAllText(FileName, sb.ToString(), Encoding.Default);
+            File.WriteAllText(FileName, sb.ToString(), Encoding.GetEncoding(1252));
         }
 
         /// <summary>
