@@ -424,6 +424,31 @@ namespace Paul.Tests
             }
         }
 
+        // A booking on two Sätze whose crop has no harvest unit: leaving the plot grid looks up the unit for each Satz row.
+        [Fact]
+        public void BuchungAufZweiSaetzen()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                Stammdaten(db);
+                Satz(db);
+                db.Wert("INSERT INTO PARZELLEN (ID, AKTIV, BETRIEBID, BEZEICHNUNG, FLAECHE, NR) VALUES (2, 1, 1, 'Acker Süd', 1, 2)");
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_PFLANZUNG, P_KULTURART_SORTEID, P_GUELTIGAB, P_FLAECHE, P_ANZAHL, P_SATZ, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 8, 1, 1, @P0, 1, 2000, 'S2', 0)",
+                    new DateTime(2020, 1, 2), 2020);
+                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 2, 8)");
+                using (TFormBuchungenEdit f = Neu(db))
+                {
+                    Feld<ListBox>(f, "lstBuchungsarten").SetSelected(0, true);
+                    Feld<Control>(f, "txtBB_Flaeche").Text = "1";
+                    SatzWaehlen(f);
+                    SatzWaehlen(f, 1);
+                    Rufe(f, "grdParzellen_Leave", null, EventArgs.Empty);
+                    Assert.Null(Speichern(f));
+                }
+                Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM BUCHUNGEN_PARZELLEN WHERE QSID IN (7, 8) AND BUCHUNGID = GEN_ID(ID_BUCHUNGEN, 0)")));
+            }
+        }
+
         // A Pflanzung (Satz "S1", QS number 7) of Weizen on the whole plot, from 2020 on (TFormBuchungenKulturenSelect
         // offers the crops of plantings valid today).
         static void Satz(TestDatenbank db)
@@ -433,13 +458,13 @@ namespace Paul.Tests
             db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
         }
 
-        // A new row in the plot grid set to "Satz"; the double-click opens TFormSaetzeSelect, where the first Satz is chosen.
-        static void SatzWaehlen(TFormBuchungenEdit f)
+        // A new row in the plot grid set to "Satz"; the double-click opens TFormSaetzeSelect, where a Satz (the first) is chosen.
+        static void SatzWaehlen(TFormBuchungenEdit f, int zeile = 0)
         {
             GridView gv = Feld<GridView>(f, "gvBuchungen_Parzellen");
             gv.AddNewRow();
             gv.SetFocusedRowCellValue("ParzelleSatz", "Satz");
-            Dialog(d => { Feld<GridView>(d, "gvBelegungen").FocusedRowHandle = 0; Klick(d, "btnOk"); },
+            Dialog(d => { Feld<GridView>(d, "gvBelegungen").FocusedRowHandle = zeile; Klick(d, "btnOk"); },
                 () => Rufe(f, "txtBuchungen_Parzellen_ParzelleBezeichnung_DoubleClick", null, EventArgs.Empty));
         }
 

@@ -110,8 +110,7 @@ namespace UnitformBuchungenEdit
                     if ((dtBuchungen_Parzellen.Rows[i].RowState != DataRowState.Deleted) && (UnitCommon.Units.UnitCommon.ConvertString(dtBuchungen_Parzellen.Rows[i]["ParzelleSatz"]) == "Satz"))
                     {
                         cmd.CommandText = "select e.einheit from buchungen b left outer join kulturarten_sorten ks on (ks.id = b.p_kulturart_sorteid) left outer join kulturarten k on (k.id = ks.kulturartid) left outer join einheiten e on (e.id = k.ernteeinheitid)WHERE b.ID = @ID";
-                        // The parameter is added on every pass without clearing the collection, so
-                        // a second qualifying row adds a second @ID to the command.
+                        cmd.Parameters.Clear();
                         cmd.Parameters.Add("@ID", FbDbType.Integer).Value = dtBuchungen_Parzellen.Rows[i]["BuchungID"];
                         dr = cmd.ExecuteReader();
                         if (dr.Read())
