@@ -515,6 +515,14 @@ namespace Paul.Units {
     public static void Main() {
       // Runs the message loop with the main form. The call returns, and the program ends, when
       // that form closes.
+      // An exception that reaches the loop shows the exception dialog, as .NET does on Windows:
+      // Continue goes on, Quit ends the program. Exit, not Application.Exit, because Mono's one
+      // quit message would end only the innermost of nested modal loops.
+      Application.ThreadException += (sender, e) => {
+        using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+          if (dialog.ShowDialog() == DialogResult.Abort)
+            Environment.Exit(0);
+      };
       Application.Run(new UnitFormMain.TFormMain());
     }
   }
