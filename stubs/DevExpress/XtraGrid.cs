@@ -742,7 +742,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>A read-only editor is still shown, so a double-click on its cell raises its DoubleClick.</summary>
         internal void CellDoubleClicked(int row, int col)
         {
-            if (row >= 0 && col >= 0 && Editable && (Grid.Columns[col].Tag as GridColumn)?.ColumnEdit is RepositoryItem r && r.ReadOnly) r.RaiseDoubleClick(ActiveEditor, EventArgs.Empty);
+            if (row >= 0 && col >= 0 && Editable && (Grid.Columns[col].Tag as GridColumn)?.ColumnEdit is RepositoryItem r && r.ReadOnly) RaiseOnRow(row, () => r.RaiseDoubleClick(ActiveEditor, EventArgs.Empty));
             else CellClicked(row, col, true);
         }
 
@@ -751,8 +751,18 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (Grid.Rows[row].IsNewRow && Grid.Rows[row].DataBoundItem == null) return;   // the new-item row takes values once begun
             ownRow = row; ownColumn = c; ownValue = value; ownActive = true;
-            try { c.ColumnEdit.RaiseEditValueChanged(ActiveEditor, EventArgs.Empty); }
+            try { RaiseOnRow(row, () => c.ColumnEdit.RaiseEditValueChanged(ActiveEditor, EventArgs.Empty)); }
             finally { if (ownActive) PostEditor(); ownActive = false; }
+        }
+
+        /// <summary>Raises an editor event of a row. A begun new-item row whose list row the handlers ended becomes an ordinary
+        /// row with a fresh new-item row below, bound anew: Mono's DataGridView gives that list row a second grid row without
+        /// item, which would stand in for the new-item row and leave the next one unbegun.</summary>
+        private void RaiseOnRow(int row, Action raise)
+        {
+            var begun = Grid.Rows[row].IsNewRow ? Grid.Rows[row].DataBoundItem as DataRowView : null;
+            raise();
+            if (begun != null && !begun.IsNew) gridControl.RefreshDataSource();
         }
 
         private void ShowLookup(int row, GridColumn c, RepositoryItemLookUpEdit le)
