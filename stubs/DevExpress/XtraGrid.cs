@@ -72,8 +72,9 @@ namespace DevExpress.XtraGrid
             CellClick += (s, e) => (mainView as ColumnView)?.CellClicked(e.RowIndex, e.ColumnIndex, false);
             CellDoubleClick += (s, e) => (mainView as ColumnView)?.CellDoubleClicked(e.RowIndex, e.ColumnIndex);
             EditingControlShowing += (s, e) => (mainView as ColumnView)?.EditorShown(e.Control);
-            // A click outside the view saves the focused row (a row added with AddNewRow too) to the data source.
-            Leave += (s, e) => { if (IsCurrentCellInEditMode) EndEdit(); Manager?.EndCurrentEdit(); };
+            // A click outside the view saves the focused row (a row added with AddNewRow too) to the data source; a begun
+            // new-item row so saved is bound anew, as in ColumnView.RaiseOnRow.
+            Leave += (s, e) => { if (IsCurrentCellInEditMode) EndEdit(); var begun = CurrentRow?.IsNewRow == true ? CurrentRow.DataBoundItem as DataRowView : null; Manager?.EndCurrentEdit(); if (begun != null && !begun.IsNew) Rebind(); };
             ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) (mainView as GridView)?.RaiseFilterPopup(Columns[e.ColumnIndex].Tag as GridColumn); };
             KeyDown += (s, e) =>
             {
