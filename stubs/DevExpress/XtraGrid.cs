@@ -73,8 +73,8 @@ namespace DevExpress.XtraGrid
             CellDoubleClick += (s, e) => (mainView as ColumnView)?.CellDoubleClicked(e.RowIndex, e.ColumnIndex);
             EditingControlShowing += (s, e) => (mainView as ColumnView)?.EditorShown(e.Control);
             // A click outside the view saves the focused row (a row added with AddNewRow too) to the data source; a begun
-            // new-item row so saved is bound anew, as in ColumnView.RaiseOnRow.
-            Leave += (s, e) => { if (IsCurrentCellInEditMode) EndEdit(); var begun = CurrentRow?.IsNewRow == true ? CurrentRow.DataBoundItem as DataRowView : null; Manager?.EndCurrentEdit(); if (begun != null && !begun.IsNew) Rebind(); };
+            // new-item row so saved (or dropped, still untouched) is bound anew, as in ColumnView.RaiseOnRow.
+            Leave += (s, e) => { var begun = BegunNewRow; if (IsCurrentCellInEditMode) EndEdit(); if (!DropUntouched(begun)) Manager?.EndCurrentEdit(); if (begun != null && !begun.IsNew) Rebind(); };
             ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) (mainView as GridView)?.RaiseFilterPopup(Columns[e.ColumnIndex].Tag as GridColumn); };
             KeyDown += (s, e) =>
             {
@@ -246,6 +246,27 @@ namespace DevExpress.XtraGrid
         {
             if (Manager != null && Manager.Position >= 0 && Manager.Current is DataRowView v && v.IsNew) return;
             base.OnUserAddedRow(e);
+        }
+
+        /// <summary>The list row of the focused new-item row, once begun.</summary>
+        private DataRowView BegunNewRow => CurrentRow?.IsNewRow == true ? CurrentRow.DataBoundItem as DataRowView : null;
+
+        /// <summary>Drops a begun new-item row that still holds only its defaults (true then): DevExpress adds no row for a
+        /// new-item row left with nothing entered, and ending it fails on a NOT NULL column.</summary>
+        private static bool DropUntouched(DataRowView begun)
+        {
+            if (begun == null || !begun.IsNew || begun.Row.Table.Columns.Cast<DataColumn>().Any(c => !Equals(begun.Row[c], c.DefaultValue))) return false;
+            begun.CancelEdit();
+            return true;
+        }
+
+        /// <summary>Mono's DataGridView ends the list row of a begun new-item row when another row takes the focus (it
+        /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            var begun = rowIndex != CurrentCellAddress.Y ? BegunNewRow : null;
+            if (begun != null && (!IsCurrentCellInEditMode || EndEdit()) && DropUntouched(begun)) Rebind();
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
         protected override void OnBindingContextChanged(EventArgs e)
