@@ -433,9 +433,7 @@ namespace Paul.Tests
                 Stammdaten(db);
                 Satz(db);
                 db.Wert("INSERT INTO PARZELLEN (ID, AKTIV, BETRIEBID, BEZEICHNUNG, FLAECHE, NR) VALUES (2, 1, 1, 'Acker Süd', 1, 2)");
-                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_PFLANZUNG, P_KULTURART_SORTEID, P_GUELTIGAB, P_FLAECHE, P_ANZAHL, P_SATZ, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 8, 1, 1, @P0, 1, 2000, 'S2', 0)",
-                    new DateTime(2020, 1, 2), 2020);
-                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 2, 8)");
+                Satz(db, 2, 8, "S2");
                 using (TFormBuchungenEdit f = Neu(db))
                 {
                     Feld<ListBox>(f, "lstBuchungsarten").SetSelected(0, true);
@@ -449,13 +447,13 @@ namespace Paul.Tests
             }
         }
 
-        // A Pflanzung (Satz "S1", QS number 7) of Weizen on the whole plot, from 2020 on (TFormBuchungenKulturenSelect
-        // offers the crops of plantings valid today).
-        static void Satz(TestDatenbank db)
+        // A Pflanzung (Satz "S1", QS number 7, on plot 1 unless told otherwise) of 2.5 ha Weizen, from 2020 on
+        // (TFormBuchungenKulturenSelect offers the crops of plantings valid today).
+        static void Satz(TestDatenbank db, int parzelle = 1, int qs = 7, string satz = "S1")
         {
-            db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_PFLANZUNG, P_KULTURART_SORTEID, P_GUELTIGAB, P_FLAECHE, P_ANZAHL, P_SATZ, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 7, 1, 1, @P0, 2.5, 5000, 'S1', 0)",
-                new DateTime(2020, 1, 2), 2020);
-            db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
+            db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_PFLANZUNG, P_KULTURART_SORTEID, P_GUELTIGAB, P_FLAECHE, P_ANZAHL, P_SATZ, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, @P2, 1, 1, @P0, 2.5, 5000, @P3, 0)",
+                new DateTime(2020, 1, 2), 2020, qs, satz);
+            db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), @P0, @P1)", parzelle, qs);
         }
 
         // A new row in the plot grid set to "Satz"; the double-click opens TFormSaetzeSelect, where a Satz (the first) is chosen.
