@@ -63,7 +63,8 @@ namespace DevExpress.XtraGrid
             BackgroundColor = SystemColors.Window;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             MultiSelect = false;
-            DataError += (s, e) => e.ThrowException = false;
+            // A value the data row refuses is reported (as DevExpress does), the editor stays open; display errors are not.
+            DataError += (s, e) => e.ThrowException = (e.Context & DataGridViewDataErrorContexts.Commit) != 0;
             CurrentCellChanged += (s, e) => (mainView as ColumnView)?.CheckFocusedRow();
             DataBindingComplete += (s, e) => CheckFocusLater();
             RowsAdded += (s, e) => CheckFocusLater();
@@ -261,12 +262,26 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>Mono's DataGridView ends the list row of a begun new-item row when another row takes the focus (it
-        /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.</summary>
+        /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.
+        /// A row its list refuses to end (a NOT NULL column left empty) keeps the focus, as in DevExpress, and the error goes on to the caller.</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             var begun = rowIndex != CurrentCellAddress.Y ? BegunNewRow : null;
             if (begun != null && (!IsCurrentCellInEditMode || EndEdit()) && DropUntouched(begun)) Rebind();
-            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            int column = CurrentCellAddress.X, position = Manager?.Position ?? -1;
+            var pending = position >= 0 && position < Manager.Count ? Manager.List[position] as DataRowView : null;
+            if (pending?.IsNew != true) pending = null;
+            try
+            {
+                bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                if (pending != null && !pending.IsNew) CheckFocusLater();   // the grid row Mono adds for the ended list row goes
+                return moved;
+            }
+            catch (DataException) when (column >= 0 && position >= 0 && position < Rows.Count)
+            {
+                CurrentCell = Rows[position].Cells[column];
+                throw;
+            }
         }
 
         protected override void OnBindingContextChanged(EventArgs e)
