@@ -227,6 +227,15 @@ namespace DevExpress.XtraGrid
             sorted.SortIndex = 0;
         }
 
+        /// <summary>A click on a row's header (indicator) focuses that row, as in DevExpress; Mono's DataGridView only selects it.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && hit.RowIndex != CurrentCellAddress.Y && !IsCurrentCellInEditMode && mainView is ColumnView view)
+                view.FocusedRowHandle = hit.RowIndex;
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -652,16 +661,22 @@ namespace DevExpress.XtraGrid.Views.Base
             if (newRow is DataRowView v && (v.IsNew || v.Row.RowState == DataRowState.Detached)) return v;
             return null;
         }
-        public void DeleteRow(int rowHandle)
+        public void DeleteRow(int rowHandle) => DeleteRows(new[] { rowHandle });
+        public void DeleteSelectedRows() => DeleteRows(GetSelectedRows());
+
+        /// <summary>The DataGridView's own new-item row is taken away meanwhile (unless it is focused): Mono's DataGridView gives the
+        /// focus of a deleted row to the next row, and a new-item row so focused begins a blank list row; without it the row before takes it.</summary>
+        private void DeleteRows(int[] rowHandles)
         {
-            object row = GetRow(rowHandle);
-            if (row is DataRowView r) r.Delete();
-            else if (row != null) gridControl?.Manager?.List.Remove(row);
-        }
-        public void DeleteSelectedRows()
-        {
-            foreach (object row in GetSelectedRows().Select(GetRow).ToList())
-                if (row is DataRowView r) r.Delete(); else if (row != null) gridControl?.Manager?.List.Remove(row);
+            List<object> rows = rowHandles.Select(GetRow).ToList();
+            bool userRow = Grid != null && Grid.AllowUserToAddRows && Grid.CurrentRow?.IsNewRow != true;
+            if (userRow) Grid.AllowUserToAddRows = false;
+            try
+            {
+                foreach (object row in rows)
+                    if (row is DataRowView r) r.Delete(); else if (row != null) gridControl?.Manager?.List.Remove(row);
+            }
+            finally { if (userRow) Grid.AllowUserToAddRows = true; }
         }
 
         // --- editing ---------------------------------------------------------------------
