@@ -261,13 +261,37 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>Mono's DataGridView ends the list row of a begun new-item row when another row takes the focus (it
-        /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.</summary>
+        /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.
+        /// Return in a begun new-item row (Mono's EndEdit) makes it an ordinary row without ending its list row, so the
+        /// new-item row it moves to stays unbegun (OnUserAddedRow): that list row is ended, the rows bound anew and the
+        /// new-item row entered again, as after a click.</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             var begun = rowIndex != CurrentCellAddress.Y ? BegunNewRow : null;
             if (begun != null && (!IsCurrentCellInEditMode || EndEdit()) && DropUntouched(begun)) Rebind();
-            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            bool done;
+            moving++;
+            try { done = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+            finally { moving--; }
+            if (moving == 0 && CurrentRow?.IsNewRow == true && CurrentRow.DataBoundItem == null && Manager?.Position >= 0 && Manager.Current is DataRowView ended && ended.IsNew)
+            {
+                int col = CurrentCell.ColumnIndex, row = Manager.Position;
+                try { if (!DropUntouched(ended)) Manager.EndCurrentEdit(); }
+                catch (Exception ex)   // a row that cannot be ended keeps the focus, to be completed
+                {
+                    CurrentCell = Rows[row].Cells[col];
+                    var error = new DataGridViewDataErrorEventArgs(ex, col, row, DataGridViewDataErrorContexts.Commit);
+                    OnDataError(false, error);
+                    if (error.ThrowException) throw;
+                    return done;
+                }
+                Rebind();
+                CurrentCell = Rows[Rows.Count - 1].Cells[col];
+            }
+            return done;
         }
+
+        private int moving;
 
         protected override void OnBindingContextChanged(EventArgs e)
         {
