@@ -272,7 +272,10 @@ namespace DevExpress.XtraGrid
 
         /// <summary>Mono's DataGridView ends the list row of a begun new-item row when another row takes the focus (it
         /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.
-        /// A row its list refuses to end (a NOT NULL column left empty) keeps the focus, as in DevExpress, and the error goes on to the caller.</summary>
+        /// A row its list refuses to end (a NOT NULL column left empty) keeps the focus, as in DevExpress, and the error goes on to the caller.
+        /// Return in a begun new-item row (Mono's EndEdit) makes it an ordinary row without ending its list row, so the
+        /// new-item row it moves to stays unbegun (OnUserAddedRow): that list row is ended, the rows bound anew and the
+        /// new-item row entered again, as after a click.</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             var begun = rowIndex != CurrentCellAddress.Y ? BegunNewRow : null;
@@ -280,10 +283,18 @@ namespace DevExpress.XtraGrid
             int column = CurrentCellAddress.X, position = Manager?.Position ?? -1;
             var pending = position >= 0 && position < Manager.Count ? Manager.List[position] as DataRowView : null;
             if (pending?.IsNew != true) pending = null;
+            moving++;
             try
             {
                 bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
                 if (pending != null && !pending.IsNew) CheckFocusLater();   // the grid row Mono adds for the ended list row goes
+                if (moving == 1 && CurrentRow?.IsNewRow == true && CurrentRow.DataBoundItem == null && Manager?.Position >= 0 && Manager.Current is DataRowView ended && ended.IsNew)
+                {
+                    int col = CurrentCell.ColumnIndex;
+                    if (!DropUntouched(ended)) Manager.EndCurrentEdit();
+                    Rebind();
+                    CurrentCell = Rows[Rows.Count - 1].Cells[col];
+                }
                 return moved;
             }
             catch (DataException) when (column >= 0 && position >= 0 && position < Rows.Count)
@@ -291,7 +302,10 @@ namespace DevExpress.XtraGrid
                 CurrentCell = Rows[position].Cells[column];
                 throw;
             }
+            finally { moving--; }
         }
+
+        private int moving;
 
         protected override void OnBindingContextChanged(EventArgs e)
         {
