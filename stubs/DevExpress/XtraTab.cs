@@ -61,6 +61,8 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         private XtraTabPage lastSelected, pendingSelected;
+        /// <summary>Holds the hidden pages beside this control, so a walk of Controls still reaches their controls.</summary>
+        private readonly Control hidden = new Control { Visible = false };
         public event TabPageChangedEventHandler SelectedPageChanged;
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
@@ -82,15 +84,15 @@ namespace DevExpress.XtraTab
             }
         }
 
-        internal void RemoveShown(XtraTabPage page) { if (base.TabPages.Contains(page)) base.TabPages.Remove(page); }
+        internal void RemoveShown(XtraTabPage page) { if (base.TabPages.Contains(page)) base.TabPages.Remove(page); hidden.Controls.Remove(page); }
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); hidden.Parent = Parent; }
 
         /// <summary>Shows exactly the visible pages, in the order of TabPages.</summary>
         internal void SyncPages()
         {
             var shown = TabPages.Where(p => p.PageVisible).ToList();
             XtraTabPage keep = SelectedTabPage;
-            for (int i = base.TabPages.Count - 1; i >= 0; i--)
-                if (!shown.Contains(base.TabPages[i])) base.TabPages.RemoveAt(i);
+            foreach (var p in TabPages) if (!p.PageVisible) hidden.Controls.Add(p);
             for (int i = 0; i < shown.Count; i++)
             {
                 if (i < base.TabPages.Count && base.TabPages[i] == shown[i]) continue;
