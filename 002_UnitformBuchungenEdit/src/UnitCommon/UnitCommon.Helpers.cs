@@ -296,11 +296,12 @@ namespace UnitCommon.Units
         }
 
         /// <summary>
-        /// Bilder und Symbole (Kalender) liegen im Unterordner Res des Programmordners.
+        /// Bilder und Symbole (Kalender) liegen im Unterordner Res des Programmordners (mit dem Trenner des Systems,
+        /// da Bitmap die Datei ohne Mono's IOMAP öffnet).
         /// </summary>
         public static string GetResPath()
         {
-            return Application.StartupPath + "\\Res\\";
+            return Path.Combine(Application.StartupPath, "Res") + Path.DirectorySeparatorChar;
         }
 
         /// <summary>
