@@ -254,7 +254,7 @@ namespace DevExpress.XtraGrid
         /// column; only the first add is made.</summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            if (Manager != null && Manager.Position >= 0 && Manager.Current is DataRowView v && v.IsNew) return;
+            if (dropping || Manager != null && Manager.Position >= 0 && Manager.Current is DataRowView v && v.IsNew) return;
             base.OnUserAddedRow(e);
         }
 
@@ -262,13 +262,17 @@ namespace DevExpress.XtraGrid
         private DataRowView BegunNewRow => CurrentRow?.IsNewRow == true ? CurrentRow.DataBoundItem as DataRowView : null;
 
         /// <summary>Drops a begun new-item row that still holds only its defaults (true then): DevExpress adds no row for a
-        /// new-item row left with nothing entered, and ending it fails on a NOT NULL column.</summary>
-        private static bool DropUntouched(DataRowView begun)
+        /// new-item row left with nothing entered, and ending it fails on a NOT NULL column. Mono moves the focus off the grid row
+        /// that goes and may enter the new-item row meanwhile; no list row is begun for that (OnUserAddedRow).</summary>
+        private bool DropUntouched(DataRowView begun)
         {
             if (begun == null || !begun.IsNew || begun.Row.Table.Columns.Cast<DataColumn>().Any(c => !Equals(begun.Row[c], c.DefaultValue))) return false;
-            begun.CancelEdit();
+            dropping = true;
+            try { begun.CancelEdit(); } finally { dropping = false; }
             return true;
         }
+
+        private bool dropping;
 
         /// <summary>Mono's DataGridView ends the list row of a begun new-item row when another row takes the focus (it
         /// cancels it only while no cell editor of the row was closed); an untouched one is dropped first and the rows bound anew.
