@@ -307,6 +307,14 @@ namespace DevExpress.XtraGrid
 
         private int moving;
 
+        /// <summary>Mono runs a key (Return, Tab) before its message dispatch, outside the guard that shows a click's error: a row error
+        /// from a key goes to the exception dialog too, and does not end the form's modal loop.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            try { return base.ProcessDialogKey(keyData); }
+            catch (DataException ex) { Application.OnThreadException(ex); return true; }
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
             base.OnBindingContextChanged(e);
