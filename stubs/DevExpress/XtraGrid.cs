@@ -140,10 +140,15 @@ namespace DevExpress.XtraGrid
             int current = CurrentCell?.RowIndex ?? -1;
             object source = base.DataSource;
             if (view != null) view.ignoreFocus++;
-            try { CurrentCell = null; base.DataSource = null; base.DataSource = source; }
+            try { CurrentCell = null; newRowEditing?.SetValue(this, false); base.DataSource = null; base.DataSource = source; }
             finally { if (view != null) view.ignoreFocus--; }
             if (view != null && current >= 0 && view.RowCount > 0) view.FocusedRowHandle = Math.Min(current, view.RowCount - 1);
         }
+
+        /// <summary>Mono's DataGridView still counts a row as being added when the program ends the list row it began for the
+        /// new-item row (as a pick from a dialog does): bound anew, it then shows no new-item row, takes the last row for it and
+        /// begins a blank list row when that row is left. A fresh binding adds no row.</summary>
+        private static readonly System.Reflection.FieldInfo newRowEditing = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         internal CurrencyManager Manager
         {
