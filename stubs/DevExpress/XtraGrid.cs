@@ -282,6 +282,7 @@ namespace DevExpress.XtraGrid
         /// new-item row entered again, as after a click.</summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            if (IsCurrentCellInEditMode && !IsCurrentCellDirty && editItem != null && CurrentRow?.DataBoundItem != editItem) CancelEdit();   // see OnCellBeginEdit
             var begun = rowIndex != CurrentCellAddress.Y ? BegunNewRow : null;
             if (begun != null && (!IsCurrentCellInEditMode || EndEdit()) && DropUntouched(begun)) Rebind();
             int column = CurrentCellAddress.X, position = Manager?.Position ?? -1;
@@ -310,6 +311,12 @@ namespace DevExpress.XtraGrid
         }
 
         private int moving;
+        private object editItem;
+
+        /// <summary>Mono's DataGridView binds its rows by index: a list row added before a begun new-item row (a handler of its
+        /// cell's QueryPopUp adding a row) takes the grid row of its open cell editor, and the next move would write the untouched
+        /// editor's empty text into that row; SetCurrentCellAddressCore drops such an editor instead.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) { base.OnCellBeginEdit(e); editItem = Rows[e.RowIndex].DataBoundItem; }
 
         protected override void OnBindingContextChanged(EventArgs e)
         {
