@@ -65,6 +65,15 @@ namespace DevExpress.XtraGrid
             MultiSelect = false;
             // A value the data row refuses is reported (as DevExpress does), the editor stays open; display errors are not.
             DataError += (s, e) => e.ThrowException = (e.Context & DataGridViewDataErrorContexts.Commit) != 0;
+            // An editor left untouched posts nothing (its cell keeps its value) and an emptied one no value (DBNull), as in Windows
+            // Forms; Mono parses the editor's text, and "" fails on a number column.
+            CellParsing += (s, e) =>
+            {
+                if (!IsCurrentCellDirty) e.Value = this[e.ColumnIndex, e.RowIndex].Value;
+                else if (e.Value is string t && t.Trim() == "") e.Value = DBNull.Value;
+                else return;
+                e.ParsingApplied = true;
+            };
             CurrentCellChanged += (s, e) => (mainView as ColumnView)?.CheckFocusedRow();
             DataBindingComplete += (s, e) => CheckFocusLater();
             RowsAdded += (s, e) => CheckFocusLater();
