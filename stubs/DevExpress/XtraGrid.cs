@@ -269,18 +269,25 @@ namespace DevExpress.XtraGrid
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             if (dropping || Manager != null && Manager.Position >= 0 && Manager.Current is DataRowView v && v.IsNew) return;
+            int column = CurrentCellAddress.X;
             base.OnUserAddedRow(e);
+            // A grid without rows loses its current cell with the row Mono swaps for the list row and takes the first column: the clicked one is kept.
+            if (column >= 0 && CurrentRow?.IsNewRow == true && CurrentCellAddress.X != column)
+            {
+                newRowEditing?.SetValue(this, false);
+                try { CurrentCell = CurrentRow.Cells[column]; } finally { newRowEditing?.SetValue(this, true); }
+            }
         }
 
         /// <summary>The list row of the focused new-item row, once begun.</summary>
         private DataRowView BegunNewRow => CurrentRow?.IsNewRow == true ? CurrentRow.DataBoundItem as DataRowView : null;
 
-        /// <summary>Drops a begun new-item row that still holds only its defaults (true then): DevExpress adds no row for a
+        /// <summary>Drops a begun new-item row that still holds only its defaults, or any with touchedToo (true then): DevExpress adds no row for a
         /// new-item row left with nothing entered, and ending it fails on a NOT NULL column. Mono moves the focus off the grid row
         /// that goes and may enter the new-item row meanwhile; no list row is begun for that (OnUserAddedRow).</summary>
-        private bool DropUntouched(DataRowView begun)
+        private bool DropUntouched(DataRowView begun, bool touchedToo = false)
         {
-            if (begun == null || !begun.IsNew || begun.Row.Table.Columns.Cast<DataColumn>().Any(c => !Equals(begun.Row[c], c.DefaultValue))) return false;
+            if (begun == null || !begun.IsNew || !touchedToo && begun.Row.Table.Columns.Cast<DataColumn>().Any(c => !Equals(begun.Row[c], c.DefaultValue))) return false;
             dropping = true;
             try { begun.CancelEdit(); } finally { dropping = false; }
             return true;
@@ -326,16 +333,30 @@ namespace DevExpress.XtraGrid
 
         private int moving;
         private object editItem;
+        private object[] editValues;
+        private static readonly System.Reflection.MethodInfo setInEditMode = typeof(DataGridViewCell).GetMethod("SetIsInEditMode", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         /// <summary>Mono's DataGridView binds its rows by index: a list row added before a begun new-item row (a handler of its
         /// cell's QueryPopUp adding a row) takes the grid row of its open cell editor, and the next move would write the untouched
         /// editor's empty text into that row; SetCurrentCellAddressCore drops such an editor instead.</summary>
-        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) { base.OnCellBeginEdit(e); editItem = Rows[e.RowIndex].DataBoundItem; }
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) { base.OnCellBeginEdit(e); editItem = Rows[e.RowIndex].DataBoundItem; editValues = (editItem as DataRowView)?.Row.ItemArray; }
 
         /// <summary>Mono runs a key (Return, Tab) before its message dispatch, outside the guard that shows a click's error: a row error
-        /// from a key goes to the exception dialog too, and does not end the form's modal loop.</summary>
+        /// from a key goes to the exception dialog too, and does not end the form's modal loop. Escape in a begun new-item row closes its
+        /// cell editor without the typed value (Mono's CancelEdit would drop the list row, and fails when it is the grid's only row), the row
+        /// back as the editor found it; the row is dropped when so left with nothing, or at once without an open editor, as in DevExpress.</summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
+            bool editing = IsCurrentCellInEditMode;
+            if (keyData == Keys.Escape && editing) Focus();   // the closed editor leaves the focus in the grid, not with the next control
+            var begun = keyData == Keys.Escape ? BegunNewRow : null;
+            if (begun != null)
+            {
+                if (editing) { setInEditMode.Invoke(CurrentCell, new object[] { false }); CurrentCell.DetachEditingControl(); }
+                if (editing && editItem == begun && editValues != null) begun.Row.ItemArray = editValues;   // and what the editor's handlers set from it
+                if (DropUntouched(begun, !editing)) Rebind();
+                return true;
+            }
             try { return base.ProcessDialogKey(keyData); }
             catch (DataException ex) { Application.OnThreadException(ex); return true; }
         }
