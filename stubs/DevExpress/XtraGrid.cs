@@ -333,18 +333,17 @@ namespace DevExpress.XtraGrid
 
         private int moving;
         private object editItem;
-        private object[] editValues;
         private static readonly System.Reflection.MethodInfo setInEditMode = typeof(DataGridViewCell).GetMethod("SetIsInEditMode", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         /// <summary>Mono's DataGridView binds its rows by index: a list row added before a begun new-item row (a handler of its
         /// cell's QueryPopUp adding a row) takes the grid row of its open cell editor, and the next move would write the untouched
         /// editor's empty text into that row; SetCurrentCellAddressCore drops such an editor instead.</summary>
-        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) { base.OnCellBeginEdit(e); editItem = Rows[e.RowIndex].DataBoundItem; editValues = (editItem as DataRowView)?.Row.ItemArray; }
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) { base.OnCellBeginEdit(e); editItem = Rows[e.RowIndex].DataBoundItem; }
 
         /// <summary>Mono runs a key (Return, Tab) before its message dispatch, outside the guard that shows a click's error: a row error
         /// from a key goes to the exception dialog too, and does not end the form's modal loop. Escape in a begun new-item row closes its
-        /// cell editor without the typed value (Mono's CancelEdit would drop the list row, and fails when it is the grid's only row), the row
-        /// back as the editor found it; the row is dropped when so left with nothing, or at once without an open editor, as in DevExpress.</summary>
+        /// cell editor without the typed value (Mono's CancelEdit would drop the list row, and fails when it is the grid's only row);
+        /// the row is dropped when so left with nothing, or at once without an open editor, as in DevExpress.</summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
             bool editing = IsCurrentCellInEditMode;
@@ -353,7 +352,6 @@ namespace DevExpress.XtraGrid
             if (begun != null)
             {
                 if (editing) { setInEditMode.Invoke(CurrentCell, new object[] { false }); CurrentCell.DetachEditingControl(); }
-                if (editing && editItem == begun && editValues != null) begun.Row.ItemArray = editValues;   // and what the editor's handlers set from it
                 if (DropUntouched(begun, !editing)) Rebind();
                 return true;
             }
