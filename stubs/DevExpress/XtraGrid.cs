@@ -66,10 +66,10 @@ namespace DevExpress.XtraGrid
             // A value the data row refuses is reported (as DevExpress does), the editor stays open; display errors are not.
             DataError += (s, e) => e.ThrowException = (e.Context & DataGridViewDataErrorContexts.Commit) != 0;
             // An editor left untouched posts nothing (its cell keeps its value) and an emptied one no value (DBNull), as in Windows
-            // Forms; Mono parses the editor's text, and "" fails on a number column.
+            // Forms; Mono parses the editor's text, and "" fails on a number column. Mono never marks a cell dirty: untouched is the shown text.
             CellParsing += (s, e) =>
             {
-                if (!IsCurrentCellDirty) e.Value = this[e.ColumnIndex, e.RowIndex].Value;
+                if (Equals(e.Value, this[e.ColumnIndex, e.RowIndex].FormattedValue)) e.Value = (mainView as ColumnView)?.GetRowCellValue(e.RowIndex, Columns[e.ColumnIndex].Tag as GridColumn) ?? DBNull.Value;
                 else if (e.Value is string t && t.Trim() == "") e.Value = DBNull.Value;
                 else return;
                 e.ParsingApplied = true;
@@ -92,6 +92,17 @@ namespace DevExpress.XtraGrid
                     (mainView as ColumnView)?.CellClicked(CurrentCell.RowIndex, CurrentCell.ColumnIndex, e.KeyCode != Keys.Space);
                 (mainView as ColumnView)?.RaiseKeyDown(e);
             };
+        }
+
+        /// <summary>A text cell that raises its grid's CellParsing before parsing the edited text, as in Windows Forms (Mono raises none).</summary>
+        internal class TextCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, ValueType, cellStyle);
+                (DataGridView as GridControl)?.OnCellParsing(e);
+                return e.ParsingApplied ? e.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
 
         private bool focusCheckPending;
@@ -310,9 +321,11 @@ namespace DevExpress.XtraGrid
                 if (moving == 1 && CurrentRow?.IsNewRow == true && CurrentRow.DataBoundItem == null && Manager?.Position >= 0 && Manager.Current is DataRowView ended && ended.IsNew)
                 {
                     int col = CurrentCell.ColumnIndex;
-                    if (!DropUntouched(ended)) Manager.EndCurrentEdit();
+                    bool dropped = DropUntouched(ended);
+                    if (!dropped) Manager.EndCurrentEdit();
                     Rebind();
                     CurrentCell = Rows[Rows.Count - 1].Cells[col];
+                    if (dropped) return false;   // a row fewer: Mono's MoveCurrentCell stops before selecting the row it had
                 }
                 return moved;
             }
@@ -449,7 +462,7 @@ namespace DevExpress.XtraGrid.Columns
 
         internal DataGridViewColumn CreateGridColumn(bool editable, bool autoWidth)
         {
-            var col = new DataGridViewTextBoxColumn();
+            var col = new DataGridViewTextBoxColumn { CellTemplate = new GridControl.TextCell() };
             if (columnEdit is RepositoryItemCheckEdit) col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             col.Name = string.IsNullOrEmpty(Name) ? fieldName : Name;
             col.HeaderText = caption;
@@ -543,6 +556,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal int updateLocks, ignoreFocus;
         private BaseEdit activeEditor;
         private Control editingControl;
+        private int editorShown;
         public GridColumnCollection Columns { get; }
         public ViewFilter ActiveFilter { get; }
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
@@ -782,15 +796,21 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void EditorShown(Control c)
         {
             if (editingControl != null) editingControl.TextChanged -= EditorTextChanged;
-            if (editingControl != null) editingControl.DoubleClick -= EditorDoubleClick;
+            if (editingControl != null) editingControl.MouseUp -= EditorMouseUp;
             editingControl = c;
+            editorShown = Environment.TickCount;
             c.TextChanged += EditorTextChanged;
-            c.DoubleClick += EditorDoubleClick;
+            c.MouseUp += EditorMouseUp;
             RepositoryItem item = FocusedColumn?.ColumnEdit;
             item?.RaiseEnter(ActiveEditor, EventArgs.Empty);
         }
 
-        private void EditorDoubleClick(object sender, EventArgs e) => FocusedColumn?.ColumnEdit?.RaiseDoubleClick(ActiveEditor, e);
+        /// <summary>A double-click in the cell editor is one on its cell. Mono's first click of a double-click on the focused cell opens the
+        /// editor and the second goes into it as a click of its own.</summary>
+        private void EditorMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Clicks > 1 || Environment.TickCount - editorShown < SystemInformation.DoubleClickTime) CellDoubleClicked(Grid.CurrentCellAddress.Y, Grid.CurrentCellAddress.X);
+        }
 
         private void EditorTextChanged(object sender, EventArgs e)
         {
