@@ -256,8 +256,9 @@ namespace DevExpress.XtraGrid
         /// <summary>A click on a row's header (indicator) focuses that row, as in DevExpress; Mono's DataGridView only selects it.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            base.OnMouseDown(e);
             HitTestInfo hit = HitTest(e.X, e.Y);
+            mouseRow = hit.RowIndex;
+            try { base.OnMouseDown(e); } finally { mouseRow = -1; }
             if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && hit.RowIndex != CurrentCellAddress.Y && !IsCurrentCellInEditMode && mainView is ColumnView view)
                 view.FocusedRowHandle = hit.RowIndex;
         }
@@ -325,7 +326,7 @@ namespace DevExpress.XtraGrid
             {
                 bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
                 if (pending != null && !pending.IsNew) CheckFocusLater();   // the grid row Mono adds for the ended list row goes
-                if (moving == 1 && CurrentRow?.IsNewRow == true && CurrentRow.DataBoundItem == null && Manager?.Position >= 0 && Manager.Current is DataRowView ended && ended.IsNew)
+                if (moving == 1 && mouseRow != Manager?.Position && CurrentRow?.IsNewRow == true && CurrentRow.DataBoundItem == null && Manager?.Position >= 0 && Manager.Current is DataRowView ended && ended.IsNew)
                 {
                     int col = CurrentCell.ColumnIndex;
                     bool dropped = DropUntouched(ended);
@@ -344,7 +345,7 @@ namespace DevExpress.XtraGrid
             finally { moving--; }
         }
 
-        private int moving;
+        private int moving, mouseRow = -1;   // a click into the row typed in (Mono's EndEdit jumps on the way) is no Return
         private object editItem;
         private static readonly System.Reflection.MethodInfo setInEditMode = typeof(DataGridViewCell).GetMethod("SetIsInEditMode", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
