@@ -406,6 +406,8 @@ namespace DevExpress.XtraEditors
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, BindingContext = new BindingContext() };
             c.SelectionChangeCommitted += (s, e) => { if (updating == 0) SetEditValue(ItemValue(c.SelectedItem), true); };
+            // A choice by keys is the value too (Mono commits only a pick from the list).
+            c.SelectedIndexChanged += (s, e) => { if (updating == 0 && c.Focused) SetEditValue(ItemValue(c.SelectedItem), true); };
             c.DropDown += (s, e) => RaiseQueryPopUp();
             c.DropDownClosed += (s, e) => RaiseCloseUp(c.SelectedIndex >= 0 ? ItemValue(c.SelectedItem) : EditValue);
             return c;

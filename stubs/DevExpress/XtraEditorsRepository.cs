@@ -253,7 +253,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool IsFloatValue { get => isFloatValue; set { isFloatValue = value; Changed(); } }
     }
 
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+    /// <summary>A time editor: its cells show the time, in the long time format (DevExpress's default mask "T").</summary>
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemTimeEdit() { Mask.MaskType = MaskType.DateTime; Mask.EditMask = "T"; Mask.UseMaskAsDisplayFormat = true; }
+    }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {

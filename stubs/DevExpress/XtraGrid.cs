@@ -321,10 +321,15 @@ namespace DevExpress.XtraGrid
             int column = CurrentCellAddress.X, position = Manager?.Position ?? -1;
             var pending = position >= 0 && position < Manager.Count ? Manager.List[position] as DataRowView : null;
             if (pending?.IsNew != true) pending = null;
+            // Mono cancels a begun new-item row when another of its cells is entered without an open editor: it stays begun.
+            bool within = rowIndex == CurrentCellAddress.Y && !IsCurrentCellInEditMode && BegunNewRow != null;
             moving++;
             try
             {
-                bool moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                if (within) newRowEditing?.SetValue(this, false);
+                bool moved;
+                try { moved = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+                finally { if (within) newRowEditing?.SetValue(this, true); }
                 if (pending != null && !pending.IsNew) CheckFocusLater();   // the grid row Mono adds for the ended list row goes
                 if (moving == 1 && mouseRow != Manager?.Position && CurrentRow?.IsNewRow == true && CurrentRow.DataBoundItem == null && Manager?.Position >= 0 && Manager.Current is DataRowView ended && ended.IsNew)
                 {
@@ -361,6 +366,7 @@ namespace DevExpress.XtraGrid
         protected override bool ProcessDialogKey(Keys keyData)
         {
             bool editing = IsCurrentCellInEditMode;
+            if (keyData == Keys.Escape && (mainView as ColumnView)?.LookupOpen == true) { Focus(); return true; }   // closes the drop-down, its pick stays
             if (keyData == Keys.Escape && editing) Focus();   // the closed editor leaves the focus in the grid, not with the next control
             var begun = keyData == Keys.Escape ? BegunNewRow : null;
             if (begun != null)
