@@ -284,11 +284,8 @@ namespace DevExpress.XtraGrid
             int column = CurrentCellAddress.X;
             base.OnUserAddedRow(e);
             // A grid without rows loses its current cell with the row Mono swaps for the list row and takes the first column: the clicked one is kept.
-            if (column >= 0 && CurrentRow?.IsNewRow == true && CurrentCellAddress.X != column)
-            {
-                newRowEditing?.SetValue(this, false);
-                try { CurrentCell = CurrentRow.Cells[column]; } finally { newRowEditing?.SetValue(this, true); }
-            }
+            // (SetCurrentCellAddressCore keeps the begun row meanwhile).
+            if (column >= 0 && CurrentRow?.IsNewRow == true && CurrentCellAddress.X != column) CurrentCell = CurrentRow.Cells[column];
         }
 
         /// <summary>The list row of the focused new-item row, once begun.</summary>
