@@ -319,7 +319,7 @@ namespace DevExpress.XtraScheduler.Outlook {
 					}
 					else {
 						olPattern.RecurrenceType = OlRecurrenceType.olRecursWeekly;
-						olPattern.Interval = 0;
+						olPattern.Interval = 1;
 						// The day mask is assigned directly from WeekDays, so their bit values are
 						// taken to match OlDaysOfWeek.
 						olPattern.DayOfWeekMask = info.WeekDays;
