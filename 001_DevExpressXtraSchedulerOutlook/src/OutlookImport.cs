@@ -248,7 +248,7 @@ namespace DevExpress.XtraScheduler.Outlook {
                         olType == Interop.OlRecurrenceType.olRecursMonthNth ||
                         olType == Interop.OlRecurrenceType.olRecursYearly ||
                         olType == Interop.OlRecurrenceType.olRecursYearNth)
-                        allDay = olPattern.StartTime.Ticks == 0 && olPattern.EndTime.Ticks == 0;
+                        allDay = olPattern.StartTime.TimeOfDay.Ticks == 0 && olPattern.EndTime.TimeOfDay.Ticks == 0;
                 }
                 finally{
                     Marshal.ReleaseComObject(olPattern);
