@@ -270,7 +270,11 @@ namespace UnitFormAnbaustruktur {
             int i = (ctrls.Count - 1);
             if (i >= 0) {
                 do {
+                    System.Windows.Forms.Control ctrl = ctrls[i];
+                    this.RemoveControls(ctrl.Controls);
+                    this.tt.SetToolTip(ctrl, null);
                     ctrls.RemoveAt(i);
+                    ctrl.Dispose();
                     i--;
                 }
                 while (i != -1);
