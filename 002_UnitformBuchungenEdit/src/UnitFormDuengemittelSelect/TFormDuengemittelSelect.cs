@@ -723,8 +723,9 @@ namespace UnitFormDuengemittelSelect
 						"(SELECT PROZENT FROM DUENGEMITTEL_NAEHRSTOFFE DN WHERE ",
 						"DN.duengemittelid = D.ID AND dn.naehrstoffid = ",
 						TUnitCommon.ConvertString(fbDr["ID"]),
-						") AS ",
-						columnName
+						") AS \"",
+						columnName.Replace("\"", "\"\""),
+						"\""
 					});
 				}
 			}
