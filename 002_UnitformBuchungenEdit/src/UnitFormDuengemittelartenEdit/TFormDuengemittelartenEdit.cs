@@ -243,6 +243,9 @@ namespace UnitFormDuengemittelartenEdit
 					MessageBox.Show(this, "Die Nummer ist bereits vergeben!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					if (txtNummer.CanFocus)
 						txtNummer.Focus();
+					rs.Close();
+					TObjectHelper.Free(rs);
+					TObjectHelper.Free(SQLQuery);
 					return Result;
 				}
 			}
