@@ -201,7 +201,7 @@ namespace UnitFormEinsatzgruendeEdit{	[TUnitName("UnitFormEinsatzgruendeEdit")]	
 
 		protected bool CheckEingaben()
 		{
-			FbDataReader dsInfo;
+			FbDataReader dsInfo = null;
 			FbCommand SelectCommand;
 
 			bool result = false;
@@ -238,8 +238,6 @@ namespace UnitFormEinsatzgruendeEdit{	[TUnitName("UnitFormEinsatzgruendeEdit")]	
 					}
 				}
 				dsInfo.Close();
-				TObjectHelper.Free(dsInfo);
-				TObjectHelper.Free(SelectCommand);
 				// Only an empty string is rejected. Whitespace passes this check.
 				if (this.txtBezeichnung.Text == "")
 				{
@@ -252,6 +250,8 @@ namespace UnitFormEinsatzgruendeEdit{	[TUnitName("UnitFormEinsatzgruendeEdit")]	
 			}
 			finally
 			{
+				TObjectHelper.Free(dsInfo);
+				TObjectHelper.Free(SelectCommand);
 			}
 			return result;
         }
