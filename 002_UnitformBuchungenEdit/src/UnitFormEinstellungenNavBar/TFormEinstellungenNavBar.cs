@@ -442,15 +442,21 @@ namespace UnitFormEinstellungenNavBar
             } while (i != tempF2);
           }
           i = 0;
+          int target = 0;
           int tempF5 = t.Length - 1;
           if (tempF5 >= 0)
           {
             tempF5++;
             do
             {
-              // Moving the links in ascending slot order puts each entry at its stored position.
-              // Moves made later can still shift entries that were placed earlier.
-              nbgSchnellstart.ItemLinks.Move(FindItemIndex(nbgSchnellstart, t[i].sName), i);
+              // Moving the links in ascending slot order puts each entry after those placed before
+              // it; empty slots are skipped. Moves made later can still shift entries that were placed earlier.
+              int found = FindItemIndex(nbgSchnellstart, t[i].sName);
+              if (found >= 0)
+              {
+                nbgSchnellstart.ItemLinks.Move(found, target);
+                target++;
+              }
               i++;
             } while (i != tempF5);
           }
