@@ -355,7 +355,12 @@ namespace UnitFormFilterGrid
                 {
                     // Parsing uses the current culture, but the output uses en-US so that the
                     // decimal separator is always '.'. For example, 3.5 becomes "3.50000".
-                    return Convert.ToDouble(this.txtFilter.Text).ToString("##############0.00000", CultureInfo.CreateSpecificCulture("en-US"));
+                    double value;
+                    if (!double.TryParse(this.txtFilter.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out value))
+                    {
+                        return "";
+                    }
+                    return value.ToString("##############0.00000", CultureInfo.CreateSpecificCulture("en-US"));
                 }
                 return this.txtFilter.Text;
             }
