@@ -1002,6 +1002,9 @@ namespace UnitFormGeschaeftspartnerEdit
                 if ( qquery.GetInt32( 0 ) > 0 )
                 {
                     MessageBox.Show( this, "Die Nummer ist bereits vergeben!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+                    qquery.Close();
+                    Borland.Delphi.TObjectHelper.Free( qquery );
+                    Borland.Delphi.TObjectHelper.Free( query );
                     if ( this.txtNummer.CanFocus )
                     {
                         this.txtNummer.Focus();
