@@ -201,6 +201,8 @@ namespace UnitFormGewaesserartenEdit
         protected bool CheckEingaben()
         {
             bool result = false;
+            FbDataReader reader = null;
+            FbCommand cmd = null;
             UnitCommon.Units.UnitCommon.SetNull(ref this.txtNummer);
             try
             {
@@ -216,8 +218,7 @@ namespace UnitFormGewaesserartenEdit
                     return result;
                 }
                 // ***** Test auf Eindeutigkeit von Nummer *****
-                FbDataReader reader;
-                FbCommand cmd = new FbCommand();
+                cmd = new FbCommand();
                 cmd.Connection = this.fbCon;
                 // Excluding the edited record's own ID lets an entry keep its own number without
                 // counting as a duplicate. For a new entry @ID is 0.
@@ -265,6 +266,16 @@ namespace UnitFormGewaesserartenEdit
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Dispose();
+                    reader = null;
+                }
+                if (cmd != null)
+                {
+                    cmd.Dispose();
+                    cmd = null;
+                }
             }
             return result;
         }
