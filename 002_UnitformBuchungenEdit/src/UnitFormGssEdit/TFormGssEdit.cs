@@ -464,6 +464,7 @@ namespace UnitFormGssEdit
     internal void Save()
     {
       FbCommand com = new FbCommand("", F_fbCon);
+      bool neu = F_ID == 0;
       try {
       if (F_ID == 0)
       {
@@ -480,6 +481,7 @@ namespace UnitFormGssEdit
       com.Parameters.Add("@SCHLAGWORT", FbDbType.VarChar).Value = this.txtSchlagwort.EditValue;
       com.Parameters.Add("@RSSID", FbDbType.Integer).Value = this.leRSSID.EditValue;
       com.ExecuteNonQuery();
+      neu = false;
       // Every row that is still present gets the entry's ID. This matters for new entries, whose
       // grid rows were loaded or added while F_ID was 0. Deleted rows are skipped because reading
       // or writing their current values throws; their DELETE uses the original values.
@@ -491,6 +493,12 @@ namespace UnitFormGssEdit
         }
       // Runs after the GSS row is written, so the link rows refer to an existing ID.
       daGSS_Mappen.Update(dtGss_Mappen);
+      } catch {
+        if (neu)
+        {
+          F_ID = 0;
+        }
+        throw;
       } finally {
         Borland.Delphi.TObjectHelper.Free(com);
       }
