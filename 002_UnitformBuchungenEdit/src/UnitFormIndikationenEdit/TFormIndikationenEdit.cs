@@ -244,6 +244,9 @@ namespace UnitFormIndikationenEdit
                         {
                             txtNummer.Focus();
                         }
+                        FbData.Close();
+                        TObjectHelper.Free(FbData);
+                        TObjectHelper.Free(FbCommand);
                         return Result;
                     }
                 }
