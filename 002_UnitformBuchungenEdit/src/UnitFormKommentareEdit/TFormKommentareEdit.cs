@@ -242,6 +242,9 @@ namespace UnitFormKommentareEdit
                     {
                         txtNummer.Focus();
                     }
+                    ds.Close();
+                    Borland.Delphi.TObjectHelper.Free(ds);
+                    Borland.Delphi.TObjectHelper.Free(Query);
                     return CheckEingaben_result;
                 }
             ds.Close();
