@@ -1300,10 +1300,9 @@ namespace UnitFormKulturartenEdit
 			// the list source would otherwise drop the chosen value.
 			object FObjectID = this.cboKulturen.EditValue;
 			
-			// ds also holds the Kulturarten_Entzug and Naehrstoffe tables, so clearing it here
-			// empties the nutrient grid and the nutrient lookup, not just the crop list; this runs
-			// again after the crop master-data dialog closes.
-			this.ds.Clear();
+			// ds also holds the Kulturarten_Entzug and Naehrstoffe tables, so only the crop list
+			// is cleared here; this runs again after the crop master-data dialog closes.
+			this.dtKulturen.Clear();
 			this.daKulturen.Fill(this.ds, "Kulturen");
 
 			UnitCommon.Units.UnitCommon.LoadLookupEditSettings(this.cboKulturen);
