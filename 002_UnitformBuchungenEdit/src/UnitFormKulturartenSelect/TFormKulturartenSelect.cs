@@ -321,8 +321,8 @@ namespace UnitFormKulturartenSelect
 			// 
 			this.RepositoryItemCheckEdit1.AutoHeight = false;
 			this.RepositoryItemCheckEdit1.Name = "RepositoryItemCheckEdit1";
-			this.RepositoryItemCheckEdit1.ValueChecked = ((System.Int16) (1));
-			this.RepositoryItemCheckEdit1.ValueUnchecked = ((System.Int16) (0));
+			this.RepositoryItemCheckEdit1.ValueChecked = ((System.Int32) (1));
+			this.RepositoryItemCheckEdit1.ValueUnchecked = ((System.Int32) (0));
 			// 
 			// tbSorten
 			// 
