@@ -748,6 +748,7 @@ namespace UnitFormListendesignerFormat
       // the editor visibility is still refreshed so the layout matches the loaded type.
       if (!F_SuspendEditValueChanged)
         F_Filter.FilterType = (TFilterType)cboFilterType.SelectedIndex;
+      SetFilterValues();
       SetFilterVisible();
     }
 
