@@ -258,8 +258,8 @@ namespace UnitFormListendesignerSelect
 
         static string GetTimeFormat(TFieldInfo fi)
         {
-            // "hh" is the 12-hour clock in .NET format strings.
-            string res = "hh:mm";
+            // "HH" is the 24-hour clock in .NET format strings.
+            string res = "HH:mm";
             if (fi.timeF.SekundenAnzeigen)
             {
                 res += ":ss";
@@ -304,11 +304,11 @@ namespace UnitFormListendesignerSelect
                 case TFormatType.ftDateTimeFormat:
                     {
                         Borland.Delphi.TDateTime dt = UnitCommon.Units.UnitCommon.ConvertDateTime(Value);
-                        // Date and time are two separate quoted literals with a space between
+                        // Date and time form one quoted literal with a space between
                         // them.
                         res =
-                            "'" + dt.Year() + "-" + dt.Month() + "-" + dt.Day() + "' " +
-                            "'" + dt.Hour() + ":" + dt.Minute() + ":" + dt.Second() + "'";
+                            "'" + dt.Year() + "-" + dt.Month() + "-" + dt.Day() + " " +
+                            dt.Hour() + ":" + dt.Minute() + ":" + dt.Second() + "'";
                     }
                     break;
                 case TFormatType.ftTimeFormat:
