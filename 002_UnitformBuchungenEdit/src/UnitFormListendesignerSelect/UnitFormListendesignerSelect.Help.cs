@@ -345,9 +345,10 @@ namespace UnitFormListendesignerSelect
                     if (!ht.Contains(i))
                     {
                         // tf is a reused local; a new TFilter is made for each field, and the
-                        // other members are set again on each row. FormatType keeps the previous
-                        // field's value if no type matches.
+                        // other members are set again on each row. A type not matched below
+                        // (CHAR, DOUBLE, BLOB, ...) gets the string format, as in the layout designer.
                         tf.Filter = new TFilter();
+                        tf.FormatType = TFormatType.ftStringFormat;
                         tf.stringF.Laenge = UnitCommon.Units.UnitCommon.ConvertInt(dr["StringLaenge"]);
                         tf.decimalF.Stellen = UnitCommon.Units.UnitCommon.ConvertInt(dr["DecimalStellen"]);
                         tf.decimalF.FuehrendeNullen = UnitCommon.Units.UnitCommon.ConvertInt(dr["DecimalFuehrendeNullen"]) == 1;
