@@ -59,6 +59,7 @@ namespace UnitFormMeinMibelioDateiEdit
 		public FbConnection fbCon;
 		public int iID;
 		public TDateTime dDate;
+		private bool bGespeichert;
 
 		public TFormMeinMibelioDateiEdit()
 		{
@@ -407,7 +408,10 @@ namespace UnitFormMeinMibelioDateiEdit
 				// An empty string means no separate file, so stored content is only read from the
 				// path for new entries.
 				Save("");
-				this.DialogResult = DialogResult.OK;
+				if (bGespeichert)
+				{
+					this.DialogResult = DialogResult.OK;
+				}
 			}
 		}
 
@@ -443,14 +447,17 @@ namespace UnitFormMeinMibelioDateiEdit
 				}
 				else
 				{
-					// A stored file is written to a temporary copy and opened from there. The
-					// method waits until that program exits, then saves the copy back, so edits
-					// made in it reach the database.
+					// A stored file is written to a temporary copy and opened from there. When a
+					// new process is started, the method waits until it exits, then saves the copy
+					// back, so edits made in it reach the database.
 					string sFile = this.ExtractFile("");
 					var p = System.Diagnostics.Process.Start(sFile);
-					p.WaitForExit();
-					TObjectHelper.Free(p);
-					this.Save(sFile);
+					if (p != null)
+					{
+						p.WaitForExit();
+						TObjectHelper.Free(p);
+						this.Save(sFile);
+					}
 				}
 			}
 			catch (Exception E)
@@ -527,6 +534,8 @@ namespace UnitFormMeinMibelioDateiEdit
 			FbCommand command = null;
 			FileStream fs = null;
 			byte[] b = null;
+			bool bNeu = iID == 0;
+			bGespeichert = false;
 			try
 			{
 				command = new FbCommand();
@@ -569,7 +578,7 @@ namespace UnitFormMeinMibelioDateiEdit
 				{
 					command.Parameters.Add("@DATEI", FbDbType.Binary).Value = null;
 				}
-				else if (iID == 0 || System.String.Compare(sFile, "") != 0)
+				else if (bNeu || System.String.Compare(sFile, "") != 0)
 				{
 					try
 					{
@@ -601,6 +610,7 @@ namespace UnitFormMeinMibelioDateiEdit
 					command.Parameters.Add("@DATEI", FbDbType.Binary).Value = b;
 				}
 				command.ExecuteNonQuery();
+				bNeu = false;
 				// Folder rows may have been added while iID was still 0, so every row gets the
 				// final ID before the adapter writes them. Deleted rows are skipped because their
 				// fields can no longer be set.
@@ -612,11 +622,16 @@ namespace UnitFormMeinMibelioDateiEdit
 					}
 				}
 				daDateien_Mappen.Update(dtDateien_Mappen);
+				bGespeichert = true;
 			}
 
 			catch (Exception E)
 			{
 				MessageBox.Show(this, E.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				if (bNeu)
+				{
+					iID = 0;
+				}
 			}
 			TObjectHelper.Free(command);
 		}
