@@ -1122,6 +1122,7 @@ namespace UnitFormMeinMibelioTerminEdit {
 
         protected void Save() {
             FbCommand Com = new FbCommand();
+            int iAlteID = this.iID;
             try {
                 Com.Connection = this.fbcon;
                 // A new ID is drawn from the ID_TERMINE generator before the INSERT. iID is set
@@ -1159,6 +1160,7 @@ namespace UnitFormMeinMibelioTerminEdit {
                 Com.Parameters.Add("@GESCHAEFTSPARTNERID", FbDbType.Integer).Value = this.cboGeschaeftspartner.EditValue;
                 Com.Parameters.Add("@ANSPRECHPARTNERID", FbDbType.Integer).Value = this.cboAnsprechpartner.EditValue;
                 Com.ExecuteNonQuery();
+                iAlteID = this.iID;
                 // Each folder link gets the appointment ID before the adapter writes it, which
                 // covers links added to a new appointment before it had an ID.
                 for (int i = 0; i <= (this.dtTermine_Mappen.Rows.Count - 1); i += 1) {
@@ -1172,6 +1174,10 @@ namespace UnitFormMeinMibelioTerminEdit {
                 // unique constraint on MappeID keeps a folder from being linked twice in this
                 // table.
                 this.daTermine_Mappen.Update(this.dtTermine_Mappen);
+            }
+            catch {
+                this.iID = iAlteID;
+                throw;
             }
             finally {
                 TObjectHelper.Free(Com);
