@@ -48,7 +48,7 @@ namespace UnitFormMeinPaul
                     {
                         cmd.CommandText = "SELECT T.ID, T.BEGINN, T.ENDE, T.BETREFF, AV.BEZEICHNUNG, AV.HINTERGRUNDFARBE FROM TERMINE T " +
                             "LEFT OUTER JOIN ARBEITSVERFAHREN AV ON (AV.ID = T.ARBEITSVERFAHRENID)  " +
-                            "WHERE (BEGINN >= @BEGINN AND BEGINN <= @ENDE) OR (ENDE >= @BEGINN AND ENDE <= @ENDE)";
+                            "WHERE (BEGINN <= @ENDE AND ENDE >= @BEGINN)";
                         cmd.Prepare();
                         cmd.Parameters.Add("@BEGINN", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateStart;
                         cmd.Parameters.Add("@ENDE", FirebirdSql.Data.FirebirdClient.FbDbType.TimeStamp).Value = dDateEnd;
