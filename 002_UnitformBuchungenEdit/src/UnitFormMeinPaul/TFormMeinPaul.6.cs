@@ -202,10 +202,10 @@ namespace UnitFormMeinPaul
 			for (i = this.stor.Appointments.Count - 1; i >= 0; i--)
 			{
 				a = this.stor.Appointments[i];
-				// The date bounds are inclusive and compared against the start only. The type test
+				// The date bounds are inclusive and compared against the start's date, as the loads compare DATUM. The type test
 				// skips appointments whose Tag holds something other than appointment info, so the
 				// cast below cannot fail.
-				if (a.Start >= (global::System.DateTime) dStart && a.Start <= (global::System.DateTime) dEnde && a.Tag is global::UnitCommon.TAppointmentInfo)
+				if (a.Start >= (global::System.DateTime) dStart && a.Start.Date <= (global::System.DateTime) dEnde && a.Tag is global::UnitCommon.TAppointmentInfo)
 				{
 					global::UnitCommon.TAppointmentInfo ai;
 					ai = (global::UnitCommon.TAppointmentInfo) a.Tag;
