@@ -224,6 +224,7 @@ namespace UnitFormNaehrstoffeEdit
 			bool result = false;
 			
 			var qryNS = new FbCommand();
+			FbDataReader qryCheck = null;
 			
 			UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
 			try
@@ -244,7 +245,7 @@ namespace UnitFormNaehrstoffeEdit
 				qryNS.Prepare();
 				qryNS.Parameters.Add("@NR", FbDbType.Integer).Value = int.Parse(txtNummer.Text);
 				qryNS.Parameters.Add("@ID", FbDbType.Integer).Value = iID;
-				FbDataReader qryCheck = qryNS.ExecuteReader();
+				qryCheck = qryNS.ExecuteReader();
 				while (qryCheck.Read())
 				{
 					if (qryCheck.GetInt32(0) > 0)
@@ -256,8 +257,6 @@ namespace UnitFormNaehrstoffeEdit
 					}
 				}
 				qryCheck.Close();
-				TObjectHelper.Free(qryCheck) /* was: qryCheck.Free() */;
-				TObjectHelper.Free(qryNS) /* was: qryNS.Free() */;
 				if (System.String.CompareOrdinal(txtBezeichnung.Text, "") == 0)
 				{
 					MessageBox.Show(this, "Bitte geben Sie eine Bezeichnung ein!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -269,6 +268,8 @@ namespace UnitFormNaehrstoffeEdit
 			}
 			finally
 			{
+				TObjectHelper.Free(qryCheck) /* was: qryCheck.Free() */;
+				TObjectHelper.Free(qryNS) /* was: qryNS.Free() */;
 			}
 			return result;
 		}
