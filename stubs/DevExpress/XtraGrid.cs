@@ -622,6 +622,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // --- rows -------------------------------------------------------------------------
         public int RowCount { get { if (Grid == null) return 0; gridControl.CheckRows(); return Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0); } }
+        public int DataRowCount => RowCount; // rows are never grouped here
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !Grid.Rows[rowHandle].IsNewRow;
         internal bool IsValidRowHandle(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
         public bool IsGroupRow(int rowHandle) => false;

@@ -1681,9 +1681,9 @@ namespace UnitFormPSMSelect
 				}
 				cmd.Parameters.Add("@ID", FbDbType.Integer);
 				int Row;
-				// RowCount counts the rows of the view, not of the underlying table. Rows hidden
+				// DataRowCount counts the data rows of the view, not of the underlying table. Rows hidden
 				// by a filter are left unchanged.
-				int LastRow = this.gvPSM.RowCount - 1;
+				int LastRow = this.gvPSM.DataRowCount - 1;
 				for (Row = 0; Row <= LastRow; Row += 1)
 				{
 					// The ID is read back as text and parsed. An empty ID cell would make
