@@ -414,10 +414,10 @@ namespace UnitFormPSM_WirkstoffeEdit
                 if (this.iWirkstoffID == 0)
                 {
                     com.Connection = this.fbCon;
-                    com.CommandText = "SELECT COUNT(*) cnt FROM PSM_WIRKSTOFFE WHERE PSMID = @PSMID AND WIRKSTOFFID = @WIRKSTOFFID";
+                    com.CommandText = "SELECT COUNT(*) cnt FROM PSM_WIRKSTOFFE WHERE PSMID = @PSMID AND WIRKSTOFF = @WIRKSTOFF";
                     com.Prepare();
                     com.Parameters.Add("@PSMID", FbDbType.Integer).Value = this.iPSMID;
-                    com.Parameters.Add("@WIRKSTOFFID", FbDbType.Integer).Value = this.iWirkstoffID;
+                    com.Parameters.Add("@WIRKSTOFF", FbDbType.VarChar).Value = this.txtWirkstoff.Text;
                     using (FbDataReader dr = com.ExecuteReader())
                     {
                         while (dr.Read())
