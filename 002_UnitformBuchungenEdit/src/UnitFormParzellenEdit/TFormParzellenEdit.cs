@@ -853,10 +853,11 @@ namespace UnitFormParzellenEdit
 		{
 			FbCommand com = new FbCommand();
 			FbDataReader dr = null;
+			bool bNeu = iID == 0;
 			try
 			{
 				com.Connection = fbCon;
-				if (iID == 0)
+				if (bNeu)
 				{
 					// On a new plot the id is drawn from the generator before the insert and
 					// stored in iID, so later calls to Save take the update branch and the
@@ -896,6 +897,12 @@ namespace UnitFormParzellenEdit
 				com.Parameters.Add("@BETRIEBID", FbDbType.Integer).Value = cboBetrieb.EditValue;
 				com.Parameters.Add("@URL", FbDbType.VarChar).Value = txtURL.EditValue;
 				com.ExecuteNonQuery();
+			}
+			catch
+			{
+				if (bNeu)
+					iID = 0;
+				throw;
 			}
 			finally
 			{
