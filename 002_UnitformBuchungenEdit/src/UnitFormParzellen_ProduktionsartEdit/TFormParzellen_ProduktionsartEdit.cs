@@ -446,17 +446,24 @@ namespace UnitFormParzellen_ProduktionsartEdit
 
 				com = new FbCommand();
 				com.Connection = fbcon;
-				// With no start date the overlap query is skipped and the input passes, even if an
-				// end date is set.
-				if (this.deGueltigVon.EditValue != null)
+				// The overlap query always runs; a missing start or end date is treated as open.
 				{
-					// Overlap test checks only the start date: it counts other rows of this parcel
-					// whose period contains GueltigVon, with a NULL bound treated as open. The row
-					// being edited is excluded by ID; for a new record iPPID is 0, so no row is
-					// excluded by that clause.
-					com.CommandText = "SELECT COUNT(*) FROM PARZELLEN_PRODUKTIONSARTEN PP WHERE ((GUELTIGVON <= @DATUM) OR (GUELTIGVON IS NULL)) AND ((GUELTIGBIS >= @DATUM) OR (GUELTIGBIS IS NULL)) AND PARZELLEID = @PARZELLEID AND ID <> @ID";
+					// Overlap test compares whole periods: it counts other rows of this parcel
+					// whose period intersects the entered one, with a NULL bound treated as open.
+					// The row being edited is excluded by ID; for a new record iPPID is 0, so no
+					// row is excluded by that clause.
+					com.CommandText = "SELECT COUNT(*) FROM PARZELLEN_PRODUKTIONSARTEN PP WHERE PARZELLEID = @PARZELLEID AND ID <> @ID"
+						+ (this.deGueltigVon.EditValue != null ? " AND ((GUELTIGBIS >= @DATUM) OR (GUELTIGBIS IS NULL))" : "")
+						+ (this.deGueltigBis.EditValue != null ? " AND ((GUELTIGVON <= @DATUMBIS) OR (GUELTIGVON IS NULL))" : "");
 					com.Parameters.Clear();
-					com.Parameters.Add("@DATUM", FbDbType.Date).Value = this.deGueltigVon.EditValue;
+					if (this.deGueltigVon.EditValue != null)
+					{
+						com.Parameters.Add("@DATUM", FbDbType.Date).Value = this.deGueltigVon.EditValue;
+					}
+					if (this.deGueltigBis.EditValue != null)
+					{
+						com.Parameters.Add("@DATUMBIS", FbDbType.Date).Value = this.deGueltigBis.EditValue;
+					}
 					com.Parameters.Add("@PARZELLEID", FbDbType.Integer).Value = this.iParzelleID;
 					com.Parameters.Add("@ID", FbDbType.Integer).Value = this.iPPID;
 					DR = com.ExecuteReader();
