@@ -248,8 +248,8 @@ namespace UnitFormPersonenSelect
             // 
             this.RepositoryItemCheckEdit1.AutoHeight = false;
             this.RepositoryItemCheckEdit1.Name = "RepositoryItemCheckEdit1";
-            this.RepositoryItemCheckEdit1.ValueChecked = ((byte)(1));
-            this.RepositoryItemCheckEdit1.ValueUnchecked = ((byte)(0));
+            this.RepositoryItemCheckEdit1.ValueChecked = ((short)(1));
+            this.RepositoryItemCheckEdit1.ValueUnchecked = ((short)(0));
             // 
             // colAKTIV
             // 
