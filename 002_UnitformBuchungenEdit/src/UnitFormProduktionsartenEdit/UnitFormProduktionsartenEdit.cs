@@ -222,8 +222,8 @@ namespace UnitFormProduktionsartenEdit
 		{
 			bool Result = false;
 
-			FbDataReader FbDataReader1;
-			FbCommand FbCommand1;
+			FbDataReader FbDataReader1 = null;
+			FbCommand FbCommand1 = null;
 
 			UnitCommon.Units.UnitCommon.SetNull(ref txtNummer);
 			
@@ -260,7 +260,9 @@ namespace UnitFormProduktionsartenEdit
 				
 				FbDataReader1.Close();
 				TObjectHelper.Free(FbDataReader1);
+				FbDataReader1 = null;
 				TObjectHelper.Free(FbCommand1);
+				FbCommand1 = null;
 				
 				// Only the exact empty string is rejected. The designer limits the description to
 				// 35 characters.
@@ -275,7 +277,10 @@ namespace UnitFormProduktionsartenEdit
 				
 			}
 			finally
-			{}
+			{
+				TObjectHelper.Free(FbDataReader1);
+				TObjectHelper.Free(FbCommand1);
+			}
 
 			return Result;
 		}
