@@ -129,7 +129,7 @@ namespace UnitFormWirkstoffbereicheEdit
             // description returns true.
             bool flag = false;
             UnitCommon.Units.UnitCommon.SetNull(ref this.txtNummer);
-            FbDataReader reader;
+            FbDataReader reader = null;
             FbCommand command;
             // The six-digit numeric mask keeps the entry within int range, so a typed value like
             // 999999 parses without overflow.
@@ -144,29 +144,39 @@ namespace UnitFormWirkstoffbereicheEdit
                 return flag;
             }
             command = new FbCommand();
-            command.Connection = this.fbCon;
-            // Excluding the record's own ID means keeping its current number on edit is not a
-            // conflict; only another row with the same NR blocks saving.
-            command.CommandText = "SELECT COUNT(*) as CNT FROM Wirkstoffbereiche WHERE ID <> @ID AND NR = @NR";
-            command.Prepare();
-            command.Parameters.Add("@NR", FbDbType.Integer).Value = num;
-            command.Parameters.Add("@ID", FbDbType.Integer).Value = this.iID;
-            reader = command.ExecuteReader();
-            while (reader.Read())
+            try
             {
-                if (reader.GetInt32(0) > 0)
+                command.Connection = this.fbCon;
+                // Excluding the record's own ID means keeping its current number on edit is not a
+                // conflict; only another row with the same NR blocks saving.
+                command.CommandText = "SELECT COUNT(*) as CNT FROM Wirkstoffbereiche WHERE ID <> @ID AND NR = @NR";
+                command.Prepare();
+                command.Parameters.Add("@NR", FbDbType.Integer).Value = num;
+                command.Parameters.Add("@ID", FbDbType.Integer).Value = this.iID;
+                reader = command.ExecuteReader();
+                while (reader.Read())
                 {
-                    MessageBox.Show(this, "Die Nummer ist bereits vergeben!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    if (this.txtNummer.CanFocus)
+                    if (reader.GetInt32(0) > 0)
                     {
-                        this.txtNummer.Focus();
+                        MessageBox.Show(this, "Die Nummer ist bereits vergeben!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        if (this.txtNummer.CanFocus)
+                        {
+                            this.txtNummer.Focus();
+                        }
+                        return flag;
                     }
-                    return flag;
                 }
+                reader.Close();
             }
-            reader.Close();
-            TObjectHelper.Free(reader);
-            TObjectHelper.Free(command);
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+                TObjectHelper.Free(reader);
+                TObjectHelper.Free(command);
+            }
             // Only emptiness is checked here; the editor's MaxLength of 35 caps the length.
             if (this.txtBezeichnung.Text == "")
             {
