@@ -224,7 +224,7 @@ namespace UnitRSSReader
             Borland.Delphi.TObjectHelper.Free(cSelect);
             Borland.Delphi.TObjectHelper.Free(cInsert);
             // Runs also when the try block failed early; ini is then still unassigned.
-            ini.Free();
+            Borland.Delphi.TObjectHelper.Free(ini);
 
             // Reset even after a failure, otherwise the polling loop would never start another
             // pass.
