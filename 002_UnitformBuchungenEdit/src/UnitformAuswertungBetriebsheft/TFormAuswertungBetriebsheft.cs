@@ -626,12 +626,15 @@ WHERE
                     "    P.NR AS PARZELLENR " +
                     "FROM BUCHUNGEN_PARZELLEN BP " +
                     "LEFT OUTER JOIN PARZELLEN P ON (p.ID = BP.PARZELLEID) " +
-                    "left outer join buchungen B_Pflanzung on (b_pflanzung.qsid = BP.qsid and b_pflanzung.sel_pflanzung = 1) " +
+                    "left outer join buchungen B_Pflanzung on (b_pflanzung.qsid = BP.qsid and b_pflanzung.sel_pflanzung = 1 and " +
+                    "    (b_pflanzung.p_gueltigab is null or b_pflanzung.p_gueltigab <= @DATUM) and " +
+                    "    (b_pflanzung.p_gueltigbis is null or b_pflanzung.p_gueltigbis >= @DATUM)) " +
                     "LEFT OUTER JOIN KULTURARTEN_SORTEN KS ON (KS.ID = B_PFlanzung.P_KULTURART_SORTEID) " +
                     "LEFT OUTER JOIN KULTURARTEN KA ON (KA.ID = KS.KULTURARTID) " +
                     "WHERE BUCHUNGID = @BUCHUNGID";
                 com.Parameters.Clear();
                 com.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iBuchungID;
+                com.Parameters.Add("@DATUM", FbDbType.Date).Value = d;
                 qryUpdate = com.ExecuteReader();
                 while (qryUpdate.Read())
                 {
