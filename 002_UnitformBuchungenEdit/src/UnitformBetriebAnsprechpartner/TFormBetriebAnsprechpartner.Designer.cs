@@ -239,7 +239,7 @@ namespace UnitformBetriebAnsprechpartner
             {
                 result = false;
 
-                if (short.Parse(this.txtNummer.Text) == 0)
+                if (this.txtNummer.Text.Trim() == "" || short.Parse(this.txtNummer.Text) == 0)
                 {
                     MessageBox.Show(this, "Bitte geben Sie eine gültige Nummer ein!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     if (this.txtNummer.CanFocus)
