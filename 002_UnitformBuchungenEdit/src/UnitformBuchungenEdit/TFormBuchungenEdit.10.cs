@@ -254,9 +254,10 @@ namespace UnitformBuchungenEdit {
         TempLong = dtBuchungen_Parzellen.Rows.Count - 1;
         for (i = TempInt; i <= TempLong; i++) {
           rwParzelle = dtBuchungen_Parzellen.Rows[i];
+          if (rwParzelle.RowState == DataRowState.Deleted)
+            continue;
           // Rows whose ParzelleSatz is not "Parzelle" stand for another booking, and that
-          // booking's P_FLAECHE is used. Deleted rows are not skipped here, unlike GetFlaeche, and
-          // reading a field of a deleted row throws.
+          // booking's P_FLAECHE is used. Deleted rows are skipped, as in GetFlaeche.
           if (string.CompareOrdinal(rwParzelle["ParzelleSatz"].ToString(),
               "Parzelle") == 0)
 { // Flaeche einer Parzelle
@@ -484,7 +485,8 @@ namespace UnitformBuchungenEdit {
             i = 0;
             ok = false;
             while ((i <= dtBuchungen_Personen.Rows.Count - 1) && !ok) {
-              if (Equals(dtBuchungen_Personen.Rows[i]["PERSONID"], q["PERSONID"])) {
+              if ((dtBuchungen_Personen.Rows[i].RowState != DataRowState.Deleted)
+                  && Equals(dtBuchungen_Personen.Rows[i]["PERSONID"], q["PERSONID"])) {
                 ok = true;
                 r = dtBuchungen_Personen.Rows[i];
               }
@@ -521,7 +523,8 @@ namespace UnitformBuchungenEdit {
             i = 0;
             ok = false;
             while ((i <= dtBuchungen_Maschinen.Rows.Count - 1) && !ok) {
-              if (Equals(dtBuchungen_Maschinen.Rows[i]["MASCHINEID"], q["MASCHINEID"])) {
+              if ((dtBuchungen_Maschinen.Rows[i].RowState != DataRowState.Deleted)
+                  && Equals(dtBuchungen_Maschinen.Rows[i]["MASCHINEID"], q["MASCHINEID"])) {
                 ok = true;
                 r = dtBuchungen_Maschinen.Rows[i];
               }
