@@ -147,10 +147,9 @@ namespace UnitformBuchungenEdit
 
                     if (tpDuengung.PageVisible)
                     {
-                        // Rows.Count also counts rows that are marked Deleted, so a grid whose
-                        // fertiliser rows have all been removed in this session still passes this
-                        // check.
-                        if (dsBuchungen.Tables["BUCHUNGEN_DUENGUNGEN"].Rows.Count <= 0)
+                        // Only current rows are counted; rows marked Deleted do not count towards
+                        // the required fertiliser.
+                        if (UnitCommon.Units.UnitCommon.GetRowCount(dsBuchungen.Tables["BUCHUNGEN_DUENGUNGEN"]) <= 0)
                         {
                             MessageBox.Show(this, "Düngung: Bitte geben Sie mindestens ein Düngemittel ein!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             if (grdBuchungen_Duengungen.CanFocus)
@@ -163,9 +162,9 @@ namespace UnitformBuchungenEdit
 
                     if (tpPflanzenschutz.PageVisible)
                     {
-                        // The same Rows.Count rule applies here: rows marked Deleted still count
-                        // towards the one required crop protection agent.
-                        if (dsBuchungen.Tables["BUCHUNGEN_PSM"].Rows.Count <= 0)
+                        // The same rule applies here: rows marked Deleted do not count towards
+                        // the one required crop protection agent.
+                        if (UnitCommon.Units.UnitCommon.GetRowCount(dsBuchungen.Tables["BUCHUNGEN_PSM"]) <= 0)
                         {
                             MessageBox.Show(this, "Pflanzenschutzmittel: Bitte geben Sie mindestens ein Pflanzenschutzmittel ein!",
                                 "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
