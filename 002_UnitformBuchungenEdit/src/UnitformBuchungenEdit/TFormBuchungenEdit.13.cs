@@ -74,9 +74,9 @@ namespace UnitformBuchungenEdit
                         }
                         else
                         { // Menge neu berechnen
-                            // This reads MengeHA even for rows of the crown height type, whose
-                            // MengeHA the other direction sets to DBNull.
-                            dtBuchungen_PSM.Rows[i]["Menge"] = GetPSMMenge(UnitCommon.Units.UnitCommon.ConvertFloat(dtBuchungen_PSM.Rows[i]["MengeHA"]), Aufwandart);
+                            // This reads MengeHA for per hectare rows and MengeHAKH for rows of the
+                            // crown height type, matching the column the other direction fills.
+                            dtBuchungen_PSM.Rows[i]["Menge"] = GetPSMMenge(UnitCommon.Units.UnitCommon.ConvertFloat(dtBuchungen_PSM.Rows[i][(Aufwandart == UnitCommon.TPSMAufwandart.paProHektar) ? "MengeHA" : "MengeHAKH"]), Aufwandart);
                         }
                     }
                 }
@@ -113,7 +113,7 @@ namespace UnitformBuchungenEdit
                         cmd.Parameters.Clear();
                         cmd.Parameters.Add("@ID", FbDbType.Integer).Value = dtBuchungen_Parzellen.Rows[i]["BuchungID"];
                         dr = cmd.ExecuteReader();
-                        if (dr.Read())
+                        if (dr.Read() && !dr.IsDBNull(0))
                         {
                             lE_Einheit.Text = dr.GetString(0);
                             lE_EinheitHa.Text = dr.GetString(0) + "/ha";
