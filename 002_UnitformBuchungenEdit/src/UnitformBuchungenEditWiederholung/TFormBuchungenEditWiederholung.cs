@@ -497,8 +497,8 @@ set { SetGeplant(value); } }
 		internal int GetTage()
 		{
 			int result = 0;
-			// For tdDatum and tdDatumBis the value comes from spnBisDatumTage, not from spnTage.
-			if (GetTageDatum() == TTageDatum.tdTage) {
+			// For tdDatumBis the value comes from spnBisDatumTage, not from spnTage.
+			if (GetTageDatum() != TTageDatum.tdDatumBis) {
 			    result = System.Convert.ToInt32(spnTage.Value);
 			} else {
 			    result = System.Convert.ToInt32(spnBisDatumTage.Value);
