@@ -299,14 +299,14 @@ namespace UnitformLager_Buchungen_Duengemittel_Edit
 
             try
             {
-                // An ID of zero marks a new booking: a generator value is fetched first and
+                // An ID of zero or less marks a new booking: a generator value is fetched first and
                 // becomes the key, so the form's ID holds the new key once the insert has run.
-                if (F_ID == 0)
+                if (F_ID <= 0)
                 {
                     Command.CommandText = "SELECT GEN_ID(ID_BUCHUNGEN_LAGER_Duengemittel, 1) FROM RDB$DATABASE";
                     Reader = Command.ExecuteReader();
-                    // If the generator returns no row, F_ID stays zero and the insert is attempted
-                    // with ID zero.
+                    // If the generator returns no row, F_ID keeps its value and the insert is
+                    // attempted with that ID.
                     if (Reader.Read())
                         F_ID = Reader.GetInt32(0);
                     Reader.Close();
