@@ -724,12 +724,16 @@ namespace unitFormAuswertungMaschineneinsatz
 			Print(false);
 		}
 		
+		private bool selectionCleared = false;
+
 		/// <summary>
-		/// Selections are cleared every time the form is activated, so each evaluation starts with
-		/// nothing selected.
+		/// Selections are cleared on the first activation only, so the form opens with nothing
+		/// selected and later activations keep the user's choice.
 		/// </summary>
 		private void FormAuswertungMaschineneinsatz_Activated(object sender, System.EventArgs e)
 		{ 
+			if (selectionCleared) return;
+			selectionCleared = true;
 			gvParzellen.ClearSelection();
 			gvKulturarten.ClearSelection();
 			gvMaschinen.ClearSelection();
