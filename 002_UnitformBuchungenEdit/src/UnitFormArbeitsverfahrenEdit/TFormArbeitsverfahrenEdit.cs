@@ -814,6 +814,9 @@ namespace UnitFormArbeitsverfahrenEdit {
                     if (txtNummer.CanFocus) {
                         txtNummer.Focus();
                     }
+                    rs.Close();
+                    ((System.IDisposable)(rs)).Dispose();
+                    ((System.IDisposable)(com)).Dispose();
                     return false;
                 }
             }
