@@ -303,6 +303,9 @@ namespace UnitFormRSSEdit
                         MessageBox.Show(this, "Die URL ist bereits abboniert!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         if (txtURL.CanFocus)
                             txtURL.Focus();
+                        FbData.Close();
+                        TObjectHelper.Free(FbData);
+                        TObjectHelper.Free(FbCom);
                         return result;
                     }
                 }
