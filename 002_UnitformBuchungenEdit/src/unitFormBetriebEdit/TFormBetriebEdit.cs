@@ -288,12 +288,13 @@ namespace unitFormBetriebEdit
         }
 
         /// <summary>
-        /// Ein neuer Betrieb erhält seine ID aus ID_BETRIEBE; danach steht sie in iID, so dass
+        /// Ein neuer Betrieb erhält seine ID aus ID_BETRIEBE; nach dem Einfügen steht sie in iID, so dass
         /// weitere Aufrufe die Zeile ändern.
         /// </summary>
         protected void Save()
         {
             FbCommand cmd = new FbCommand();
+            bool bNeu = iID == 0;
             try
             {
                 cmd.Connection = fbCon;
@@ -307,7 +308,7 @@ namespace unitFormBetriebEdit
                     sSet += ", " + f.Key + " = @" + f.Key;
                     cmd.Parameters.Add("@" + f.Key, FbDbType.VarChar).Value = f.Value.Text;
                 }
-                if (iID == 0)
+                if (bNeu)
                 {
                     cmd.CommandText = "SELECT GEN_ID(ID_BETRIEBE, 1) FROM RDB$DATABASE";
                     iID = UnitCommon.Units.UnitCommon.ConvertInt(cmd.ExecuteScalar());
@@ -320,6 +321,12 @@ namespace unitFormBetriebEdit
                 cmd.Parameters.Add("@ID", FbDbType.Integer).Value = iID;
                 cmd.Parameters.Add("@NR", FbDbType.Integer).Value = int.Parse(txtNummer.Text);
                 cmd.ExecuteNonQuery();
+            }
+            catch
+            {
+                if (bNeu)
+                    iID = 0;
+                throw;
             }
             finally
             {
