@@ -1036,10 +1036,11 @@ namespace UnitFormGeschaeftspartnerEdit
 
             FirebirdSql.Data.FirebirdClient.FbCommand query = new FirebirdSql.Data.FirebirdClient.FbCommand();
             FirebirdSql.Data.FirebirdClient.FbDataReader qquery = null;
+            bool bNeu = iID == 0;
             try
             {
                 query.Connection = fbCon;
-                if ( iID == 0 )
+                if ( bNeu )
                 {
                     iID = 0;
                     // GEN_ID with step 1 advances the generator and returns the new value. The ID
@@ -1055,7 +1056,7 @@ namespace UnitFormGeschaeftspartnerEdit
 
                     qquery.Close();
                     // From here on iID is non-zero, so a second Save on this form runs the UPDATE
-                    // branch instead of inserting again.
+                    // branch instead of inserting again; a failed insert sets it back to 0 below.
                     query.CommandText = "INSERT INTO Geschaeftspartner (ID, NR, NAME, STRASSE, PLZ, ORT, LANDID, KUNDE, LIEFERANT,                                TELEFON1, TELEFON2, MOBIL, FAX, EMAIL, INTERNET)VALUES (@ID, @NR, @NAME, @STRASSE, @PLZ, @ORT, @LANDID, @KUNDE, @LIEFERANT,         @TELEFON1, @TELEFON2, @MOBIL, @FAX, @EMAIL, @INTERNET)";
                     query.Prepare();
                 }
@@ -1087,6 +1088,14 @@ namespace UnitFormGeschaeftspartnerEdit
                 query.Parameters.Add( "@EMAIL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtEmail.Text;
                 query.Parameters.Add( "@INTERNET", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar ).Value = this.txtInternet.Text;
                 query.ExecuteNonQuery();
+            }
+            catch
+            {
+                if ( bNeu )
+                {
+                    iID = 0;
+                }
+                throw;
             }
             finally
             {
