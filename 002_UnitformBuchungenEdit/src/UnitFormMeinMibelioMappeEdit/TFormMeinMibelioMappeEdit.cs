@@ -983,13 +983,14 @@ namespace UnitFormMeinMibelioMappeEdit
             FirebirdSql.Data.FirebirdClient.FbCommand com = null;
             
             com = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            bool bNeu = F_ID == 0;
             try
             {
                     com.Connection = F_fbCon;
                 // An ID of 0 means a new folder. A new ID is taken from the ID_MAPPEN generator
                 // and kept in F_ID, so a later Save on the same dialog runs the UPDATE branch
-                // instead of inserting a second row.
-                if(F_ID == 0)
+                // instead of inserting a second row; a failed insert sets it back to 0 below.
+                if(bNeu)
                 {
                         com.CommandText = "SELECT GEN_ID(ID_MAPPEN, 1) FROM RDB$DATABASE";
                         F_ID = UnitCommon.Units.UnitCommon.ConvertInt(com.ExecuteScalar());
@@ -1008,6 +1009,14 @@ namespace UnitFormMeinMibelioMappeEdit
                com.Parameters.Add("@BEZEICHNUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBezeichnung.EditValue;
                com.Parameters.Add("@BEMERKUNG", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtBemerkung.EditValue;
                     com.ExecuteNonQuery();
+            }
+            catch
+            {
+                if(bNeu)
+                {
+                    F_ID = 0;
+                }
+                throw;
             }
             finally
             {
