@@ -491,6 +491,7 @@ namespace UnitFormMeinMibelioNotizEdit
 		protected void Save()
 		{
 			FirebirdSql.Data.FirebirdClient.FbCommand @fbCom = new FirebirdSql.Data.FirebirdClient.FbCommand();
+			int iAlteID = iID;
 			try
 			{
 				@fbCom.Connection = fbcon;
@@ -518,6 +519,7 @@ namespace UnitFormMeinMibelioNotizEdit
 				@fbCom.Parameters.Add("@TEXT", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = memText.Text;
 				@fbCom.Parameters.Add("@URL", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar).Value = txtURL.Text;
 				@fbCom.ExecuteNonQuery();
+				iAlteID = iID;
 				
 				int iRow = 0;
 				int iEnd = dtNotizen_Mappen.Rows.Count - 1;
@@ -540,6 +542,11 @@ namespace UnitFormMeinMibelioNotizEdit
 				// note. Any failure in the adapter leaves the note saved while the folder links
 				// are only partly written.
 				daNotizen_Mappen.Update(dtNotizen_Mappen);
+			}
+			catch
+			{
+				iID = iAlteID;
+				throw;
 			}
 			finally
 			{
