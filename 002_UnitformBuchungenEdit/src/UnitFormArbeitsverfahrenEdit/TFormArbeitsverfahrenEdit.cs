@@ -850,6 +850,7 @@ namespace UnitFormArbeitsverfahrenEdit {
 
             FirebirdSql.Data.FirebirdClient.FbCommand com;
             com = new FirebirdSql.Data.FirebirdClient.FbCommand();
+            int iAlteID = iID;
             try {
                 com.Connection = fbCon;
 
@@ -905,12 +906,17 @@ namespace UnitFormArbeitsverfahrenEdit {
 
 
                 com.ExecuteNonQuery();
+                iAlteID = iID;
                 FillID(dtArbeitsverfahren_Personen);
 
                 ((System.Data.Common.DbDataAdapter)daArbeitsverfahren_Personen).Update(dtArbeitsverfahren_Personen);
                 FillID(dtArbeitsverfahren_Maschinen);
 
                 ((System.Data.Common.DbDataAdapter)daArbeitsverfahren_Maschinen).Update(dtArbeitsverfahren_Maschinen);
+            }
+            catch {
+                iID = iAlteID;
+                throw;
             }
             finally {
 #if !REMOTING_SDK
