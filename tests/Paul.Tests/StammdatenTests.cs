@@ -64,6 +64,28 @@ namespace Paul.Tests
             }
         }
 
+        // A new field whose first Speichern failed (its link too long for the column) is stored by the second one.
+        [Fact]
+        public void ParzelleNachFehlgeschlagenemSpeichern()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            using (TFormParzellenSelect f = new TFormParzellenSelect { fbCon = db.Con })
+            {
+                db.Wert("INSERT INTO BETRIEBE (ID, NR, BETRIEBNAME) VALUES (1, 1, 'Hof')");
+                f.Show();
+                Bar(f, "btnNeu", d =>
+                {
+                    Text(d, "txtNummer", "3"); Text(d, "txtBezeichnung", "Acker"); Text(d, "txtFlaeche", "1");
+                    Feld<LookUpEdit>(d, "cboBetrieb").EditValue = 1;
+                    Text(d, "txtURL", "http://x/" + new string('a', 300));
+                    Assert.ThrowsAny<Exception>(() => Klick(d, "btnSpeichern"));
+                    Text(d, "txtURL", "http://x/");
+                    Klick(d, "btnSpeichern");
+                });
+                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PARZELLEN")));
+            }
+        }
+
         // Kulturarten - Sorte: a new Kulturart of a Kultur, its import name made on the spot (the question answered
         // Yes), shows in the upper grid; a Sorte saved for it shows in the lower grid.
         [Fact]
