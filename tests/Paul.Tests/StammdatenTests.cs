@@ -226,8 +226,9 @@ namespace Paul.Tests
             }
         }
 
-        // Produktionsarten of a field: a period that ends before it starts, or that starts inside another period of
-        // the field, is refused; one that starts after the other ended is saved.
+        // Produktionsarten of a field: a period that ends before it starts, or that overlaps another period of the
+        // field (starts inside it, encloses it, or has no start and ends inside it), is refused; one that starts after
+        // the other ended is saved.
         [Fact]
         public void ProduktionsartZeitraeumeUeberschneidenSichNicht()
         {
@@ -248,9 +249,16 @@ namespace Paul.Tests
                     Assert.True(Abgelehnt(pa, "deGueltigBis", null));
                     Feld<DateEdit>(pa, "deGueltigVon").EditValue = new DateTime(2030, 12, 31);
                     Assert.True(Abgelehnt(pa, "deGueltigBis", null));
+                    Feld<DateEdit>(pa, "deGueltigVon").EditValue = new DateTime(2029, 12, 1);
+                    Feld<DateEdit>(pa, "deGueltigBis").EditValue = new DateTime(2031, 1, 31);
+                    Assert.True(Abgelehnt(pa, "deGueltigBis", null));
+                    Feld<DateEdit>(pa, "deGueltigVon").EditValue = null;
+                    Feld<DateEdit>(pa, "deGueltigBis").EditValue = new DateTime(2030, 6, 30);
+                    Assert.True(Abgelehnt(pa, "deGueltigBis", null));
+                    Feld<DateEdit>(pa, "deGueltigBis").EditValue = new DateTime(2031, 1, 1);
                     Feld<DateEdit>(pa, "deGueltigVon").EditValue = new DateTime(2031, 1, 1);
                     Assert.False(Abgelehnt(pa, "deGueltigBis", null));
-                }, Fehler, Fehler);
+                }, Fehler, Fehler, Fehler, Fehler);
                 Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PARZELLEN_PRODUKTIONSARTEN WHERE PARZELLEID = 1")));
             }
         }
