@@ -168,7 +168,7 @@ namespace Paul.Tests
         }
 
         // Betriebe > Bearbeiten > Ansprechpartner "Neu": the contact saved in TFormBetriebAnsprechpartner shows in the
-        // farm's contact grid; a second one with the same number is refused.
+        // farm's contact grid; a second one without a number or with the same number is refused.
         [Fact]
         public void BetriebAnsprechpartner()
         {
@@ -185,7 +185,7 @@ namespace Paul.Tests
                     Tb(d, "tbAnsprechpartner", "btnNeu");
                     Klick(d, "btnSpeichern");
                 }, a => { Text(a, "txtNummer", "1"); Text(a, "txtName", "Huber"); Klick(a, "btnSpeichern"); },
-                   a => { Text(a, "txtName", "Maier"); Assert.True(Abgelehnt(a, "txtNummer", "1")); a.DialogResult = DialogResult.Cancel; }, Fehler);
+                   a => { Text(a, "txtName", "Maier"); Assert.True(Abgelehnt(a, "txtNummer", "")); Assert.True(Abgelehnt(a, "txtNummer", "1")); a.DialogResult = DialogResult.Cancel; }, Fehler, Fehler);
                 Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM BETRIEBE_ANSPRECHPARTNER WHERE BETRIEBID = 1")));
             }
         }
