@@ -87,7 +87,8 @@ namespace Paul.Tests
         }
 
         // Kulturarten - Sorte: a new Kulturart of a Kultur, its import name made on the spot (the question answered
-        // Yes), shows in the upper grid; a Sorte saved for it shows in the lower grid.
+        // Yes), shows in the upper grid, with the nutrient row added before the Kulturen were opened from it; a Sorte
+        // saved for it shows in the lower grid.
         [Fact]
         public void KulturartenUndSorten()
         {
@@ -100,8 +101,11 @@ namespace Paul.Tests
                 {
                     Text(d, "txtNummer", "4"); Text(d, "txtBezeichnung", "Apfel"); Text(d, "txtAbkuerzung", "AP");
                     Feld<LookUpEdit>(d, "cboKulturen").EditValue = 1;
+                    Feld<System.Data.DataTable>(d, "dtKulturarten_Entzug").Rows.Add(null, 1, 2.5m);
+                    Klick(d, "btnKulturStammdaten");
                     Klick(d, "btnSpeichern");
-                }, q => q.DialogResult = DialogResult.Yes);
+                }, k => k.Close(), q => q.DialogResult = DialogResult.Yes);
+                Assert.Equal(2.5m, Convert.ToDecimal(db.Wert("SELECT ENTZUG FROM KULTURARTEN_ENTZUG WHERE NAEHRSTOFFID = 1")));
                 GridView gv = Feld<GridView>(f, "gvKulturarten");
                 Assert.Equal(0, Zeile(gv, "BEZEICHNUNG", "Apfel"));
                 Assert.Equal("Obst", gv.GetRowCellValue(0, "KULTURBEZEICHNUNG"));
