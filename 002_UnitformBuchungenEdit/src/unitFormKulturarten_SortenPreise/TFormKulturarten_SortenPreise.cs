@@ -333,7 +333,7 @@ namespace unitFormKulturarten_SortenPreise
 			//RepositoryItemTextEdit1
 			//
 			this.RepositoryItemTextEdit1.AutoHeight = false;
-			this.RepositoryItemTextEdit1.Mask.EditMask = "dd.MM.yyyy hh:mm:ss";
+			this.RepositoryItemTextEdit1.Mask.EditMask = "dd.MM.yyyy HH:mm:ss";
 			this.RepositoryItemTextEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
 			this.RepositoryItemTextEdit1.Mask.UseMaskAsDisplayFormat = true;
 			this.RepositoryItemTextEdit1.Name = "RepositoryItemTextEdit1";
