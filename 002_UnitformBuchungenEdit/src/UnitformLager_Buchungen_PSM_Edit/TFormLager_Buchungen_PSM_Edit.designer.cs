@@ -208,7 +208,7 @@ namespace UnitformLager_Buchungen_PSM_Edit
             FbDataReader tr = null;
             try
             {
-                if (F_ID == 0)
+                if (F_ID <= 0)
                 {
                     tq.CommandText = "SELECT GEN_ID(ID_BUCHUNGEN_LAGER_PSM, 1) FROM RDB$DATABASE";
                     tr = tq.ExecuteReader();
