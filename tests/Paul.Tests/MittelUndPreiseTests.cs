@@ -71,6 +71,22 @@ namespace Paul.Tests
             }
         }
 
+        // A Nährstoff whose name holds a hyphen still gets its column in the Düngemittel list.
+        [Fact]
+        public void DuengemittelMitNaehrstoffMitBindestrich()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            using (TFormDuengemittelSelect f = new TFormDuengemittelSelect { fbCon = db.Con })
+            {
+                db.Wert("INSERT INTO NAEHRSTOFFE (ID, NR, BEZEICHNUNG) VALUES (4, 4, 'Mg-Oxid')");
+                db.Wert("INSERT INTO DUENGEMITTEL (ID, NR, BEZEICHNUNG, AKTIV, MOBIL) VALUES (2, 1, 'Kieserit', 1, 1)");
+                db.Wert("INSERT INTO DUENGEMITTEL_NAEHRSTOFFE (DUENGEMITTELID, NAEHRSTOFFID, PROZENT) VALUES (2, 4, 25)");
+                f.Show();
+                GridView gv = Feld<GridView>(f, "gvDuengemittel");
+                Assert.Equal(25m, Convert.ToDecimal(gv.GetRowCellValue(Zeile(gv, "BEZEICHNUNG", "Kieserit"), "Mg-Oxid")));
+            }
+        }
+
         // A Düngemittel used in a booking is not deleted (the message says why), and a number already given is refused:
         // the edit form stays open after the message and nothing is saved.
         [Fact]
