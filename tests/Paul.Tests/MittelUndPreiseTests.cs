@@ -111,8 +111,8 @@ namespace Paul.Tests
         }
 
         // Pflanzenschutzmittel: Neu saves it with Anbauart, Kulturart, Indikation and Wirkstoffbereich; the list shows it
-        // under its Kulturart; a Wirkstoff added on Bearbeiten's Wirkstoffe page shows there; Bearbeiten renames it;
-        // Extras > deaktivieren marks the listed PSM inactive; Löschen removes it.
+        // under its Kulturart; a Wirkstoff added on Bearbeiten's Wirkstoffe page shows there, the same one again is refused;
+        // Bearbeiten renames it; Extras > deaktivieren marks the listed PSM inactive; Löschen removes it.
         [Fact]
         public void Pflanzenschutzmittel()
         {
@@ -143,6 +143,10 @@ namespace Paul.Tests
                     GridView gvW = Feld<GridView>(e, "gvWirkstoffe");
                     Assert.Equal(0, Zeile(gvW, "WIRKSTOFF", "Dithianon"));
                     Assert.Equal(700m, Convert.ToDecimal(gvW.GetRowCellValue(0, "MENGE")));
+                    Dialoge(() => UC.PerformBarItemClick(Feld<BarItem>(Feld<Control>(e, "tbWirkstoffe"), "btnNeu")),
+                        d => { Text(d, "txtWirkstoff", "Dithianon"); Text(d, "txtMenge", "700"); Wert(d, "cboEinheit", 7); Klick(d, "btnSpeichern"); },
+                        m => { Assert.Equal("Fehler", m.Text); m.DialogResult = DialogResult.OK; });
+                    Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_WIRKSTOFFE")));
                 }
                 Bar(f, "btnBearbeiten", d => { Text(d, "txtBezeichnung", "Delan WG"); Klick(d, "btnSpeichern"); });
                 Assert.Equal(0, Zeile(gv, "PSMBEZEICHNUNG", "Delan WG"));
