@@ -283,8 +283,8 @@ namespace Paul.Tests
         }
 
         // Preise+Kosten, each for the harvest year: the price typed into the grid is saved on closing with the time of
-        // the change (where the form has MwSt, Brutto follows from Netto and MwSt); "Vorjahr" then fills the next year
-        // with the year before's prices raised by the Änderung in percent.
+        // the change (where the form has MwSt, Brutto follows from Netto and MwSt), which the grid shows on the 24-hour
+        // clock; "Vorjahr" then fills the next year with the year before's prices raised by the Änderung in percent.
         [Fact]
         public void PSMPreise() => PreiseUndVorjahr(db => new TFormPSMPreise { fbCon = db.Con }, "gvPSM_Preise", "PREIS", "PSM_PREISE", null,
             "INSERT INTO PSM (ID, NR, BEZEICHNUNG, AKTIV, MOBIL, VORSAAT) VALUES (3, 1, 'Delan', 1, 1, 0)");
@@ -343,13 +343,16 @@ namespace Paul.Tests
                 }
                 Assert.Equal(10m, Convert.ToDecimal(db.Wert("SELECT " + spalte + " FROM " + tabelle + " WHERE ERNTEJAHR = 2030")));
                 Assert.IsType<DateTime>(db.Wert("SELECT LETZTEAENDERUNG FROM " + tabelle + " WHERE ERNTEJAHR = 2030"));
+                db.Wert("UPDATE " + tabelle + " SET LETZTEAENDERUNG = @P0 WHERE ERNTEJAHR = 2030", new DateTime(2030, 5, 1, 15, 30, 0));
                 using (Form f = oeffne(db))
                 {
                     f.Show();
                     auswahl?.Invoke(f);
+                    Wert(f, "spnErntejahr", 2030m);
+                    GridView gv = Feld<GridView>(f, grid);
+                    Assert.StartsWith("01.05.2030 15:30", (string)gv.GridControl.Rows[Zeile(gv, "NR", 1)].Cells["colLETZTEAENDERUNG"].FormattedValue);
                     Wert(f, "spnErntejahr", 2031m);
                     Dialoge(() => Klick(f, "btnVorjahr"), d => { Assert.Equal(2030, ((TFormJahrSelect)d).Jahr); Wert(d, "spnAenderung", 5m); Klick(d, "btnOK"); }, d => d.DialogResult = DialogResult.Yes);
-                    GridView gv = Feld<GridView>(f, grid);
                     Assert.Equal(10.5m, Convert.ToDecimal(gv.GetRowCellValue(Zeile(gv, "NR", 1), spalte)));
                 }
             }
