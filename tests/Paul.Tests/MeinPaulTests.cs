@@ -1,5 +1,6 @@
 // Mein P.A.u.L.: a Termin, a Notiz and a booking saved through the calendar's own input forms stand in the calendar on
-// their day; a deleted Termin is gone from it; a folder that holds a file opens.
+// their day; a Termin that spans the week shown stands in it; a deleted Termin is gone from it; a folder that holds a
+// file opens.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -75,6 +76,23 @@ namespace Paul.Tests
                     .FirstOrDefault(x => x.Tag is TAppointmentInfo && ((TAppointmentInfo)x.Tag).at == TAppointmentType.atBodenbearbeitung && ((TAppointmentInfo)x.Tag).iID == id);
                 Assert.Equal(tag, a?.Start.Date);
                 f.Close();
+            }
+        }
+
+        // A Termin that began before the shown week and ends after it stands in the week too.
+        [Fact]
+        public void LangerTerminStehtAuchMittendrin()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                db.Wert("INSERT INTO TERMINE (ID, BEGINN, ENDE, BETREFF) VALUES (1, @P0, @P1, 'Kur')",
+                    new DateTime(2031, 1, 1, 8, 0, 0), new DateTime(2031, 6, 30, 17, 0, 0));
+                using (TFormMeinPaul f = Oeffnen(db))
+                {
+                    Feld<SchedulerControl>(f, "sched").GoToDate(new DateTime(2031, 3, 12));
+                    Assert.NotNull(Eintrag(Feld<SchedulerStorage>(f, "stor"), "Kur", TAppointmentType.atTermin));
+                    f.Close();
+                }
             }
         }
 
