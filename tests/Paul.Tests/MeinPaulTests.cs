@@ -1,9 +1,11 @@
 // Mein P.A.u.L.: a Termin, a Notiz and a booking saved through the calendar's own input forms stand in the calendar on
 // their day; a Termin that spans the week shown stands in it; a deleted Termin is gone from it; a folder that holds a
-// file opens.
+// file opens; a new document's file is stored in the database.
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Borland.Vcl;
 using DevExpress.XtraBars;
 using DevExpress.XtraScheduler;
 using FirebirdSql.Data.FirebirdClient;
@@ -11,6 +13,7 @@ using UnitCommon;
 using UnitFormMeinPaul;
 using Xunit;
 using static Paul.Tests.Ui;
+using PaulConst = UnitPaulConst.Units.UnitPaulConst;
 using UC = UnitCommon.Units.UnitCommon;
 
 namespace Paul.Tests
@@ -94,6 +97,28 @@ namespace Paul.Tests
                     f.Close();
                 }
             }
+        }
+
+        // "Neu > Dokument" with files kept in the database (Einstellungen > Mein P.A.u.L.): the file's content is stored.
+        [Fact]
+        public void NeueGespeicherteDateiStehtInDerDatenbank()
+        {
+            string datei = Path.GetTempFileName();
+            File.WriteAllBytes(datei, new byte[] { 1, 2, 3 });
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                TIniFile ini = new TIniFile(UC.GetIniFilename());
+                ini.WriteInteger(PaulConst.rsSectionMeinPaul, PaulConst.rsSMPDateien, 1);
+                ini.Free();
+                using (TFormMeinPaul f = Oeffnen(db))
+                {
+                    Dialog(d => { Text(d, "txtLink", datei); Text(d, "txtBezeichnung", "Plan"); Klick(d, "btnSpeichern"); },
+                        () => UC.PerformBarItemClick(Feld<BarItem>(f, "btnDatei")));
+                    Assert.Equal(new byte[] { 1, 2, 3 }, db.Wert("SELECT DATEI FROM DATEIEN"));
+                    f.Close();
+                }
+            }
+            File.Delete(datei);
         }
 
         // "Mappe bearbeiten" on a folder that holds a file: the folder dialog lists the file on its extension's page.
