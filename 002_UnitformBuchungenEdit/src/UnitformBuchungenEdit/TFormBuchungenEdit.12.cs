@@ -314,10 +314,11 @@ namespace UnitformBuchungenEdit
 				dtBuchungen_Parzellen.Clear();
 				tCom.Connection = fbCon;
 				// LEFT OUTER JOIN, da b_Pflanzung evt. nicht vorhanden
-				tCom.CommandText = "SELECT     BP.PARZELLEID,     P.BEZEICHNUNG,     b_Pflanzung.p_satz,     BP.QSID,     B_Pflanzung.ID,     B_PFlanzung.P_Flaeche,     B_PFlanzung.P_GUELTIGAB,     B_PFlanzung.P_GUELTIGBIS,     KS.NR as SorteNR,     KS.BEZEICHNUNG AS SorteBezeichnung,     KA.NR as KulturartNr,     KA.Bezeichnung as KultuartBezeichnung,     KA.ID AS KULTURARTID FROM BUCHUNGEN_PARZELLEN BP LEFT OUTER JOIN PARZELLEN P ON (p.ID = BP.PARZELLEID) left outer join buchungen B_Pflanzung on (b_pflanzung.qsid = BP.qsid and b_pflanzung.sel_pflanzung = 1) LEFT OUTER JOIN KULTURARTEN_SORTEN KS ON (KS.ID = B_PFlanzung.P_KULTURART_SORTEID) LEFT OUTER JOIN KULTURARTEN KA ON (KA.ID = KS.KULTURARTID) WHERE BUCHUNGID = @BUCHUNGID";
+				tCom.CommandText = "SELECT     BP.PARZELLEID,     P.BEZEICHNUNG,     b_Pflanzung.p_satz,     BP.QSID,     B_Pflanzung.ID,     B_PFlanzung.P_Flaeche,     B_PFlanzung.P_GUELTIGAB,     B_PFlanzung.P_GUELTIGBIS,     KS.NR as SorteNR,     KS.BEZEICHNUNG AS SorteBezeichnung,     KA.NR as KulturartNr,     KA.Bezeichnung as KultuartBezeichnung,     KA.ID AS KULTURARTID FROM BUCHUNGEN_PARZELLEN BP LEFT OUTER JOIN PARZELLEN P ON (p.ID = BP.PARZELLEID) left outer join buchungen B_Pflanzung on (b_pflanzung.qsid = BP.qsid and b_pflanzung.sel_pflanzung = 1 and (b_pflanzung.p_gueltigab is null or b_pflanzung.p_gueltigab <= @DATUM) and (b_pflanzung.p_gueltigbis is null or b_pflanzung.p_gueltigbis >= @DATUM)) LEFT OUTER JOIN KULTURARTEN_SORTEN KS ON (KS.ID = B_PFlanzung.P_KULTURART_SORTEID) LEFT OUTER JOIN KULTURARTEN KA ON (KA.ID = KS.KULTURARTID) WHERE BUCHUNGID = @BUCHUNGID";
 
 				tCom.Parameters.Clear();
 				tCom.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = iID;
+				tCom.Parameters.Add("@DATUM", FbDbType.Date).Value = deDatum.DateTime;
 				tReader = tCom.ExecuteReader();
 				while (tReader.Read())
 				{
