@@ -917,10 +917,11 @@ namespace UnitPaulCommon
         }
         
         /// <summary>
-        /// Total area for a booking, made of two parts. The first part is the planted area of all
-        /// plantings whose QS number matches one of the booking's parcel links. The second part is
-        /// the master-data area of parcels linked with QS number 0, which are not tied to a
-        /// planting. Example: a planting of 1.2 plus an unplanted parcel of 0.8 gives 2.0.
+        /// Total area for a booking, made of two parts. The first part is the planted area of the
+        /// plantings valid on the booking's date whose QS number matches one of the booking's
+        /// parcel links. The second part is the master-data area of parcels linked with QS number 0,
+        /// which are not tied to a planting. Example: a planting of 1.2 plus an unplanted parcel of
+        /// 0.8 gives 2.0.
         /// </summary>
         public decimal GetGesamtflaeche(int BuchungID)
         {
@@ -930,7 +931,8 @@ namespace UnitPaulCommon
             Result = 0;
             qry = new FbCommand("select sum(b.P_Flaeche) as flaeche from buchungen_parzellen bp join buchungen " +
                     "b on (b.qsid = bp.qsid) where     b.sel_pflanzung = 1 and     bp.buchu" +
-                    "ngid = @buchungid", this.fbCon);
+                    "ngid = @buchungid and (b.p_gueltigab is null or b.p_gueltigab <= (select bx.datum from buchungen bx where bx.id = bp.buchungid)) " +
+                    "and (b.p_gueltigbis is null or b.p_gueltigbis >= (select bx.datum from buchungen bx where bx.id = bp.buchungid))", this.fbCon);
             try
             {
                 qry.Parameters.Add("@buchungid", FbDbType.Integer).Value = BuchungID;
@@ -1080,9 +1082,9 @@ namespace UnitPaulCommon
         
         /// <summary>
         /// Returns the ID of the planting booking that BuchungID belongs to. This is BuchungID
-        /// itself if that booking is a planting, otherwise the planting with the same QSID. It
-        /// returns 0 when none is found, including when the booking does not exist or its QSID is
-        /// 0.
+        /// itself if that booking is a planting, otherwise the planting with the same QSID valid on
+        /// the booking's date. It returns 0 when none is found, including when the booking does not
+        /// exist or its QSID is 0.
         /// </summary>
         public int GetPflanzungID(int BuchungID)
         {
@@ -1116,12 +1118,16 @@ namespace UnitPaulCommon
                 if (((PflanzungID == 0) 
                             && (QSID != 0)))
                 {
-                    qry.CommandText = "SELECT ID FROM BUCHUNGEN WHERE QSID = @QSID AND SEL_PFLANZUNG = 1";
+                    qry.CommandText = "SELECT ID FROM BUCHUNGEN WHERE QSID = @QSID AND SEL_PFLANZUNG = 1 AND " +
+                        "(P_GUELTIGAB IS NULL OR P_GUELTIGAB <= (SELECT BX.DATUM FROM BUCHUNGEN BX WHERE BX.ID = @ID)) AND " +
+                        "(P_GUELTIGBIS IS NULL OR P_GUELTIGBIS >= (SELECT BX.DATUM FROM BUCHUNGEN BX WHERE BX.ID = @ID))";
                     qry.Prepare();
                     qry.Parameters.Clear();
                     qry.Parameters.Add("@QSID", FbDbType.Integer).Value = QSID;
+                    qry.Parameters.Add("@ID", FbDbType.Integer).Value = BuchungID;
                     qryData = qry.ExecuteReader();
-                    // Only the first planting read for the QSID is used.
+                    // Only the first planting read for the QSID that is valid on the booking's
+                    // date is used.
                     if (qryData.Read())
                     {
                         PflanzungID = UnitCommon.Units.UnitCommon.ConvertInt(qryData["ID"]);
@@ -1268,7 +1274,8 @@ namespace UnitPaulCommon
                 query.CommandText = "SELECT P.Nr AS ParzelleNr, P.Bezeichnung as ParzelleBezeichnung, BP.QSID, B_Pflanzu" +
                     "ng.P_Satz FROM BUCHUNGEN_PARZELLEN BP LEFT OUTER JOIN PARZELLEN P ON (P.ID = BP." +
                     "PARZELLEID) left outer join buchungen B_Pflanzung on (b_pflanzung.qsid = BP.qsi" +
-                    "d and b_pflanzung.sel_pflanzung = 1) WHERE BP.BUCHUNGID = @BUCHUNGID";
+                    "d and b_pflanzung.sel_pflanzung = 1 and (b_pflanzung.p_gueltigab is null or b_pflanzung.p_gueltigab <= (select bx.datum from buchungen bx where bx.id = bp.buchungid)) " +
+                    "and (b_pflanzung.p_gueltigbis is null or b_pflanzung.p_gueltigbis >= (select bx.datum from buchungen bx where bx.id = bp.buchungid))) WHERE BP.BUCHUNGID = @BUCHUNGID";
                 query.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = BuchungID;
                 Table1 = query.ExecuteReader();
                 try
