@@ -1658,13 +1658,13 @@ namespace unitFormAuswertungMitteleinsatz
       /// <summary>
       /// Returns an open reader over the plots of one booking. With SelectParzellenFromGrid set,
       /// only plots selected in the plot grid are included. The join adds the planting booking on
-      /// the same QSID, whose P_FLAECHE is used as the plot area.
+      /// the same QSID valid on the booking's date, whose P_FLAECHE is used as the plot area.
       /// </summary>
       internal FbDataReader GetBuchungenParzellen(bool SelectParzellenFromGrid, int BuchungID)
       {
          FbDataReader result;
          string Sql;
-         Sql = "select bp.parzelleid, bp.qsid, b.p_flaeche from Buchungen_parzellen bp left outer join buchungen b on (b.QSID = bp.qsid and b.sel_pflanzung = 1) where bp.BuchungID = @BuchungID ";
+         Sql = "select bp.parzelleid, bp.qsid, b.p_flaeche from Buchungen_parzellen bp left outer join buchungen b on (b.QSID = bp.qsid and b.sel_pflanzung = 1 and (b.p_gueltigab is null or b.p_gueltigab <= (select bx.datum from buchungen bx where bx.id = bp.BuchungID)) and (b.p_gueltigbis is null or b.p_gueltigbis >= (select bx.datum from buchungen bx where bx.id = bp.BuchungID))) where bp.BuchungID = @BuchungID ";
          if (SelectParzellenFromGrid)
          {
             Sql = Sql + "AND bp.Parzelleid in (" + UnitCommon.Units.UnitCommon.GetSelectedStringList(this.gvParzellen, "ID") + ")";
