@@ -1057,9 +1057,9 @@ namespace unitFormAuswertungMaschineneinsatz
 		{
 			FirebirdSql.Data.FirebirdClient.FbDataReader dr;
 			
-			// The outer join picks the planting booking with the same QSID and SEL_PFLANZUNG = 1;
-			// its P_FLAECHE is the area used as the plot's share.
-			string str = "select bp.parzelleid, bp.qsid, b.p_flaeche from Buchungen_parzellen bp left outer join buchungen b on (b.QSID = bp.qsid and b.sel_pflanzung = 1) where bp.BuchungID = @BuchungID ";
+			// The outer join picks the planting booking with the same QSID and SEL_PFLANZUNG = 1
+			// valid on the booking's date; its P_FLAECHE is the area used as the plot's share.
+			string str = "select bp.parzelleid, bp.qsid, b.p_flaeche from Buchungen_parzellen bp left outer join buchungen b on (b.QSID = bp.qsid and b.sel_pflanzung = 1 and (b.p_gueltigab is null or b.p_gueltigab <= (select bx.datum from buchungen bx where bx.id = bp.BuchungID)) and (b.p_gueltigbis is null or b.p_gueltigbis >= (select bx.datum from buchungen bx where bx.id = bp.BuchungID))) where bp.BuchungID = @BuchungID ";
 			if (SelectParzellenFromGrid)
 				str = str + "AND bp.Parzelleid in ("+UnitCommon.Units.UnitCommon.GetSelectedStringList(gvParzellen, "ID")+")";
 			
