@@ -1590,9 +1590,9 @@ namespace unitFormAuswertungPersoneneinsatz
 		/// </summary>
 		internal FbDataReader GetBuchungenParzellen(bool SelectParzellenFromGrid, int BuchungID)
 		{
-			// The join on QSID with sel_pflanzung = 1 fetches the planted area belonging to each
-			// plot of the booking.
-			var sql = "select bp.parzelleid, bp.qsid, b.p_flaeche from Buchungen_parzellen bp left outer join buchungen b on (b.QSID = bp.qsid and b.sel_pflanzung = 1) where bp.BuchungID = @BuchungID ";
+			// The join on QSID with sel_pflanzung = 1, valid on the booking's date, fetches the
+			// planted area belonging to each plot of the booking.
+			var sql = "select bp.parzelleid, bp.qsid, b.p_flaeche from Buchungen_parzellen bp left outer join buchungen b on (b.QSID = bp.qsid and b.sel_pflanzung = 1 and (b.p_gueltigab is null or b.p_gueltigab <= (select bx.datum from buchungen bx where bx.id = bp.BuchungID)) and (b.p_gueltigbis is null or b.p_gueltigbis >= (select bx.datum from buchungen bx where bx.id = bp.BuchungID))) where bp.BuchungID = @BuchungID ";
 			// Only the plot grouping restricts to plots selected in the grid. The crop-type path
 			// passes false so that all plots of the booking count.
 			if (SelectParzellenFromGrid)
