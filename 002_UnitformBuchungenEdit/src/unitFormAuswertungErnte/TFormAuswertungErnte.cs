@@ -882,7 +882,8 @@ namespace unitFormAuswertungErnte
             
             // The plot filter is built by inserting the IDs of the selected grid rows straight
             // into the SQL text. Only bookings with SEL_ERNTE = 1 whose linked planting booking
-            // has SEL_PFLANZUNG = 1 are returned. Both date bounds are inclusive.
+            // has SEL_PFLANZUNG = 1 and is valid on the booking's date are returned. Both date
+            // bounds are inclusive.
             string SQL = "SELECT " + 
                          "  B.ID,  " +
                          "  B.DATUM,  " +
@@ -892,7 +893,9 @@ namespace unitFormAuswertungErnte
                          "  B_PFLANZ.P_SATZ " +
                          "FROM BUCHUNGEN B " +
                          "LEFT OUTER JOIN BUCHUNGEN_PARZELLEN BP ON (BP.BUCHUNGID = B.ID) " +
-                         "LEFT OUTER JOIN BUCHUNGEN B_PFLANZ ON (B_PFLANZ.QSID = BP.QSID) " +
+                         "LEFT OUTER JOIN BUCHUNGEN B_PFLANZ ON (B_PFLANZ.QSID = BP.QSID AND " +
+                         "  (B_PFLANZ.P_GUELTIGAB IS NULL OR B_PFLANZ.P_GUELTIGAB <= B.DATUM) AND " +
+                         "  (B_PFLANZ.P_GUELTIGBIS IS NULL OR B_PFLANZ.P_GUELTIGBIS >= B.DATUM)) " +
                          "LEFT OUTER JOIN KULTURARTEN_SORTEN KS ON (KS.ID = B_PFLANZ.P_KULTURART_SORTEID) " +
                          "WHERE B.DATUM >= @DATUMVON AND " +
                          "      B.DATUM <= @DATUMBIS AND " +
@@ -910,10 +913,12 @@ namespace unitFormAuswertungErnte
                 {
                     cmBestand.Connection = this.fbCon;
                     // For a booking, this sums P_FLAECHE over its plot links that belong to a
-                    // planting booking (SEL_PFLANZUNG = 1). That sum is the total the quantity is
-                    // shared against.
+                    // planting booking (SEL_PFLANZUNG = 1) valid on the booking's date. That sum is
+                    // the total the quantity is shared against.
                     cmBestand.CommandText = "SELECT SUM(P_FLAECHE) AS FLAECHE FROM BUCHUNGEN_PARZELLEN BP " +
-                                            "LEFT OUTER JOIN BUCHUNGEN B ON (B.QSID = BP.QSID)" +
+                                            "LEFT OUTER JOIN BUCHUNGEN B ON (B.QSID = BP.QSID AND " +
+                                            "(B.P_GUELTIGAB IS NULL OR B.P_GUELTIGAB <= @DATUM) AND " +
+                                            "(B.P_GUELTIGBIS IS NULL OR B.P_GUELTIGBIS >= @DATUM))" +
                                             "WHERE BP.BUCHUNGID = @BUCHUNGID AND B.SEL_PFLANZUNG = 1";
                     // An empty date editor leaves that side of the range open by using the min and
                     // max date constants, so the query always gets both parameters.
@@ -957,6 +962,7 @@ namespace unitFormAuswertungErnte
                         {
                             cmBestand.Parameters.Clear();
                             cmBestand.Parameters.Add("@BUCHUNGID", FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(Reader_Auswertung["ID"]);
+                            cmBestand.Parameters.Add("@DATUM", FbDbType.Date).Value = Reader_Auswertung["DATUM"];
                             // Only one area reader is open at a time; it is closed again before
                             // the next booking is looked up.
                             Reader_Bestand = cmBestand.ExecuteReader();
