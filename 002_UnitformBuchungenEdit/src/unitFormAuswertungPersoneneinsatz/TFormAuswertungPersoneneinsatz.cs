@@ -1058,10 +1058,14 @@ namespace unitFormAuswertungPersoneneinsatz
 			Print(false);
 		}
 		
+		private bool selectionCleared = false;
+
 		private void FormAuswertungPersoneneinsatz_Activated(object sender, System.EventArgs e)
 		{
-			// Selections are cleared on every activation, so a report always reflects a fresh
-			// choice after returning to the form.
+			// Selections are cleared on the first activation only, so the form opens with nothing
+			// selected and later activations keep the user's choice.
+			if (selectionCleared) return;
+			selectionCleared = true;
 			gvPersonen.ClearSelection();
 			gvParzellen.ClearSelection();
 			gvKulturarten.ClearSelection();
