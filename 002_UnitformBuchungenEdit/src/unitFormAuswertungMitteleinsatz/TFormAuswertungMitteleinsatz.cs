@@ -1042,10 +1042,14 @@ namespace unitFormAuswertungMitteleinsatz
          this.Print(false);
       }
       
+      private bool selectionCleared = false;
+
       private void FormAuswertungMitteleinsatz_Activated(object sender, global::System.EventArgs e)
       {
-         // Selections are cleared each time the form is activated, including when the preview
-         // dialog closes.
+         // Selections are cleared on the first activation only, so the form opens with nothing
+         // selected and later activations keep the user's choice.
+         if (selectionCleared) return;
+         selectionCleared = true;
          this.ClearSelection();
       }
       
