@@ -746,10 +746,14 @@ namespace unitFormAuswertungErnte
             Print(false);
         }
 
+        private bool selectionCleared = false;
+
         private void FormAuswertungErnte_Activated(object sender, System.EventArgs e)
         {
-            // Every activation clears the grid selections, so plots and crops must be selected
-            // again before previewing or printing.
+            // Selections are cleared on the first activation only, so the form opens with nothing
+            // selected and later activations keep the user's choice.
+            if (selectionCleared) return;
+            selectionCleared = true;
             gvParzellen.ClearSelection();
             gvKulturarten.ClearSelection();
         }
