@@ -893,8 +893,14 @@ namespace UnitFormAuswertungAnbaustruktur
 			Print(false);
 		}
 		
+		private bool selectionCleared = false;
+
 		private void FormAuswertungAnbaustruktur_Activated(object sender, System.EventArgs e)
 		{
+			// Selections are cleared on the first activation only, so the form opens with nothing
+			// selected and later activations keep the user's choice.
+			if (selectionCleared) return;
+			selectionCleared = true;
 			// Selektionen bei den gvParzelle und gvKulturarten aufheben
 			UnitCommon.Units.UnitCommon.UnselectAllRows(gvParzellen);
 			UnitCommon.Units.UnitCommon.UnselectAllRows(gvKulturarten);
