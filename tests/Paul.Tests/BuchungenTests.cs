@@ -214,6 +214,24 @@ namespace Paul.Tests
                 Assert.Equal(5.5m, db.Wert("SELECT STUNDEN FROM BUCHUNGEN_PERSONEN WHERE PERSONID = 1"));
                 Assert.Equal(new TimeSpan(7, 0, 0), ((DateTime)db.Wert("SELECT UHRZEITVON FROM BUCHUNGEN_PERSONEN WHERE PERSONID = 1")).TimeOfDay);
                 Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM BUCHUNGEN_ARBEITSVERFAHREN WHERE BUCHUNGID = @P0", id)));
+                // The person deleted in the grid, then a second Arbeitsverfahren added: the person comes back with its hours.
+                db.Wert("INSERT INTO ARBEITSVERFAHREN (ID, AKTIV, BEZEICHNUNG, NR) VALUES (2, 1, 'Eggen', 2)");
+                db.Wert("INSERT INTO ARBEITSVERFAHREN_PERSONEN (ARBEITSVERFAHRENID, PERSONID, STUNDEN) VALUES (2, 1, 1)");
+                using (TFormBuchungenEdit f = new TFormBuchungenEdit { fbCon = db.Con, iID = id })
+                {
+                    f.Show();
+                    GridView gp = Feld<GridView>(f, "gvBuchungen_Personen");
+                    Application.DoEvents();
+                    gp.FocusedRowHandle = 0;
+                    gp.DeleteRow(0);
+                    GridView ga = Feld<GridView>(f, "gvBuchungen_Arbeitsverfahren");
+                    Feld<Control>(f, "grdBuchungen_Arbeitsverfahren").Focus();
+                    ga.AddNewRow();
+                    ga.SetFocusedRowCellValue("ARBEITSVERFAHRENID", 2);
+                    Feld<Control>(f, "btnSpeichern").Focus();
+                    Assert.Null(Speichern(f));
+                }
+                Assert.Equal(2.5m, db.Wert("SELECT STUNDEN FROM BUCHUNGEN_PERSONEN WHERE PERSONID = 1"));
             }
         }
 
