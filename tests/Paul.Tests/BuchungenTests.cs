@@ -135,6 +135,7 @@ namespace Paul.Tests
                 db.Wert("INSERT INTO PSM (ID, AKTIV, BEZEICHNUNG, NR) VALUES (1, 1, 'Fungizid X', 1)");
                 db.Wert("INSERT INTO INDIKATIONEN (ID, BEZEICHNUNG, NR) VALUES (1, 'Mehltau', 1)");
                 db.Wert("INSERT INTO PSM_AA_KA_INDIKATIONEN (PSMID, ANBAUARTID, KULTURARTID, INDIKATIONID, AUFWANDMENGE, AUFWANDART, GEPRUEFT) VALUES (1, 2, 1, 1, 2, 1, 1)");
+                int id;
                 using (TFormBuchungenEdit f = Neu(db))
                 {
                     Feld<ListBox>(f, "lstBuchungsarten").SetSelected(2, true);
@@ -152,9 +153,22 @@ namespace Paul.Tests
                     Sobald(d => Feld<GridView>(d, "gvPSM").RowCount > 0, d => { Feld<GridView>(d, "gvPSM").FocusedRowHandle = 0; Klick(d, "btnOk"); },
                         () => Rufe(f, "cboPSMBezeichnung_QueryPopUp", null, new System.ComponentModel.CancelEventArgs()));
                     Assert.Null(Speichern(f));
+                    id = f.iID;
                 }
                 Assert.Equal(300m, db.Wert("SELECT MENGE FROM BUCHUNGEN_DUENGUNGEN WHERE DUENGEMITTELID = 1"));
                 Assert.Equal(5m, db.Wert("SELECT MENGE FROM BUCHUNGEN_PSM WHERE PSMID = 1 AND ANBAUARTID = 2 AND KULTURARTID = 1 AND INDIKATIONID = 1"));
+                // Opened again with its only fertiliser row deleted, the booking is refused as a new one would be.
+                using (TFormBuchungenEdit f = new TFormBuchungenEdit { fbCon = db.Con, iID = id })
+                {
+                    f.Show();
+                    Feld<DevExpress.XtraTab.XtraTabControl>(f, "tcBuchung").SelectedTabPage = Feld<DevExpress.XtraTab.XtraTabPage>(f, "tpDuengung");
+                    GridView gd = Feld<GridView>(f, "gvBuchungen_Duengungen");
+                    Application.DoEvents();
+                    gd.FocusedRowHandle = 0;
+                    gd.DeleteRow(0);
+                    Assert.Equal("Düngung: Bitte geben Sie mindestens ein Düngemittel ein!", Speichern(f));
+                }
+                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM BUCHUNGEN_DUENGUNGEN WHERE BUCHUNGID = @P0", id)));
             }
         }
 
