@@ -1,7 +1,7 @@
 // Buchungen: bookings of field work saved through TFormBuchungenEdit (opened as its callers open it), one per save path
 // (plots, Sätze, fertiliser, PSM, persons and machines, repetition), found and changed in TFormBuchungenSelect; the
 // demo licence refuses the 21st booking; the harvest year of the status bar; the plot rules of CheckEingaben; the
-// harvest report per ha.
+// harvest report per ha; the Betriebsheft and the harvest report on a Satz planted anew.
 using System;
 using System.Data;
 using System.Linq;
@@ -12,6 +12,7 @@ using UnitformBuchungenEdit;
 using Borland.Vcl;
 using UnitFormBuchungenSelect;
 using unitFormAuswertungErnte;
+using UnitformAuswertungBetriebsheft;
 using UnitFormReportViewer;
 using Xunit;
 using static Paul.Tests.Ui;
@@ -371,6 +372,54 @@ namespace Paul.Tests
                     Dialog(v => { ernte = ((TFormReportViewer)v).DataSource.Tables["Ernte"].Rows[0]; Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
                     Assert.Equal(500m, ernte["Menge"]);
                     Assert.Equal(200m, ernte["MengeHA"]);
+                }
+            }
+        }
+
+        // The Satz planted anew (QS number 7: the first planting valid until 2025, one of 2 ha from 2026): the
+        // Betriebsheft of a PSM booking on it in 2031 has the plot once, with the amount per area of the second
+        // planting, and the Ernte report shares a harvest there against that planting alone.
+        [Fact]
+        public void ZweiPflanzungenAufEinemSatz()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                Stammdaten(db);
+                Satz(db);
+                db.Wert("UPDATE BUCHUNGEN SET P_GUELTIGBIS = @P0", new DateTime(2025, 12, 31));
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_PFLANZUNG, P_KULTURART_SORTEID, P_GUELTIGAB, P_FLAECHE, P_ANZAHL, P_SATZ, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, 2026, 7, 1, 1, @P0, 2, 4000, 'S2', 0)",
+                    new DateTime(2026, 1, 1));
+                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_PFLANZENSCHUTZ, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 7, 1, 0)", Tag, Tag.Year);
+                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
+                db.Wert("INSERT INTO BUCHUNGEN_PSM (BUCHUNGID, PSMID, ANBAUARTID, KULTURARTID, INDIKATIONID, MENGE) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 1, 1, 1, 10)");
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, QSID, SEL_ERNTE, E_MENGE, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 7, 1, 500, 0)", Tag, Tag.Year);
+                db.Wert("INSERT INTO BUCHUNGEN_PARZELLEN (BUCHUNGID, PARZELLEID, QSID) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 7)");
+                using (TFormAuswertungBetriebsheft f = new TFormAuswertungBetriebsheft { fbCon = db.Con })
+                {
+                    f.Show();
+                    int parzellen = 0;
+                    object menge = null;
+                    Dialog(v =>
+                    {
+                        parzellen = ((TFormReportViewer)v).DataSource.Tables["BETRIEBSHEFT_Parzellen"].Rows.Count;
+                        menge = ((TFormReportViewer)v).DataSource.Tables["BETRIEBSHEFT_PSM"].Rows[0]["MENGE"];
+                        Klick(v, "btnSchliessen");
+                    }, () => Klick(f, "btnVorschau"));
+                    Assert.Equal(1, parzellen);
+                    Assert.Equal(5m, Convert.ToDecimal(menge));
+                }
+                using (TFormAuswertungErnte f = new TFormAuswertungErnte { con = db.Con })
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Feld<GridView>(f, "gvParzellen").SelectRow(0);
+                    DataTable ernte = null;
+                    Dialog(v => { ernte = ((TFormReportViewer)v).DataSource.Tables["Ernte"]; Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
+                    Assert.Single(ernte.Rows);
+                    Assert.Equal("S2", ernte.Rows[0]["Satz"]);
+                    Assert.Equal(500m, ernte.Rows[0]["Menge"]);
+                    Assert.Equal(250m, ernte.Rows[0]["MengeHA"]);
                 }
             }
         }
