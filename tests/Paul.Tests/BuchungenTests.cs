@@ -1,7 +1,8 @@
 // Buchungen: bookings of field work saved through TFormBuchungenEdit (opened as its callers open it), one per save path
 // (plots, Sätze, fertiliser, PSM, persons and machines, repetition), found and changed in TFormBuchungenSelect; the
 // demo licence refuses the 21st booking; the harvest year of the status bar; the plot rules of CheckEingaben; the
-// harvest report per ha; the Betriebsheft and the harvest report on a Satz planted anew.
+// harvest report per ha; the Betriebsheft and the harvest report on a Satz planted anew; the machine report keeping its
+// selection.
 using System;
 using System.Data;
 using System.Linq;
@@ -12,6 +13,7 @@ using UnitformBuchungenEdit;
 using Borland.Vcl;
 using UnitFormBuchungenSelect;
 using unitFormAuswertungErnte;
+using unitFormAuswertungMaschineneinsatz;
 using UnitformAuswertungBetriebsheft;
 using UnitFormReportViewer;
 using Xunit;
@@ -420,6 +422,35 @@ namespace Paul.Tests
                     Assert.Equal("S2", ernte.Rows[0]["Satz"]);
                     Assert.Equal(500m, ernte.Rows[0]["Menge"]);
                     Assert.Equal(250m, ernte.Rows[0]["MengeHA"]);
+                }
+            }
+        }
+
+        // Berichte > Maschineneinsatz: a machine selected after the form was first activated (the second; the focused
+        // first one stands for the selection only when none is made) is still selected when the form is activated
+        // again (as after a preview), so the report has its hours.
+        [Fact]
+        public void MaschineneinsatzBehaeltAuswahl()
+        {
+            using (TestDatenbank db = new TestDatenbank())
+            {
+                Stammdaten(db);
+                db.Wert("INSERT INTO MASCHINEN (ID, AKTIV, BEZEICHNUNG, NR) VALUES (1, 1, 'Schlepper', 1)");
+                db.Wert("INSERT INTO MASCHINEN (ID, AKTIV, BEZEICHNUNG, NR) VALUES (2, 1, 'Fräse', 2)");
+                db.Wert("INSERT INTO BUCHUNGEN (ID, DATUM, ERNTEJAHR, SEL_BODENBEARBEITUNG, BB_FLAECHE, GEPLANT) VALUES (GEN_ID(ID_BUCHUNGEN, 1), @P0, @P1, 1, 1, 0)", Tag, Tag.Year);
+                db.Wert("INSERT INTO BUCHUNGEN_MASCHINEN (BUCHUNGID, MASCHINEID, STUNDEN) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 1, 3)");
+                db.Wert("INSERT INTO BUCHUNGEN_MASCHINEN (BUCHUNGID, MASCHINEID, STUNDEN) VALUES (GEN_ID(ID_BUCHUNGEN, 0), 2, 4)");
+                using (TFormAuswertungMaschineneinsatz f = new TFormAuswertungMaschineneinsatz { con = db.Con })
+                {
+                    f.Show();
+                    Rufe(f, "FormAuswertungMaschineneinsatz_Activated", f, EventArgs.Empty);
+                    Feld<GridView>(f, "gvMaschinen").SelectRow(1);
+                    Rufe(f, "FormAuswertungMaschineneinsatz_Activated", f, EventArgs.Empty);
+                    DataRow[] stunden = null;
+                    Dialog(v => { stunden = ((TFormReportViewer)v).DataSource.Tables["Maschineneinsatz_OHNE"].Select(); Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
+                    Assert.Single(stunden);
+                    Assert.Equal(2, stunden[0]["MASCHINEID"]);
+                    Assert.Equal(4m, stunden[0]["STUNDEN"]);
                 }
             }
         }
