@@ -144,11 +144,11 @@ namespace unitFormDuengemittelPreise
 			((System.Windows.Forms.Control)grdDuengemittel_Preise).Size = new Size(720, 252);
 			((System.Windows.Forms.Control)grdDuengemittel_Preise).TabIndex = 0;
 			grdDuengemittel_Preise.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[1] { gvDuengemittel_Preise });
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).Columns.AddRange(new GridColumn[7] { colDuengemittelID, colNr, colBezeichnung, colPreis, colMwSt, colBrutto, colLETZTEAENDERUNG });
+			gvDuengemittel_Preise.Columns.AddRange(new GridColumn[7] { colDuengemittelID, colNr, colBezeichnung, colPreis, colMwSt, colBrutto, colLETZTEAENDERUNG });
 			((DevExpress.XtraGrid.Views.Base.BaseView)gvDuengemittel_Preise).GridControl = grdDuengemittel_Preise;
 			((DevExpress.XtraGrid.Views.Base.BaseView)gvDuengemittel_Preise).Name = "gvDuengemittel_Preise";
 			gvDuengemittel_Preise.OptionsView.ShowGroupPanel = false;
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).FocusedRowChanged += gvDuengemittel_Preise_FocusedRowChanged;
+			gvDuengemittel_Preise.FocusedRowChanged += gvDuengemittel_Preise_FocusedRowChanged;
 			colDuengemittelID.Caption = "DUENGEMITTELID";
 			colDuengemittelID.FieldName = "DUENGEMITTELID";
 			colDuengemittelID.Name = "colDuengemittelID";
@@ -328,31 +328,25 @@ namespace unitFormDuengemittelPreise
 
 		private void txtNetto_EditValueChanged(object sender, EventArgs e)
 		{
-			int num = 1;
-			int num2 = 100;
-			decimal num3 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).ActiveEditor.EditValue);
-			decimal num4 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).GetFocusedRowCellValue(colMwSt));
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).SetFocusedRowCellValue(colBrutto, num3 * ((decimal)num + num4 / (decimal)num2));
+			decimal Neu = UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.ActiveEditor.EditValue);
+			decimal MwSt = UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.GetFocusedRowCellValue(colMwSt));
+			gvDuengemittel_Preise.SetFocusedRowCellValue(colBrutto, Neu * (1 + MwSt / 100));
 			SetLetzteAenderung();
 		}
 
 		private void txtMwSt_EditValueChanged(object sender, EventArgs e)
 		{
-			int num = 1;
-			int num2 = 100;
-			LastMwSt = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).ActiveEditor.EditValue);
-			decimal num3 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).GetFocusedRowCellValue(colPreis));
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).SetFocusedRowCellValue(colBrutto, num3 * ((decimal)num + LastMwSt / (decimal)num2));
+			LastMwSt = UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.ActiveEditor.EditValue);
+			decimal Preis = UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.GetFocusedRowCellValue(colPreis));
+			gvDuengemittel_Preise.SetFocusedRowCellValue(colBrutto, Preis * (1 + LastMwSt / 100));
 			SetLetzteAenderung();
 		}
 
 		private void txtBrutto_EditValueChanged(object sender, EventArgs e)
 		{
-			int num = 1;
-			int num2 = 100;
-			decimal num3 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).ActiveEditor.EditValue);
-			decimal num4 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).GetFocusedRowCellValue(colMwSt));
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).SetFocusedRowCellValue(colPreis, num3 / ((decimal)num + num4 / (decimal)num2));
+			decimal Neu = UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.ActiveEditor.EditValue);
+			decimal MwSt = UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.GetFocusedRowCellValue(colMwSt));
+			gvDuengemittel_Preise.SetFocusedRowCellValue(colPreis, Neu / (1 + MwSt / 100));
 			SetLetzteAenderung();
 		}
 
@@ -377,10 +371,9 @@ namespace unitFormDuengemittelPreise
 
 		private void gvDuengemittel_Preise_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
-			int num = 0;
-			if (UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).GetFocusedRowCellValue(colMwSt)) == (decimal)num)
+			if (UnitCommon.Units.UnitCommon.ConvertFloat(gvDuengemittel_Preise.GetFocusedRowCellValue(colMwSt)) == 0)
 			{
-				((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).SetFocusedRowCellValue(colMwSt, LastMwSt);
+				gvDuengemittel_Preise.SetFocusedRowCellValue(colMwSt, LastMwSt);
 			}
 		}
 
@@ -456,7 +449,7 @@ namespace unitFormDuengemittelPreise
 
 		internal void SetLetzteAenderung()
 		{
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvDuengemittel_Preise).SetFocusedRowCellValue(colLETZTEAENDERUNG, SysUtils.Now());
+			gvDuengemittel_Preise.SetFocusedRowCellValue(colLETZTEAENDERUNG, SysUtils.Now());
 		}
 
 		internal void Save()
@@ -526,9 +519,8 @@ namespace unitFormDuengemittelPreise
 
 		public TFormDuengemittelPreise()
 		{
-			int num = 0;
 			InitializeComponent();
-			LastMwSt = num;
+			LastMwSt = 0;
 		}
 
 		static TFormDuengemittelPreise()

@@ -526,38 +526,29 @@ namespace unitFormKulturarten_SortenPreise
 		}
 		private void txtNetto_EditValueChanged(object sender, System.EventArgs e)
 		{
-			int C1 = 1;
-			int C2 = 100;
-			
 			// Recalculates gross from the net value being typed: gross = net × (1 + VAT/100). For
 			// example, net 10.00 at VAT 7 gives 10.70.
 			decimal Neu = UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.ActiveEditor.EditValue);
 			decimal MwSt = UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.GetFocusedRowCellValue(this.colMwSt));
-			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colBrutto, Neu * ((short) (C1) + (MwSt / (short) (C2))));
+			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colBrutto, Neu * (1 + (MwSt / 100)));
 			this.SetLetzteAenderung();
 		}
 		private void txtMwSt_EditValueChanged(object sender, System.EventArgs e)
 		{
-			int C1 = 1;
-			int C2 = 100;
-			
 			// The entered VAT is also kept in LastMwSt so rows focused later with no VAT can take
 			// it over.
 			this.LastMwSt = UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.ActiveEditor.EditValue);
 			decimal Preis = UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.GetFocusedRowCellValue(this.colPreis));
-			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colBrutto, Preis * ((short) (C1) + (this.LastMwSt / (short) (C2))));
+			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colBrutto, Preis * (1 + (this.LastMwSt / 100)));
 			this.SetLetzteAenderung();
 		}
 		private void txtBrutto_EditValueChanged(object sender, System.EventArgs e)
 		{
-			int C1 = 1;
-			int C2 = 100;
-			
 			// Recalculates net from the gross value being typed: net = gross / (1 + VAT/100). For
 			// example, gross 10.70 at VAT 7 gives 10.00. A VAT of -100 would divide by zero.
 			decimal Neu = UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.ActiveEditor.EditValue);
 			decimal MwSt = UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.GetFocusedRowCellValue(this.colMwSt));
-			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colPreis, Neu / ((short) (C1) + (MwSt / (short) (C2))));
+			this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colPreis, Neu / (1 + (MwSt / 100)));
 			this.SetLetzteAenderung();
 		}
 		private void daKulturarten_Sorten_Preise_RowUpdating(object sender, FirebirdSql.Data.FirebirdClient.FbRowUpdatingEventArgs e)
@@ -586,8 +577,7 @@ namespace unitFormKulturarten_SortenPreise
 		/// </summary>
 		private void gvKulturarten_Sorten_Preise_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
-			int C1 = 0;
-			if (UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.GetFocusedRowCellValue(this.colMwSt)) == (short) (C1))
+			if (UnitCommon.Units.UnitCommon.ConvertFloat(this.gvKulturarten_Sorten_Preise.GetFocusedRowCellValue(this.colMwSt)) == 0)
 			{
 				this.gvKulturarten_Sorten_Preise.SetFocusedRowCellValue(colMwSt, this.LastMwSt);
 			}

@@ -144,11 +144,11 @@ namespace unitFormPSMPreise
 			((System.Windows.Forms.Control)grdPSM_Preise).Size = new Size(720, 252);
 			((System.Windows.Forms.Control)grdPSM_Preise).TabIndex = 0;
 			grdPSM_Preise.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[1] { gvPSM_Preise });
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).Columns.AddRange(new GridColumn[7] { colPSMID, colNr, colBezeichnung, colPreis, colMwSt, colBrutto, colLETZTEAENDERUNG });
+			gvPSM_Preise.Columns.AddRange(new GridColumn[7] { colPSMID, colNr, colBezeichnung, colPreis, colMwSt, colBrutto, colLETZTEAENDERUNG });
 			((DevExpress.XtraGrid.Views.Base.BaseView)gvPSM_Preise).GridControl = grdPSM_Preise;
 			((DevExpress.XtraGrid.Views.Base.BaseView)gvPSM_Preise).Name = "gvPSM_Preise";
 			gvPSM_Preise.OptionsView.ShowGroupPanel = false;
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).FocusedRowChanged += gvPSM_Preise_FocusedRowChanged;
+			gvPSM_Preise.FocusedRowChanged += gvPSM_Preise_FocusedRowChanged;
 			colPSMID.Caption = "PSMID";
 			colPSMID.FieldName = "PSMID";
 			colPSMID.Name = "colPSMID";
@@ -330,31 +330,25 @@ namespace unitFormPSMPreise
 
 		private void txtNetto_EditValueChanged(object sender, EventArgs e)
 		{
-			int num = 1;
-			int num2 = 100;
-			decimal num3 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).ActiveEditor.EditValue);
-			decimal num4 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).GetFocusedRowCellValue(colMwSt));
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).SetFocusedRowCellValue(colBrutto, num3 * ((decimal)num + num4 / (decimal)num2));
+			decimal Neu = UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.ActiveEditor.EditValue);
+			decimal MwSt = UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.GetFocusedRowCellValue(colMwSt));
+			gvPSM_Preise.SetFocusedRowCellValue(colBrutto, Neu * (1 + MwSt / 100));
 			SetLetzteAenderung();
 		}
 
 		private void txtMwSt_EditValueChanged(object sender, EventArgs e)
 		{
-			int num = 1;
-			int num2 = 100;
-			LastMwSt = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).ActiveEditor.EditValue);
-			decimal num3 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).GetFocusedRowCellValue(colPreis));
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).SetFocusedRowCellValue(colBrutto, num3 * ((decimal)num + LastMwSt / (decimal)num2));
+			LastMwSt = UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.ActiveEditor.EditValue);
+			decimal Preis = UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.GetFocusedRowCellValue(colPreis));
+			gvPSM_Preise.SetFocusedRowCellValue(colBrutto, Preis * (1 + LastMwSt / 100));
 			SetLetzteAenderung();
 		}
 
 		private void txtBrutto_EditValueChanged(object sender, EventArgs e)
 		{
-			int num = 1;
-			int num2 = 100;
-			decimal num3 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).ActiveEditor.EditValue);
-			decimal num4 = UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).GetFocusedRowCellValue(colMwSt));
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).SetFocusedRowCellValue(colPreis, num3 / ((decimal)num + num4 / (decimal)num2));
+			decimal Neu = UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.ActiveEditor.EditValue);
+			decimal MwSt = UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.GetFocusedRowCellValue(colMwSt));
+			gvPSM_Preise.SetFocusedRowCellValue(colPreis, Neu / (1 + MwSt / 100));
 			SetLetzteAenderung();
 		}
 
@@ -383,12 +377,11 @@ namespace unitFormPSMPreise
 
 		private void gvPSM_Preise_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
-			int num = 0;
 			// A focused row with VAT 0 takes the most recently entered rate, so new prices need
 			// not retype it.
-			if (UnitCommon.Units.UnitCommon.ConvertFloat(((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).GetFocusedRowCellValue(colMwSt)) == (decimal)num)
+			if (UnitCommon.Units.UnitCommon.ConvertFloat(gvPSM_Preise.GetFocusedRowCellValue(colMwSt)) == 0)
 			{
-				((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).SetFocusedRowCellValue(colMwSt, LastMwSt);
+				gvPSM_Preise.SetFocusedRowCellValue(colMwSt, LastMwSt);
 			}
 		}
 
@@ -474,7 +467,7 @@ namespace unitFormPSMPreise
 
 		internal void SetLetzteAenderung()
 		{
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvPSM_Preise).SetFocusedRowCellValue(colLETZTEAENDERUNG, SysUtils.Now());
+			gvPSM_Preise.SetFocusedRowCellValue(colLETZTEAENDERUNG, SysUtils.Now());
 		}
 
 		/// <summary>
@@ -552,10 +545,9 @@ namespace unitFormPSMPreise
 
 		public TFormPSMPreise()
 		{
-			int num = 0;
 			InitializeComponent();
 			// LastMwSt starts at 0 until a VAT value is edited.
-			LastMwSt = num;
+			LastMwSt = 0;
 		}
 
 		public override void gridEnterHandler(object sender, EventArgs e)
