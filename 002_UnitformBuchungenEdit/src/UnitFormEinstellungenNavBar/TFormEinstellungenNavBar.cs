@@ -369,10 +369,10 @@ namespace UnitFormEinstellungenNavBar
       try
       {
         int i = 0;
-        int tempF1 = b.Count - 1;
-        if (tempF1 >= 0)
+        int iEndeLinks = b.Count - 1;
+        if (iEndeLinks >= 0)
         {
-          tempF1++;
+          iEndeLinks++;
           do
           {
             bbi = b[i];
@@ -410,7 +410,7 @@ namespace UnitFormEinstellungenNavBar
               }
             }
             i++;
-          } while (i != tempF1);
+          } while (i != iEndeLinks);
         }
         // The saved order is applied only once, on the outermost call, after every selected entry
         // from every level has been added to the group.
@@ -420,10 +420,10 @@ namespace UnitFormEinstellungenNavBar
           int pos = 0;
           TPosEintrag[] t = new TPosEintrag[0];
           i = 0;
-          int tempF2 = nbgSchnellstart.ItemLinks.Count - 1;
-          if (tempF2 >= 0)
+          int iEndeSchnellstart = nbgSchnellstart.ItemLinks.Count - 1;
+          if (iEndeSchnellstart >= 0)
           {
-            tempF2++;
+            iEndeSchnellstart++;
             do
             {
               // This reads the control's item list with the group's link index, so it relies on
@@ -439,14 +439,14 @@ namespace UnitFormEinstellungenNavBar
                 Array.Resize(ref t, pos + 1);
               t[pos].sName = nbi.Name;
               i++;
-            } while (i != tempF2);
+            } while (i != iEndeSchnellstart);
           }
           i = 0;
           int target = 0;
-          int tempF5 = t.Length - 1;
-          if (tempF5 >= 0)
+          int iEndePositionen = t.Length - 1;
+          if (iEndePositionen >= 0)
           {
-            tempF5++;
+            iEndePositionen++;
             do
             {
               // Moving the links in ascending slot order puts each entry after those placed before
@@ -458,7 +458,7 @@ namespace UnitFormEinstellungenNavBar
                 target++;
               }
               i++;
-            } while (i != tempF5);
+            } while (i != iEndePositionen);
           }
         }
       }
@@ -479,20 +479,20 @@ namespace UnitFormEinstellungenNavBar
       try
       {
         i = 0;
-        int tempF1 = b.Count - 1;
-        if (tempF1 >= 0)
+        int iEndeLinks = b.Count - 1;
+        if (iEndeLinks >= 0)
         {
-          tempF1++;
+          iEndeLinks++;
           do
           {
             bbi = b[i];
             Found = false;
             where = 0;
             j = 0;
-            int tempF2 = nbgSchnellstart.ItemLinks.Count - 1;
-            if (tempF2 >= 0)
+            int jEndeSchnellstart = nbgSchnellstart.ItemLinks.Count - 1;
+            if (jEndeSchnellstart >= 0)
             {
-              tempF2++;
+              jEndeSchnellstart++;
               do
               {
                 // Each navigation item carries its source link in Tag (set in AddItem), so an
@@ -503,7 +503,7 @@ namespace UnitFormEinstellungenNavBar
                   where = j;
                 }
                 j++;
-              } while (j != tempF2);
+              } while (j != jEndeSchnellstart);
             }
             TempIni.WriteBool(rsSectionMenu, bbi.Item.Name + "_" + rsSMSelected, Found);
             // An entry that was not chosen is still written, with position 0 and Selected false,
@@ -518,7 +518,7 @@ namespace UnitFormEinstellungenNavBar
               SaveItems(bsiT.ItemLinks);
             }
             i++;
-          } while (i != tempF1);
+          } while (i != iEndeLinks);
         }
       }
       finally
@@ -551,15 +551,15 @@ namespace UnitFormEinstellungenNavBar
         else
         {
           int i = 0;
-          int tempF = n.Nodes.Count - 1;
-          if (tempF >= 0)
+          int iEndeKnoten = n.Nodes.Count - 1;
+          if (iEndeKnoten >= 0)
           {
-            tempF++;
+            iEndeKnoten++;
             do
             {
               AddItem(n.Nodes[i]);
               i++;
-            } while (i != tempF);
+            } while (i != iEndeKnoten);
           }
         }
       }
@@ -567,18 +567,18 @@ namespace UnitFormEinstellungenNavBar
 
     private static int FindItemIndex(NavBarGroup nbg, string sName)
     {
-      int i = 0, tempF1, result = -1;
-      tempF1 = nbg.ItemLinks.Count - 1;
-      if (tempF1 >= 0)
+      int i = 0, iEndeLinks, result = -1;
+      iEndeLinks = nbg.ItemLinks.Count - 1;
+      if (iEndeLinks >= 0)
       {
-        tempF1++;
+        iEndeLinks++;
         do
         {
           // The last matching link wins. The result is -1 when no link has this name.
           if (String.Compare(nbg.ItemLinks[i].ItemName, sName) == 0)
             result = i;
           i++;
-        } while (i != tempF1);
+        } while (i != iEndeLinks);
       }
       return result;
     }

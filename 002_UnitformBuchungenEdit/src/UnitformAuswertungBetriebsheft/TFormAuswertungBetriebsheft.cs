@@ -554,8 +554,8 @@ WHERE
                 i = 0;
                 // Plot and person rows are collected once per booking. Bookings that share plots
                 // or people therefore add duplicate-looking rows, each tied to its own BuchungID.
-                int TempFor1 = dsAuswertung.Tables[0].Rows.Count - 1;
-                for (; i <= TempFor1; i++)
+                int iLetzteZeile = dsAuswertung.Tables[0].Rows.Count - 1;
+                for (; i <= iLetzteZeile; i++)
                 {
                     // Spread the booked amount over the treated area. GetParzellen returns the
                     // summed plot areas, so MENGE 12 on plots of 2.5 and 1.5 becomes 12 / 4 = 3
@@ -638,17 +638,17 @@ WHERE
                 qryUpdate = com.ExecuteReader();
                 while (qryUpdate.Read())
                 {
-                    string Temp2;
+                    string sArt;
                     // Rows with QSID 0 are labelled "Parzelle", all others "Satz". The report can
                     // tell bare plots from planted sets by this label.
                     if (UnitCommon.Units.UnitCommon.ConvertInt(qryUpdate.GetValue(3)) == 0)
-                        Temp2 = "Parzelle";
+                        sArt = "Parzelle";
                     else
-                        Temp2 = "Satz";
+                        sArt = "Satz";
                     // Values are positional and must follow the column order added to dtParzellen
                     // exactly. Reader columns 6, 7 and 12 (valid-from, valid-to, Kulturart ID) are
                     // read but not stored.
-                    dt.Rows.Add(Temp2,
+                    dt.Rows.Add(sArt,
                         qryUpdate.GetValue(0),
                         qryUpdate.GetValue(2),
                         qryUpdate.GetValue(3),
