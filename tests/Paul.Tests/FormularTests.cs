@@ -1,4 +1,4 @@
-// The forms written for issue 7, each opened from its caller: Stammdaten > Betriebe with its edit form and the demo's
+// The forms, each opened from its caller: Stammdaten > Betriebe with its edit form and the demo's
 // one-farm limit, a booking shown in TFormBuchungenFormular from the booking search, and TFormReportViewer as the
 // Betriebe list's "Vorschau".
 using System;
