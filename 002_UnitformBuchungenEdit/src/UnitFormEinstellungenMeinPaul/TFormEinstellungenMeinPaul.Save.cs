@@ -16,7 +16,7 @@ namespace UnitFormEinstellungenMeinPaul {
     /// </summary>
     private static string ResString(Type unitType, string id)
     {
-      return Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(unitType, id);
+      return Borland.Delphi.Units.System.LoadResString(unitType, id);
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ namespace UnitFormFortschritt
         public TFormFortschritt(string sText)
         {
             InitializeComponent();
-            this.lblText.Text = Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), sText);
+            this.lblText.Text = Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), sText);
             this.Text = this.lblText.Text;
         }
 

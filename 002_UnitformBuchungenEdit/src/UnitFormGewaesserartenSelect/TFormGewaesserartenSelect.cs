@@ -467,7 +467,7 @@ namespace UnitFormGewaesserartenSelect
 			{
 				// The report file is the common report path followed by a resource string naming
 				// the water body type report.
-				frmReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportStammdatenGewaesserarten");
+				frmReport.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportStammdatenGewaesserarten");
 				// The report reads its own copy of the table through a separate data set, so rows
 				// shown match the database, not the grid's sort or filter.
 				frmReport.DataSource = mibelioCommon.GetDataSetWithTables(new string[]{"Gewaesserarten"});

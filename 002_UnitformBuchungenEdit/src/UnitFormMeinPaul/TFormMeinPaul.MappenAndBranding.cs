@@ -62,34 +62,34 @@ namespace UnitFormMeinPaul
 						// The last argument is the colour used when the settings file holds no
 						// entry for this activity. Color2RGB splits the stored value into the r,
 						// g, b bytes applied to every appointment loaded by this call.
-						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeBodenbearbeitung"), 33023), ref r, ref g, ref b);
+						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeBodenbearbeitung"), 33023), ref r, ref g, ref b);
 						// The type recorded here is what RemoveBuchungenAppointments matches on
 						// later. It must stay paired with the same activity.
 						ai.at = global::UnitCommon.TAppointmentType.atBodenbearbeitung;
 						break;
 					case global::UnitCommon.TTaetigkeiten.tPflanzung:
 						cmd.CommandText = @"SELECT B.ID, B.DATUM, B.BEMERKUNGEN, B.Erntejahr, B.QSID, B.P_Satz, B.GEPLANT, B.ISTWIEDERHOLUNG, BM.MASCHINEID, BM.UHRZEITVON, BM.UHRZEITBIS, BM.STUNDEN, M.NR, M.BEZEICHNUNG FROM BUCHUNGEN B JOIN BUCHUNGEN_MASCHINEN BM ON (BM.BUCHUNGID = B.ID) LEFT OUTER JOIN MASCHINEN M ON (M.ID = BM.MASCHINEID) WHERE B.DATUM >= @BEGINN AND B.DATUM <= @ENDE AND SEL_PFLANZUNG = 1";
-						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbePflanzung"), 65280), ref r, ref g, ref b);
+						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbePflanzung"), 65280), ref r, ref g, ref b);
 						ai.at = global::UnitCommon.TAppointmentType.atPflanzung;
 						break;
 					case global::UnitCommon.TTaetigkeiten.tDuengung:
 						cmd.CommandText = @"SELECT B.ID, B.DATUM, B.BEMERKUNGEN, B.Erntejahr, B.QSID, B.P_Satz, B.GEPLANT, B.ISTWIEDERHOLUNG, BM.MASCHINEID, BM.UHRZEITVON, BM.UHRZEITBIS, BM.STUNDEN, M.NR, M.BEZEICHNUNG FROM BUCHUNGEN B JOIN BUCHUNGEN_MASCHINEN BM ON (BM.BUCHUNGID = B.ID) LEFT OUTER JOIN MASCHINEN M ON (M.ID = BM.MASCHINEID) WHERE B.DATUM >= @BEGINN AND B.DATUM <= @ENDE AND SEL_DUENGUNG = 1";
-						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeDuengung"), 255), ref r, ref g, ref b);
+						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeDuengung"), 255), ref r, ref g, ref b);
 						ai.at = global::UnitCommon.TAppointmentType.atDuengung;
 						break;
 					case global::UnitCommon.TTaetigkeiten.tPflanzenschutz:
 						cmd.CommandText = @"SELECT B.ID, B.DATUM, B.BEMERKUNGEN, B.Erntejahr, B.QSID, B.P_Satz, B.GEPLANT, B.ISTWIEDERHOLUNG, BM.MASCHINEID, BM.UHRZEITVON, BM.UHRZEITBIS, BM.STUNDEN, M.NR, M.BEZEICHNUNG FROM BUCHUNGEN B JOIN BUCHUNGEN_MASCHINEN BM ON (BM.BUCHUNGID = B.ID) LEFT OUTER JOIN MASCHINEN M ON (M.ID = BM.MASCHINEID) WHERE B.DATUM >= @BEGINN AND B.DATUM <= @ENDE AND SEL_PFLANZENSCHUTZ = 1";
-						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbePSM"), 16711680), ref r, ref g, ref b);
+						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbePSM"), 16711680), ref r, ref g, ref b);
 						ai.at = global::UnitCommon.TAppointmentType.atPSM;
 						break;
 					case global::UnitCommon.TTaetigkeiten.tErnte:
 						cmd.CommandText = @"SELECT B.ID, B.DATUM, B.BEMERKUNGEN, B.Erntejahr, B.QSID, B.P_Satz, B.GEPLANT, B.ISTWIEDERHOLUNG, BM.MASCHINEID, BM.UHRZEITVON, BM.UHRZEITBIS, BM.STUNDEN, M.NR, M.BEZEICHNUNG FROM BUCHUNGEN B JOIN BUCHUNGEN_MASCHINEN BM ON (BM.BUCHUNGID = B.ID) LEFT OUTER JOIN MASCHINEN M ON (M.ID = BM.MASCHINEID) WHERE B.DATUM >= @BEGINN AND B.DATUM <= @ENDE AND SEL_ERNTE = 1";
-						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeErnte"), 65535), ref r, ref g, ref b);
+						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeErnte"), 65535), ref r, ref g, ref b);
 						ai.at = global::UnitCommon.TAppointmentType.atErnte;
 						break;
 					case global::UnitCommon.TTaetigkeiten.tKronenhoehe:
 						cmd.CommandText = @"SELECT B.ID, B.DATUM, B.BEMERKUNGEN, B.Erntejahr, B.QSID, B.P_Satz, B.GEPLANT, B.ISTWIEDERHOLUNG, BM.MASCHINEID, BM.UHRZEITVON, BM.UHRZEITBIS, BM.STUNDEN, M.NR, M.BEZEICHNUNG FROM BUCHUNGEN B JOIN BUCHUNGEN_MASCHINEN BM ON (BM.BUCHUNGID = B.ID) LEFT OUTER JOIN MASCHINEN M ON (M.ID = BM.MASCHINEID) WHERE B.DATUM >= @BEGINN AND B.DATUM <= @ENDE AND SEL_KRONENHOEHE = 1";
-						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeKronenhoehe"), 16777215), ref r, ref g, ref b);
+						global::UnitCommon.Units.UnitCommon.Color2RGB(ini_paul.ReadInteger(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSectionMeinPaul"), global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), @"UnitPaulConst:rsSMPFarbeKronenhoehe"), 16777215), ref r, ref g, ref b);
 						ai.at = global::UnitCommon.TAppointmentType.atKronenhoehe;
 						break;
 				}

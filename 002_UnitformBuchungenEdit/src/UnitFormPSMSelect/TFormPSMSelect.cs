@@ -1633,7 +1633,7 @@ namespace UnitFormPSMSelect
 			UnitPaulCommon.TPaulCommon mibelioCommon = new UnitPaulCommon.TPaulCommon(this.fbCon);
 			try
 			{
-				formReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportStammdatenPSM");
+				formReportViewer.ReportFilename = UnitCommon.Units.UnitCommon.GetReportPath() + Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportStammdatenPSM");
 				string[] tables = new string[2];
 				tables[0] = "V_PSM";
 				tables[1] = "EINHEITEN";
@@ -1737,7 +1737,7 @@ namespace UnitFormPSMSelect
 			ini = new Borland.Vcl.TIniFile(UnitCommon.Units.UnitCommon.GetIniFilename());
 			try
 			{
-				if (ini.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionBuchungen"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSBPSMPruefung"), true))
+				if (ini.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionBuchungen"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSBPSMPruefung"), true))
 				{
 					cmdLocal = new FbCommand();
 					cmdLocal.Connection = this.fbCon;

@@ -101,12 +101,12 @@ namespace UnitRSSReader
                 RSS.IndyHTTP = new TIdHTTP();
                 // Proxy settings are read from the ini file on every feed, so changes take effect
                 // at the next download without restarting the thread.
-                if (ini.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPAktiv"), false))
+                if (ini.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPAktiv"), false))
                 {
-                    RSS.IndyHTTP.ProxyParams.ProxyServer = ini.ReadString(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPHost"), "");
-                    RSS.IndyHTTP.ProxyParams.ProxyPort = ini.ReadInteger(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPPort"), 0);
-                    RSS.IndyHTTP.ProxyParams.ProxyUsername = ini.ReadString(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPUBenutzer"), "");
-                    RSS.IndyHTTP.ProxyParams.ProxyPassword = ini.ReadString(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPPasswort"), "");
+                    RSS.IndyHTTP.ProxyParams.ProxyServer = ini.ReadString(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPHost"), "");
+                    RSS.IndyHTTP.ProxyParams.ProxyPort = ini.ReadInteger(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPPort"), 0);
+                    RSS.IndyHTTP.ProxyParams.ProxyUsername = ini.ReadString(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPUBenutzer"), "");
+                    RSS.IndyHTTP.ProxyParams.ProxyPassword = ini.ReadString(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionHTTPProxy"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSHPPasswort"), "");
                 }
                 // Only the URL goes into the download; sBezeichnung is not used in this method.
                 RSS.LoadFromHTTP(sUrl);
@@ -212,7 +212,7 @@ namespace UnitRSSReader
                 DateTime It = SysUtils.Now();
                 // Persisting the time lets a restarted application continue the interval instead
                 // of loading immediately.
-                ini.WriteDateTime(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionRss"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSRLastUpdate"), It);
+                ini.WriteDateTime(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionRss"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSRLastUpdate"), It);
                 LastUpdate = It;
             }
             catch (Exception)
@@ -404,10 +404,10 @@ namespace UnitRSSReader
             {
                 // Without a stored time the default is now, so a fresh installation waits one full
                 // interval before its first load.
-                LastUpdate = ini.ReadDateTime(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionRss"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSRLastUpdate"), SysUtils.Now());
+                LastUpdate = ini.ReadDateTime(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionRss"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSRLastUpdate"), SysUtils.Now());
                 // Default is 10 minutes; zero or a negative value disables automatic and on-demand
                 // loading alike.
-                UpdateInterval = ini.ReadInteger(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionMeinPaul"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSMPRSSUpdate"), 10);
+                UpdateInterval = ini.ReadInteger(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionMeinPaul"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSMPRSSUpdate"), 10);
             }
             finally
             {

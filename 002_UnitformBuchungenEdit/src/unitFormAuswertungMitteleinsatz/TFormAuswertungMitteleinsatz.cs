@@ -1127,7 +1127,7 @@ namespace unitFormAuswertungMitteleinsatz
          TFormReportViewer FormReportViewer;
          global::System.Data.DataSet ds = null;
          string Reportname = null;
-         FormFortschritt = new global::UnitFormFortschritt.TFormFortschritt(global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsAuswertungFortschritt"));
+         FormFortschritt = new global::UnitFormFortschritt.TFormFortschritt(global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsAuswertungFortschritt"));
          try
          {
             FormFortschritt.ProgressbarMax = 10;
@@ -1139,7 +1139,7 @@ namespace unitFormAuswertungMitteleinsatz
                {
                   ds = this.GetDS_PSM_Ohne();
                   FormFortschritt.ProgressbarPosition = 3;
-                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Ohne");
+                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Ohne");
                   ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                   ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
                   FormFortschritt.ProgressbarPosition = 6;
@@ -1149,7 +1149,7 @@ namespace unitFormAuswertungMitteleinsatz
                   ds = this.GetDS_Duengemittel_Ohne();
                   FormFortschritt.ProgressbarPosition = 3;
                   ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Ohne");
+                  Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Ohne");
                   FormFortschritt.ProgressbarPosition = 6;
                }
                
@@ -1165,7 +1165,7 @@ namespace unitFormAuswertungMitteleinsatz
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PARZELLEN", "PARZELLEN"));
-                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Parzellenname");
+                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Parzellenname");
                      FormFortschritt.ProgressbarPosition = 6;
                   }
                   else
@@ -1174,7 +1174,7 @@ namespace unitFormAuswertungMitteleinsatz
                      FormFortschritt.ProgressbarPosition = 3;
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
                      ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PARZELLEN", "PARZELLEN"));
-                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Parzellenname");
+                     Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Parzellenname");
                      FormFortschritt.ProgressbarPosition = 6;
                   }
                   
@@ -1189,7 +1189,7 @@ namespace unitFormAuswertungMitteleinsatz
                         FormFortschritt.ProgressbarPosition = 3;
                         ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                         ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
-                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Kulturart");
+                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Kulturart");
                         FormFortschritt.ProgressbarPosition = 6;
                      }
                      else
@@ -1197,7 +1197,7 @@ namespace unitFormAuswertungMitteleinsatz
                         ds = this.GetDS_Duengemittel_Kulturart();
                         FormFortschritt.ProgressbarPosition = 3;
                         ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Kulturart");
+                        Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Kulturart");
                         FormFortschritt.ProgressbarPosition = 6;
                      }
                      
@@ -1214,7 +1214,7 @@ namespace unitFormAuswertungMitteleinsatz
                            FormFortschritt.ProgressbarPosition = 3;
                            ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                            ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
-                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Satz");
+                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Satz");
                            FormFortschritt.ProgressbarPosition = 6;
                         }
                         else
@@ -1222,7 +1222,7 @@ namespace unitFormAuswertungMitteleinsatz
                            ds = this.GetDS_Duengemittel_Satz();
                            FormFortschritt.ProgressbarPosition = 3;
                            ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Satz");
+                           Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Satz");
                            FormFortschritt.ProgressbarPosition = 6;
                         }
                         
@@ -1237,7 +1237,7 @@ namespace unitFormAuswertungMitteleinsatz
                               FormFortschritt.ProgressbarPosition = 3;
                               ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM", "PSM"));
                               ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM PSM_AA_KA_INDIKATIONEN", "PSM_AA_KA_INDIKATIONEN"));
-                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Chronologisch");
+                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_PSM_Chronologisch");
                               FormFortschritt.ProgressbarPosition = 6;
                            }
                            else
@@ -1245,7 +1245,7 @@ namespace unitFormAuswertungMitteleinsatz
                               ds = this.GetDS_Duengemittel_Chronologisch();
                               FormFortschritt.ProgressbarPosition = 3;
                               ds.Tables.Add(this.F_PC.GetDataTableFromSQL("SELECT * FROM DUENGEMITTEL", "DUENGEMITTEL"));
-                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Chronologisch");
+                              Reportname = UnitCommon.Units.UnitCommon.GetReportPath() + global::Borland.Delphi.Units.System.LoadResString(typeof(global::UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsReportAuswertungMitteleinsatz_Duengemittel_Chronologisch");
                               FormFortschritt.ProgressbarPosition = 6;
                            }
                            

@@ -557,7 +557,7 @@ namespace unitFormPrintQSGlobalGAP
 				// txtQSID keeps its handler, so assigning it below already runs a query.
 				deDatumVon2.EditValueChanged -= deDatumVon1_EditValueChanged;
 				deDatumVon1.EditValueChanged -= deDatumVon1_EditValueChanged;
-				TDateTime dateTime = tIniFile.ReadDate(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon1"), (TDateTime)0);
+				TDateTime dateTime = tIniFile.ReadDate(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon1"), (TDateTime)0);
 				// A stored 0 means no date. Closed writes 0 for an empty editor, so an empty
 				// filter stays empty across sessions.
 				if (dateTime == (TDateTime)0)
@@ -568,7 +568,7 @@ namespace unitFormPrintQSGlobalGAP
 				{
 					deDatumVon1.EditValue = dateTime;
 				}
-				dateTime = tIniFile.ReadDate(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon2"), (TDateTime)0);
+				dateTime = tIniFile.ReadDate(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon2"), (TDateTime)0);
 				if (dateTime == (TDateTime)0)
 				{
 					deDatumVon2.EditValue = null;
@@ -577,7 +577,7 @@ namespace unitFormPrintQSGlobalGAP
 				{
 					deDatumVon2.EditValue = dateTime;
 				}
-				Int32 num = tIniFile.ReadInteger(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQSGQSID"), 0);
+				Int32 num = tIniFile.ReadInteger(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQSGQSID"), 0);
 				// 0 means no QS filter, the same rule RefreshBelegungen uses. A QS number of 0
 				// therefore cannot be saved or filtered on.
 				if (num == 0)
@@ -588,12 +588,12 @@ namespace unitFormPrintQSGlobalGAP
 				{
 					txtQSID.EditValue = num;
 				}
-				chkPrintArbeitsverfahren.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintArbeitsverfahren"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintArbeitsverfahrenDefault);
-				chkPrintBodenbearbeitung.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintBodenbearbeitung"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintBodenbearbeitungDefault);
-				chkPrintDuengung.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintDuengung"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintDuengungDefault);
-				chkPrintPSM.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintPSM"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintPSMDefault);
-				chkPrintErnte.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintErnte"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintErnteDefault);
-				chkPrintWirkstoffzugang.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintWirkstoffzugang"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintWirkstoffzugangDefault);
+				chkPrintArbeitsverfahren.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintArbeitsverfahren"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintArbeitsverfahrenDefault);
+				chkPrintBodenbearbeitung.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintBodenbearbeitung"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintBodenbearbeitungDefault);
+				chkPrintDuengung.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintDuengung"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintDuengungDefault);
+				chkPrintPSM.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintPSM"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintPSMDefault);
+				chkPrintErnte.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintErnte"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintErnteDefault);
+				chkPrintWirkstoffzugang.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintWirkstoffzugang"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintWirkstoffzugangDefault);
 			}
 			finally
 			{
@@ -628,15 +628,15 @@ namespace unitFormPrintQSGlobalGAP
 			try
 			{
 				// A null editor is written as 0 so that Load turns it back into null.
-				tIniFile.WriteDate(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon1"), deDatumVon1.EditValue == null ? (TDateTime)0 : (TDateTime)Convert.ToDateTime(deDatumVon1.EditValue));
-				tIniFile.WriteDate(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon2"), deDatumVon2.EditValue == null ? (TDateTime)0 : (TDateTime)Convert.ToDateTime(deDatumVon2.EditValue));
-				tIniFile.WriteInteger(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQSGQSID"), UnitCommon.Units.UnitCommon.ConvertInt(txtQSID.EditValue));
-				tIniFile.WriteBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintArbeitsverfahren"), chkPrintArbeitsverfahren.Checked);
-				tIniFile.WriteBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintBodenbearbeitung"), chkPrintBodenbearbeitung.Checked);
-				tIniFile.WriteBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintDuengung"), chkPrintDuengung.Checked);
-				tIniFile.WriteBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintPSM"), chkPrintPSM.Checked);
-				tIniFile.WriteBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintErnte"), chkPrintErnte.Checked);
-				tIniFile.WriteBool(Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.__n1ed976cf218efd4876055e6d(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintWirkstoffzugang"), chkPrintWirkstoffzugang.Checked);
+				tIniFile.WriteDate(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon1"), deDatumVon1.EditValue == null ? (TDateTime)0 : (TDateTime)Convert.ToDateTime(deDatumVon1.EditValue));
+				tIniFile.WriteDate(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGDatumVon2"), deDatumVon2.EditValue == null ? (TDateTime)0 : (TDateTime)Convert.ToDateTime(deDatumVon2.EditValue));
+				tIniFile.WriteInteger(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQSGQSID"), UnitCommon.Units.UnitCommon.ConvertInt(txtQSID.EditValue));
+				tIniFile.WriteBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintArbeitsverfahren"), chkPrintArbeitsverfahren.Checked);
+				tIniFile.WriteBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintBodenbearbeitung"), chkPrintBodenbearbeitung.Checked);
+				tIniFile.WriteBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintDuengung"), chkPrintDuengung.Checked);
+				tIniFile.WriteBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintPSM"), chkPrintPSM.Checked);
+				tIniFile.WriteBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintErnte"), chkPrintErnte.Checked);
+				tIniFile.WriteBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintWirkstoffzugang"), chkPrintWirkstoffzugang.Checked);
 			}
 			finally
 			{

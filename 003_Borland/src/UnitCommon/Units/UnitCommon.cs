@@ -40,7 +40,7 @@ namespace UnitCommon.Units
 		{
             string Result;
 			string sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            sPath = sPath + "\\" + Borland.Delphi.Units.System.rq(typeof(UnitPaulConst.Units.UnitPaulConst), UnitPaulConst.Units.UnitPaulConst.ApplicationPath);
+            sPath = sPath + "\\" + Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), UnitPaulConst.Units.UnitPaulConst.ApplicationPath);
             if (!Directory.Exists(sPath))
             {
                 Directory.CreateDirectory(sPath);
