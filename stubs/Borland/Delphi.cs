@@ -97,8 +97,7 @@ namespace Borland.Delphi.Units
         /// <summary>Resource-string lookup: the texts are not in the repository, so the key stands for its text.</summary>
         public static string LoadResString(global::System.Type Unit, string Key) { return Key; }
         /// <summary>String compare (nil = ''): 0 when equal.</summary>
-        public static int __n5c13c701d68c16d38d30a747(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
-        public static int sn(string S1, string S2) { return __n5c13c701d68c16d38d30a747(S1, S2); }
+        public static int CompareStrings(string S1, string S2) { return string.CompareOrdinal(S1 ?? "", S2 ?? ""); }
         /// <summary>1-based position of Substr in S, 0 when absent.</summary>
         public static int Pos(string Substr, string S)
         {

@@ -116,11 +116,11 @@ namespace UnitFormMeinPaul
 					{
 						ai.sToolTip = ai.sToolTip + "" + "\r\n" + @"QS-Nr: " + global::UnitCommon.Units.UnitCommon.ConvertInt(reader[@"QSID"]).ToString();
 					}
-					if (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(global::UnitCommon.Units.UnitCommon.ConvertString(reader[@"P_SATZ"]), @"") != 0)
+					if (global::Borland.Delphi.Units.System.CompareStrings(global::UnitCommon.Units.UnitCommon.ConvertString(reader[@"P_SATZ"]), @"") != 0)
 					{
 						ai.sToolTip = ai.sToolTip + "" + "\r\n" + @"Satz: " + global::UnitCommon.Units.UnitCommon.ConvertString(reader[@"P_SATZ"]) + "";
 					}
-					if (global::Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(global::UnitCommon.Units.UnitCommon.ConvertString(reader[@"Bemerkungen"]), @"") != 0)
+					if (global::Borland.Delphi.Units.System.CompareStrings(global::UnitCommon.Units.UnitCommon.ConvertString(reader[@"Bemerkungen"]), @"") != 0)
 					{
 						ai.sToolTip = ai.sToolTip + "" + "\r\n" + @"Bemerkungen: " + global::UnitCommon.Units.UnitCommon.ConvertString(reader[@"Bemerkungen"]) + "";
 					}

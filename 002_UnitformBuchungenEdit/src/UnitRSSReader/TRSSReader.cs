@@ -117,7 +117,7 @@ namespace UnitRSSReader
                     string sLink;
                     // An entry without a link is identified by its GUID instead, and that value is
                     // both the duplicate key and the stored LINK.
-                    if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(RSS.Items[i].Link, "") != 0)
+                    if (Borland.Delphi.Units.System.CompareStrings(RSS.Items[i].Link, "") != 0)
                         sLink = RSS.Items[i].Link;
                     else
                         sLink = RSS.Items[i].GUID.GUID;

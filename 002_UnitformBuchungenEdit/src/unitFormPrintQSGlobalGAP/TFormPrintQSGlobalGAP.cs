@@ -697,7 +697,7 @@ namespace unitFormPrintQSGlobalGAP
 			// CommandText is rebuilt from the base query on every call, so WHERE clauses from
 			// earlier refreshes never stack up.
 			daBelegungen.SelectCommand.CommandText = "select     vb.ParzelleID,    vb.GueltigAb,    vb.GueltigBis,    vb.Flaeche,    p.Bezeichnung,    b.qsid,    b.P_Satz AS SATZ,    p.nr,    ka.nr as KulturartNr,    ka.bezeichnung as KulturartBezeichnung,    ks.bezeichnung as Sorte, vb.BuchungID from    v_belegungen vb join Parzellen p on (p.id = vb.ParzelleID) join buchungen b on (b.id = vb.buchungid) join kulturarten_sorten ks on (ks.id = b.p_kulturart_sorteid) join kulturarten ka on (ka.id = ks.kulturartid) ";
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sWhere, "") != 0)
+			if (Borland.Delphi.Units.System.CompareStrings(sWhere, "") != 0)
 			{
 				// The conditions are joined by AppendAnd and bound only as parameters. The WHERE
 				// text itself holds no user input.
@@ -742,7 +742,7 @@ namespace unitFormPrintQSGlobalGAP
 
 		private static void AppendAnd(ref String sWhere)
 		{
-			if (Borland.Delphi.Units.System.__n5c13c701d68c16d38d30a747(sWhere, "") != 0)
+			if (Borland.Delphi.Units.System.CompareStrings(sWhere, "") != 0)
 			{
 				sWhere = String.Concat(sWhere, " AND ");
 			}

@@ -186,7 +186,7 @@ public class FormRestore : System.Windows.Forms.Form
 		// The same key is read with a placeholder default, so the label shows the placeholder when
 		// no path is stored.
 		this.lPfadLetztesBackup.Text = ini.ReadString(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank, UnitPaulConst.Units.UnitPaulConst.rsSDBackupPath, "Noch kein Backup erstellt");
-		if (Borland.Delphi.Units.System.sn(this.lPfadLetztesBackup.Text, "Noch kein Backup erstellt") != 0)
+		if (Borland.Delphi.Units.System.CompareStrings(this.lPfadLetztesBackup.Text, "Noch kein Backup erstellt") != 0)
 		{
 			// If no date is stored, it falls back to 1899-01-01.
 			TDateTime letztesBackup = ini.ReadDate(UnitPaulConst.Units.UnitPaulConst.rsSectionDatenbank,

@@ -92,7 +92,7 @@ namespace UnitCommon.Units
 				// throws.
 				TObjectHelper.Free(oKey);
 			}
-			if (Borland.Delphi.Units.System.sn(sPath, "") != 0)
+			if (Borland.Delphi.Units.System.CompareStrings(sPath, "") != 0)
 			{
                 // Indexing the last character requires a non-empty string.
                 if (sPath[sPath.Length - 1] != '\\')
