@@ -90,7 +90,7 @@ namespace Borland.Delphi.Units
     public static class System
     {
         /// <summary>The exception being raised (set by the code's exception handlers).</summary>
-        public static object rp;
+        public static object ExceptObject;
         public static object RuntimeError;
         static global::System.Random random = new global::System.Random(0);
 

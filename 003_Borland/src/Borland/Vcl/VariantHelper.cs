@@ -404,9 +404,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e1)
 					{
-						Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+						Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 						result = Int32Equal(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stI32
@@ -436,9 +436,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e2)
 					{
-						Borland.Delphi.Units.System.rp = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
+						Borland.Delphi.Units.System.ExceptObject = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
 						result = DoubleEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stDbl:
@@ -461,19 +461,19 @@ namespace Borland.Vcl
 							}
 							catch (Exception e1)
 							{
-								Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+								Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 								try {
 									result = object.Equals(ALeft, ARight);
 								}
 								catch (Exception e3)
 								{
-									Borland.Delphi.Units.System.rp = e3;
+									Borland.Delphi.Units.System.ExceptObject = e3;
 									e = e3;
 									UnhandledOperationException(e,"Equal", ALeft, ARight);
 									result = false;
-									Borland.Delphi.Units.System.rp = null;
+									Borland.Delphi.Units.System.ExceptObject = null;
 								}
-								Borland.Delphi.Units.System.rp = null;
+								Borland.Delphi.Units.System.ExceptObject = null;
 							}
 						}
 					}
@@ -518,9 +518,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e1)
 					{
-						Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+						Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 						result = Int32NotEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stI32
@@ -550,9 +550,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e2)
 					{
-						Borland.Delphi.Units.System.rp = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
+						Borland.Delphi.Units.System.ExceptObject = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
 						result = DoubleNotEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stDbl:
@@ -575,19 +575,19 @@ namespace Borland.Vcl
 							}
 							catch (Exception e1)
 							{
-								Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+								Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 								try {
 									result = !(op_Equality(ALeft, ARight));
 								}
 								catch (Exception e3)
 								{
-									Borland.Delphi.Units.System.rp = e3;
+									Borland.Delphi.Units.System.ExceptObject = e3;
 									e = e3;
 									UnhandledOperationException(e,"NotEqual", ALeft, ARight);
 									result = false;
-									Borland.Delphi.Units.System.rp = null;
+									Borland.Delphi.Units.System.ExceptObject = null;
 								}
-								Borland.Delphi.Units.System.rp = null;
+								Borland.Delphi.Units.System.ExceptObject = null;
 							}
 						}
 					}
@@ -631,9 +631,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e1)
 					{
-						Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+						Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 						result = Int32LessThan(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stI32
@@ -663,9 +663,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e2)
 					{
-						Borland.Delphi.Units.System.rp = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
+						Borland.Delphi.Units.System.ExceptObject = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
 						result = DoubleLessThan(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stDbl:
@@ -727,9 +727,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e1)
 					{
-						Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+						Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 						result = Int32LessThanOrEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stI32
@@ -759,9 +759,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e2)
 					{
-						Borland.Delphi.Units.System.rp = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
+						Borland.Delphi.Units.System.ExceptObject = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
 						result = DoubleLessThanOrEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stDbl:
@@ -784,19 +784,19 @@ namespace Borland.Vcl
 							}
 							catch (Exception e1)
 							{
-								Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+								Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 								try {
 									result = op_LessThan(ALeft, ARight) || op_Equality(ALeft, ARight);
 								}
 								catch (Exception e3)
 								{
-									Borland.Delphi.Units.System.rp = e3;
+									Borland.Delphi.Units.System.ExceptObject = e3;
 									e = e3;
 									UnhandledOperationException(e,"LessThanOrEqual", ALeft, ARight);
 									result = false;
-									Borland.Delphi.Units.System.rp = null;
+									Borland.Delphi.Units.System.ExceptObject = null;
 								}
-								Borland.Delphi.Units.System.rp = null;
+								Borland.Delphi.Units.System.ExceptObject = null;
 							}
 						}
 					}
@@ -840,9 +840,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e1)
 					{
-						Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+						Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 						result = Int32GreaterThan(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stI32
@@ -872,9 +872,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e2)
 					{
-						Borland.Delphi.Units.System.rp = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
+						Borland.Delphi.Units.System.ExceptObject = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
 						result = DoubleGreaterThan(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stDbl:
@@ -936,9 +936,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e1)
 					{
-						Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+						Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 						result = Int32GreaterThanOrEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stI32
@@ -968,9 +968,9 @@ namespace Borland.Vcl
 					}
 					catch (Exception e2)
 					{
-						Borland.Delphi.Units.System.rp = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
+						Borland.Delphi.Units.System.ExceptObject = (e2 is RuntimeWrappedException) ? ((RuntimeWrappedException) e2).WrappedException : e2;
 						result = DoubleGreaterThanOrEqual(ALeft, ARight);
-						Borland.Delphi.Units.System.rp = null;
+						Borland.Delphi.Units.System.ExceptObject = null;
 					}
 					break;
 				case TSimpleType.stDbl:
@@ -1001,19 +1001,19 @@ namespace Borland.Vcl
 							}
 							catch (Exception e1)
 							{
-								Borland.Delphi.Units.System.rp = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
+								Borland.Delphi.Units.System.ExceptObject = (e1 is RuntimeWrappedException) ? ((RuntimeWrappedException) e1).WrappedException : e1;
 								try {
 									result = op_GreaterThan(ALeft, ARight) || op_Equality(ALeft, ARight);
 								}
 								catch (Exception e3)
 								{
-									Borland.Delphi.Units.System.rp = e3;
+									Borland.Delphi.Units.System.ExceptObject = e3;
 									e = e3;
 									UnhandledOperationException(e,"GreaterThanOrEqual", ALeft, ARight);
 									result = false;
-									Borland.Delphi.Units.System.rp = null;
+									Borland.Delphi.Units.System.ExceptObject = null;
 								}
-								Borland.Delphi.Units.System.rp = null;
+								Borland.Delphi.Units.System.ExceptObject = null;
 							}
 						}
 					}
