@@ -17,9 +17,9 @@ public sealed class UnitFormIndikationenEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         // sz has an empty body. The call stays last so that anything placed in it can rely on
         // every unit listed above being initialised.
-        sz();
+        Initialize();
     }
-    public static void sz() {
+    public static void Initialize() {
     }
     /// <summary>
     /// Declares one field of each type this unit exports. None of them is assigned in this class,
@@ -41,9 +41,9 @@ public sealed class UnitFormIndikationenSelect {
         // pending, because this unit does not list SysUtils itself. In that case line 12
         // initialises it now.
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormIndikationenEdit.Units.UnitFormIndikationenEdit).TypeHandle);
-        ta();
+        Initialize();
     }
-    public static void ta() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormIndikationenSelect TFormIndikationenSelect;
@@ -59,9 +59,9 @@ public sealed class UnitFormPSM_WirkstoffeEdit {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormEinheitenSelect.Units.UnitFormEinheitenSelect).TypeHandle);
-        tb();
+        Initialize();
     }
-    public static void tb() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormPSM_WirkstoffeEdit TFormPSM_WirkstoffeEdit;
@@ -76,9 +76,9 @@ public sealed class UnitFormWirkstoffbereicheEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        tc();
+        Initialize();
     }
-    public static void tc() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormWirkstoffbereicheEdit TFormWirkstoffbereicheEdit;
@@ -93,9 +93,9 @@ public sealed class UnitFormWirkstoffbereicheSelect {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormWirkstoffbereicheEdit.Units.UnitFormWirkstoffbereicheEdit).TypeHandle);
-        td();
+        Initialize();
     }
-    public static void td() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormWirkstoffbereicheSelect TFormWirkstoffbereicheSelect;
@@ -122,9 +122,9 @@ public sealed class UnitFormPSMEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormKulturartenSelect.Units.UnitFormKulturartenSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitPSMImportTools.Units.UnitPSMImportTools).TypeHandle);
-        te();
+        Initialize();
     }
-    public static void te() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormPSMEdit TFormPSMEdit;
@@ -148,9 +148,9 @@ public sealed class UnitFormPSMSelect {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStatus.Units.UnitFormStatus).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
-        tf();
+        Initialize();
     }
-    public static void tf() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormPSMSelect TFormPSMSelect;
@@ -166,9 +166,9 @@ public sealed class UnitFormSaetzeSelect {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
-        tg();
+        Initialize();
     }
-    public static void tg() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TSelectedSatz TSelectedSatz;
@@ -189,9 +189,9 @@ public sealed partial class UnitFormProduktionsartenEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        th();
+        Initialize();
     }
-    public static void th() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormProduktionsartenEdit TFormProduktionsartenEdit;
@@ -208,9 +208,9 @@ public sealed class UnitFormProduktionsartenSelect {
         // The edit form comes last, after UnitCommon. Its own SysUtils dependency is the only one
         // that can still be pending here.
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormProduktionsartenEdit.Units.UnitFormProduktionsartenEdit).TypeHandle);
-        ti();
+        Initialize();
     }
-    public static void ti() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormProduktionsartenSelect TFormProduktionsartenSelect;
@@ -227,9 +227,9 @@ public sealed class UnitFormParzellen_ProduktionsartEdit {
         // UnitFormProduktionsartenSelect and UnitFormProduktionsartenEdit, so removing this line
         // would also drop them from this unit's chain.
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormProduktionsartenSelect.Units.UnitFormProduktionsartenSelect).TypeHandle);
-        tj();
+        Initialize();
     }
-    public static void tj() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormParzellen_ProduktionsartEdit TFormParzellen_ProduktionsartEdit;
@@ -243,9 +243,9 @@ public sealed class UnitucTBBetriebeEdit {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
         // Depends only on the System unit, so the farm editor can initialise it early without
         // pulling in any form units.
-        tk();
+        Initialize();
     }
-    public static void tk() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TClickEvent TClickEvent;
@@ -262,9 +262,9 @@ public sealed class UnitformBetriebAnsprechpartner {
         // Needs only System and UnitFormStandard. It is listed by unitFormBetriebEdit after
         // UnitGlobals and UnitCommon, so those are already initialised whenever it runs from
         // there.
-        tl();
+        Initialize();
     }
-    public static void tl() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormBetriebAnsprechpartner TFormBetriebAnsprechpartner;
@@ -281,9 +281,9 @@ public sealed class unitFormBetriebEdit {
         RuntimeHelpers.RunClassConstructor(typeof(UnitGlobals.Units.UnitGlobals).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitformBetriebAnsprechpartner.Units.UnitformBetriebAnsprechpartner).TypeHandle);
-        tm();
+        Initialize();
     }
-    public static void tm() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormBetriebEdit TFormBetriebEdit;
@@ -302,9 +302,9 @@ public sealed class UnitFormBetriebSelect {
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
-        tn();
+        Initialize();
     }
-    public static void tn() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormBetriebSelect TFormBetriebSelect;
@@ -324,9 +324,9 @@ public sealed class UnitFormParzellenEdit {
         // the plot production-type editor on the next line.
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormBetriebSelect.Units.UnitFormBetriebSelect).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormParzellen_ProduktionsartEdit.Units.UnitFormParzellen_ProduktionsartEdit).TypeHandle);
-        to();
+        Initialize();
     }
-    public static void to() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormParzellenEdit TFormParzellenEdit;
@@ -345,9 +345,9 @@ public sealed class UnitFormParzellenSelect {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormParzellenEdit.Units.UnitFormParzellenEdit).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormReportViewer.Units.UnitFormReportViewer).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
-        tp();
+        Initialize();
     }
-    public static void tp() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         /// <summary>
@@ -378,9 +378,9 @@ public sealed class UnitFormBuchungenFormular {
         RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitMibelioCommon.Units.UnitMibelioCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormFortschritt.Units.UnitFormFortschritt).TypeHandle);
-        tq();
+        Initialize();
     }
-    public static void tq() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormBuchungenFormular TFormBuchungenFormular;
@@ -401,9 +401,9 @@ public sealed class unitFormPrintQSGlobalGAP {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormBuchungenFormular.Units.UnitFormBuchungenFormular).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitPaulConst.Units.UnitPaulConst).TypeHandle);
-        tr();
+        Initialize();
     }
-    public static void tr() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormPrintQSGlobalGAP TFormPrintQSGlobalGAP;
@@ -418,9 +418,9 @@ public sealed class ComboBoxWindrichtungen {
         // Needs no form base unit, only System and UnitCommon. The booking editor initialises it
         // after UnitFormSaetzeSelect on line 463.
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        ts();
+        Initialize();
     }
-    public static void ts() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TComboBoxWindrichtungen TComboBoxWindrichtungen;
@@ -434,9 +434,9 @@ public sealed class UnitFormPflanzrechner {
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        tu();
+        Initialize();
     }
-    public static void tu() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TViewType TViewType;
@@ -452,9 +452,9 @@ public sealed class UnitFormStundenberechnung {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        tv();
+        Initialize();
     }
-    public static void tv() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormStundenberechnung TFormStundenberechnung;
@@ -469,9 +469,9 @@ public sealed class UnitformBuchungenEditWiederholung {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.DateUtils).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        tw();
+        Initialize();
     }
-    public static void tw() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormBuchungenEditWiederholung TFormBuchungenEditWiederholung;
@@ -486,9 +486,9 @@ public sealed class UnitFormBuchungenKulturenSelect {
         RuntimeHelpers.RunClassConstructor(typeof(UnitFormStandard.Units.UnitFormStandard).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitGlobals.Units.UnitGlobals).TypeHandle);
         RuntimeHelpers.RunClassConstructor(typeof(UnitCommon.Units.UnitCommon).TypeHandle);
-        tx();
+        Initialize();
     }
-    public static void tx() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         /// <summary>
@@ -536,9 +536,9 @@ public sealed class UnitformBuchungenEdit {
         // UnitFormBuchungenKulturenSelect on line 469, so this call finds it done. It keeps the
         // dependency visible if that line is ever removed.
         RuntimeHelpers.RunClassConstructor(typeof(UnitGlobals.Units.UnitGlobals).TypeHandle);
-        ty();
+        Initialize();
     }
-    public static void ty() {
+    public static void Initialize() {
     }
     static class UnitTypes {
         static TFormBuchungenEdit TFormBuchungenEdit;
