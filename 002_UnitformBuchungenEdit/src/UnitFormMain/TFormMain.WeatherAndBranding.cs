@@ -247,7 +247,7 @@ namespace UnitFormMain
     /// Returns the index of the last link whose ItemName equals sName, or -1 if none matches; null
     /// and empty names are treated as equal.
     /// </summary>
-    private static int ld(NavBarGroup nbg, string sName)
+    private static int LastIndexOfItemLink(NavBarGroup nbg, string sName)
     {
       int result = -1;
       int count = nbg.ItemLinks.Count;
@@ -262,7 +262,7 @@ namespace UnitFormMain
     }
 
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
-    internal struct ff
+    internal struct TPosEintrag
     {
       public string sName;
     }

@@ -677,7 +677,7 @@ namespace UnitFormMeinPaulTerminSelect
 				string sWhere = "";
 				if(txtBetreff.Text != "")
 				{
-					kw(ref sWhere);
+					AddWhereJoiner(ref sWhere);
 					// Doubling single quotes keeps the subject text inside the SQL literal. UPPER
 					// on both sides makes the match case-insensitive, and the surrounding %
 					// wildcards match the text anywhere in the subject.
@@ -685,28 +685,28 @@ namespace UnitFormMeinPaulTerminSelect
 				}
 				if(deBeginnVon.EditValue != null)
 				{
-					kw(ref sWhere);
+					AddWhereJoiner(ref sWhere);
 					sWhere = sWhere + " T.Beginn >= " + UnitCommon.Units.UnitCommon.GetSqlDate((Borland.Delphi.TDateTime)Convert.ToDateTime(deBeginnVon.EditValue));
 				}
 				if(deBeginnBis.EditValue != null)
 				{
-					kw(ref sWhere);
+					AddWhereJoiner(ref sWhere);
 					sWhere = sWhere + " T.Beginn <= " + UnitCommon.Units.UnitCommon.GetSqlDate((Borland.Delphi.TDateTime)Convert.ToDateTime(deBeginnBis.EditValue));
 				}
 				if(deEndeVon.EditValue != null)
 				{
-					kw(ref sWhere);
+					AddWhereJoiner(ref sWhere);
 					sWhere = sWhere + " T.Ende >= " + UnitCommon.Units.UnitCommon.GetSqlDate((Borland.Delphi.TDateTime)Convert.ToDateTime(deEndeVon.EditValue));
 				}
 				if(deEndeBis.EditValue != null)
 				{
-					kw(ref sWhere);
+					AddWhereJoiner(ref sWhere);
 					sWhere = sWhere + " T.Ende <= " + UnitCommon.Units.UnitCommon.GetSqlDate((Borland.Delphi.TDateTime)Convert.ToDateTime(deEndeBis.EditValue));
 				}
 				// A null value is the "[Egal]" entry, which means no employee filter.
 				if(lePerson.EditValue != null)
 				{
-					kw(ref sWhere);
+					AddWhereJoiner(ref sWhere);
 					sWhere = sWhere + "T.PERSONID = " + UnitCommon.Units.UnitCommon.ConvertString(lePerson.EditValue);
 				}
 				// The LEFT OUTER JOINs keep appointments that have no person or no work procedure.
@@ -745,7 +745,7 @@ namespace UnitFormMeinPaulTerminSelect
 		/// present, otherwise a single leading space. For a subject and a start date the result is
 		/// " UPPER(...) LIKE ... AND  T.Beginn &gt;= ...".
 		/// </summary>
-		private static void kw(ref string sWhere)
+		private static void AddWhereJoiner(ref string sWhere)
 		{
 			if(sWhere != "")
 			{
