@@ -4,7 +4,7 @@
 # settings into Paul's ini and the Firebird folder into Mono's registry. Safe to run again.
 set -euo pipefail
 repo=$(cd "$(dirname "$0")/.." && pwd)
-sql=$repo/002_UnitformBuchungenEdit/Database/Paul.sql
+sql=$repo/Paul/Database/Paul.sql
 bin=${BUILD_ROOT:-$repo/build}/bin
 pw=masterkey                                   # the password TFormDatenbankeinstellungen's "Neu" also fills in
 data=/var/lib/firebird/3.0/data
