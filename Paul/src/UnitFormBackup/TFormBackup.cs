@@ -221,10 +221,10 @@ namespace UnitFormBackup
                     // The chosen path is stored before the backup runs, so it is kept even if gbak
                     // fails or the method leaves early.
                     iniFile.WriteString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBackupPath, this.txtPfad.Text);
-                    string pathName = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDServer, UnitPaulConst.rsSDServerDefault);
-                    string str2 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDDatenbank, UnitPaulConst.rsSDDatenbankDefault);
-                    string str3 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBenutzer, UnitPaulConst.rsSDBenutzerDefault);
-                    string str4 = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDKennwort, UnitPaulConst.rsSDKennwortDefault);
+                    string sServer = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDServer, UnitPaulConst.rsSDServerDefault);
+                    string sDatenbank = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDDatenbank, UnitPaulConst.rsSDDatenbankDefault);
+                    string sBenutzer = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDBenutzer, UnitPaulConst.rsSDBenutzerDefault);
+                    string sKennwort = iniFile.ReadString(UnitPaulConst.rsSectionDatenbank, UnitPaulConst.rsSDKennwort, UnitPaulConst.rsSDKennwortDefault);
                     string path = UnitCommon.GetFirebirdPath() + @"bin\gbak.exe";
                     // gbak is a native program: its file arguments use this system's path separator.
                     string fileName = (UnitCommon.GetWorkingPath(UnitPaulConst.rsTempPath) + "gbak_log.txt").Replace('\\', Path.DirectorySeparatorChar);
@@ -252,9 +252,9 @@ namespace UnitFormBackup
                     // Every value is quoted because the backup path, user, password and database
                     // spec may contain spaces or quotes. The log file after -y is deleted
                     // beforehand, so each run gets a fresh log.
-                    string str5 = " -v -t -y " + QuoteArgument(fileName) + " -user " + QuoteArgument(str3) + " -password " + QuoteArgument(str4) + " " + QuoteArgument(pathName + ":" + str2) + " " + QuoteArgument(this.txtPfad.Text.Replace('\\', Path.DirectorySeparatorChar));
+                    string sArgumente = " -v -t -y " + QuoteArgument(fileName) + " -user " + QuoteArgument(sBenutzer) + " -password " + QuoteArgument(sKennwort) + " " + QuoteArgument(sServer + ":" + sDatenbank) + " " + QuoteArgument(this.txtPfad.Text.Replace('\\', Path.DirectorySeparatorChar));
                     ProcessStartInfo startInfo = new ProcessStartInfo(path) {
-                        Arguments = str5,
+                        Arguments = sArgumente,
                         CreateNoWindow = true,
                         RedirectStandardOutput = true,
                         UseShellExecute = false

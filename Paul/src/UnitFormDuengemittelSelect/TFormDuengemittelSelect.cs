@@ -661,28 +661,28 @@ namespace UnitFormDuengemittelSelect
 			// every column past index 5 is a nutrient column added by an earlier call, so they are
 			// removed before rebuilding. With 9 columns, indexes 8, 7 and 6 go and the loop stops
 			// at 5.
-			int num = dtDuengemittel.Columns.Count - 1;
-			if (num >= 6)
+			int iSpalte = dtDuengemittel.Columns.Count - 1;
+			if (iSpalte >= 6)
 			{
 				do
 				{
-					dtDuengemittel.Columns.RemoveAt(num);
-					num--;
+					dtDuengemittel.Columns.RemoveAt(iSpalte);
+					iSpalte--;
 				}
-				while (num != 5);
+				while (iSpalte != 5);
 			}
 
 			// The grid view gets the same trim, since its six designer columns (NR, BEZEICHNUNG,
 			// MOBIL, AKTIV, Einheit, ID) also occupy indexes 0 to 5.
-			num = gvDuengemittel.Columns.Count - 1;
-			if (num >= 6)
+			iSpalte = gvDuengemittel.Columns.Count - 1;
+			if (iSpalte >= 6)
 			{
 				do
 				{
-					gvDuengemittel.Columns.RemoveAt(num);
-					num--;
+					gvDuengemittel.Columns.RemoveAt(iSpalte);
+					iSpalte--;
 				}
-				while (num != 5);
+				while (iSpalte != 5);
 			}
 
 			FbDataReader fbDr = null;

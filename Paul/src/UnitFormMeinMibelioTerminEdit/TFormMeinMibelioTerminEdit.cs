@@ -1191,14 +1191,14 @@ namespace UnitFormMeinMibelioTerminEdit {
             // DataSet table lookup ignores case here, so "PERSONEN" resolves to the table named
             // "Personen".
             this.dsTermine.Tables["PERSONEN"].Clear();
-            int num = this.daPersonen.Fill(this.dsTermine, "PERSONEN");
+            this.daPersonen.Fill(this.dsTermine, "PERSONEN");
             this.cboPerson.EditValue = Personen;
         }
 
         protected void RefreshArbeitsverfahren() {
             object Arbeitsverfahren = this.cboArbeitsverfahren.EditValue;
             this.dsTermine.Tables["Arbeitsverfahren"].Clear();
-            int num = this.daArbeitsverfahren.Fill(this.dsTermine, "Arbeitsverfahren");
+            this.daArbeitsverfahren.Fill(this.dsTermine, "Arbeitsverfahren");
             this.cboArbeitsverfahren.EditValue = Arbeitsverfahren;
         }
 
@@ -1215,7 +1215,7 @@ namespace UnitFormMeinMibelioTerminEdit {
         internal void RefreshGeschaeftspartner() {
             object Geschaeftspartner = this.cboGeschaeftspartner.EditValue;
             this.dtGeschaeftspartner.Clear();
-            int num = this.daGeschaeftspartner.Fill(this.dtGeschaeftspartner);
+            this.daGeschaeftspartner.Fill(this.dtGeschaeftspartner);
             this.cboGeschaeftspartner.EditValue = Geschaeftspartner;
         }
 
@@ -1231,7 +1231,7 @@ namespace UnitFormMeinMibelioTerminEdit {
             if (this.cboGeschaeftspartner.EditValue != null)
             {
                 this.daGeschaeftspartner_AP.SelectCommand.Parameters["@GESCHAEFTSPARTNERID"].Value = this.cboGeschaeftspartner.EditValue;
-                int num = this.daGeschaeftspartner_AP.Fill(this.dtGeschaeftspartner_AP);
+                this.daGeschaeftspartner_AP.Fill(this.dtGeschaeftspartner_AP);
             }
             this.cboAnsprechpartner.EditValue = Ansprechpartner;
         }
@@ -1243,12 +1243,12 @@ namespace UnitFormMeinMibelioTerminEdit {
         internal void RefreshTermine_Mappen() {
             this.dtTermine_Mappen.Clear();
             this.comTermine_MappenSelect.Parameters["@TERMINID"].Value = this.iID;
-            int num3 = this.daTermine_Mappen.Fill(this.dtTermine_Mappen);
+            this.daTermine_Mappen.Fill(this.dtTermine_Mappen);
         }
 
         internal void RefreshMappen() {
             this.dtMappen.Clear();
-            int num = this.daMappen.Fill(this.dtMappen);
+            this.daMappen.Fill(this.dtMappen);
         }
     }
 }

@@ -458,11 +458,11 @@ namespace UnitFormMeinPaulNotizSelect
                         {
                             str = str + "(";
                         }
-                        string str2 = "";
+                        string sTextFilter = "";
                         num = list.Count - 1;
                         for (int i = 0; i <= num; i++)
                         {
-                            if (str2 != "")
+                            if (sTextFilter != "")
                             {
                                 // The radio group decides how the word conditions are joined: 0
                                 // means every word must occur, 1 means any one is enough. No
@@ -471,11 +471,11 @@ namespace UnitFormMeinPaulNotizSelect
                                 switch (UnitCommon.ConvertInt(this.rgText.EditValue))
                                 {
                                     case 0:
-                                        str2 = str2 + " AND ";
+                                        sTextFilter = sTextFilter + " AND ";
                                         break;
 
                                     case 1:
-                                        str2 = str2 + " OR ";
+                                        sTextFilter = sTextFilter + " OR ";
                                         break;
                                 }
                             }
@@ -484,12 +484,12 @@ namespace UnitFormMeinPaulNotizSelect
                             // ...), so the user's text is never spliced into the SQL. Both sides
                             // are upper-cased, so the match ignores case. The CAST gives the
                             // parameter a fixed type for the LIKE comparison.
-                            str2 = str2 + " UPPER(TEXT) LIKE UPPER(CAST(" + paramName + " AS VARCHAR(1024)))";
+                            sTextFilter = sTextFilter + " UPPER(TEXT) LIKE UPPER(CAST(" + paramName + " AS VARCHAR(1024)))";
                             // The word is wrapped in % on both sides, so it matches anywhere in
                             // the note text. For example, "rechnung" becomes "%rechnung%".
                             this.comNotizen.Parameters.Add(new FbParameter(paramName, "%" + list.get_Strings(i) + "%"));
                         }
-                        str = str + " " + str2 + ")";
+                        str = str + " " + sTextFilter + ")";
                     }
                 }
                 if (this.txtURL.Text != "")

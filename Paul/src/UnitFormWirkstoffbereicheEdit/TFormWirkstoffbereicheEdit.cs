@@ -133,8 +133,8 @@ namespace UnitFormWirkstoffbereicheEdit
             FbCommand command;
             // The six-digit numeric mask keeps the entry within int range, so a typed value like
             // 999999 parses without overflow.
-            int num = int.Parse(this.txtNummer.Text);
-            if (num == 0)
+            int iNummer = int.Parse(this.txtNummer.Text);
+            if (iNummer == 0)
             {
                 MessageBox.Show(this, "Bitte geben Sie eine Nummer ein!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (this.txtNummer.CanFocus)
@@ -151,7 +151,7 @@ namespace UnitFormWirkstoffbereicheEdit
                 // conflict; only another row with the same NR blocks saving.
                 command.CommandText = "SELECT COUNT(*) as CNT FROM Wirkstoffbereiche WHERE ID <> @ID AND NR = @NR";
                 command.Prepare();
-                command.Parameters.Add("@NR", FbDbType.Integer).Value = num;
+                command.Parameters.Add("@NR", FbDbType.Integer).Value = iNummer;
                 command.Parameters.Add("@ID", FbDbType.Integer).Value = this.iID;
                 reader = command.ExecuteReader();
                 while (reader.Read())

@@ -577,16 +577,16 @@ namespace unitFormPrintQSGlobalGAP
 				{
 					deDatumVon2.EditValue = dateTime;
 				}
-				Int32 num = tIniFile.ReadInteger(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQSGQSID"), 0);
+				Int32 iQSID = tIniFile.ReadInteger(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQSGQSID"), 0);
 				// 0 means no QS filter, the same rule RefreshBelegungen uses. A QS number of 0
 				// therefore cannot be saved or filtered on.
-				if (num == 0)
+				if (iQSID == 0)
 				{
 					txtQSID.EditValue = null;
 				}
 				else
 				{
-					txtQSID.EditValue = num;
+					txtQSID.EditValue = iQSID;
 				}
 				chkPrintArbeitsverfahren.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintArbeitsverfahren"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintArbeitsverfahrenDefault);
 				chkPrintBodenbearbeitung.Checked = tIniFile.ReadBool(Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSectionQSGlobalGap"), Borland.Delphi.Units.System.LoadResString(typeof(UnitPaulConst.Units.UnitPaulConst), "UnitPaulConst:rsSQGGPrintBodenbearbeitung"), UnitPaulConst.Units.UnitPaulConst.constSQGGPrintBodenbearbeitungDefault);
