@@ -851,8 +851,8 @@ namespace UnitFormDuengemittelEdit
 				rs = com.ExecuteReader();
 				while (rs.Read())
 				{
-					// The early return leaves the reader open; only the using block disposes the
-					// command.
+					// On the early return the using block disposes the command, which also
+					// closes its reader.
 					if (rs.GetInt32(0) > 0)
 					{
 						MessageBox.Show(this, "Die Nummer ist bereits vergeben!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
