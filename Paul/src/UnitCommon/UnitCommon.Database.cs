@@ -18,7 +18,7 @@ namespace UnitCommon.Units
         /// <summary>
         /// Stand des Schemas, den dieses Programm erwartet (Generator VERSION); TFormDatenbankupdate führt bis hierhin.
         /// </summary>
-        private const int DatenbankVersion = 49;
+        internal const int DatenbankVersion = 49;
 
         /// <summary>
         /// Legt die Ini-Datei leer an, wenn es sie noch nicht gibt.

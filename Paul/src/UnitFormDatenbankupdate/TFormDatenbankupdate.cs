@@ -163,8 +163,8 @@ public class TFormDatenbankupdate : TFormStandard {
 				FbCmd.Connection = fbCon;
 				
 				FromIndex = iDatenbankversion+1;
-				// Upper bound of the schema; raise it when a new update folder is added.
-				ToIndex = 49;
+				// Upper bound of the schema: the version this program expects (raised with each new update folder).
+				ToIndex = UnitCommon.Units.UnitCommon.DatenbankVersion;
 				
 				// Each pass stamps the generator with its own version only after that version's
 				// scripts and extra steps have run, so a run that stops partway resumes at the
