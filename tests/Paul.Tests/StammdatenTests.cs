@@ -117,7 +117,7 @@ namespace Paul.Tests
         }
 
         // Geschäftspartner: a new partner with its country; going to the Ansprechpartner tab saves it, a contact saved
-        // there shows in its grid; the partner shows in the select grid with the country; Löschen removes it.
+        // there (by a second Speichern after the first failed on a fax number too long) shows in its grid; the partner shows in the select grid with the country; Löschen removes it.
         [Fact]
         public void GeschaeftspartnerMitAnsprechpartner()
         {
@@ -133,7 +133,13 @@ namespace Paul.Tests
                     Tb(d, "tbAP", "btnNeu");
                     Assert.Equal(0, Zeile(Feld<GridView>(d, "gvAnsprechpartner"), "NAME", "Huber"));
                     Klick(d, "btnSpeichern");
-                }, a => { Text(a, "txtNummer", "1"); Text(a, "txtName", "Huber"); Klick(a, "btnSpeichern"); });
+                }, a =>
+                {
+                    Text(a, "txtNummer", "1"); Text(a, "txtName", "Huber"); Text(a, "txtFax", new string('1', 40));
+                    Assert.ThrowsAny<Exception>(() => Klick(a, "btnSpeichern"));
+                    Text(a, "txtFax", "");
+                    Klick(a, "btnSpeichern");
+                });
                 GridView gv = Feld<GridView>(f, "gvGeschaeftspartner");
                 Assert.Equal(0, Zeile(gv, "NAME", "Raiffeisen"));
                 Assert.Equal("Österreich", gv.GetRowCellValue(0, "LAND"));

@@ -479,9 +479,10 @@ namespace UnitFormGeschaeftspartner_APEdit
             FirebirdSql.Data.FirebirdClient.FbDataReader DR = null;
             FirebirdSql.Data.FirebirdClient.FbCommand Cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
             Cmd.Connection = this.fbCon;
+            bool bNeu = this.F_ID == 0;
             try
             {
-                if (this.F_ID == 0)
+                if (bNeu)
                 {
                     // For a new record the next ID is taken from the generator first, so the
                     // INSERT can write it and F_ID holds the new ID afterwards.
@@ -489,8 +490,8 @@ namespace UnitFormGeschaeftspartner_APEdit
                     DR = Cmd.ExecuteReader();
                     if (DR.Read())
                     {
-                        // F_ID is assigned before the INSERT runs, so if the INSERT then fails, a
-                        // later save from the same form takes the UPDATE branch for that ID.
+                        // F_ID is assigned before the INSERT runs; if the INSERT then fails, it is
+                        // reset below, so a later save from the same form inserts again.
                         this.F_ID = DR.GetInt32(0);
                     }
 
@@ -523,6 +524,12 @@ namespace UnitFormGeschaeftspartner_APEdit
                 Cmd.Parameters.Add("@EMAIL", FbDbType.VarChar).Value = this.txtEmail.Text;
                 Cmd.Parameters.Add("@INTERNET", FbDbType.VarChar).Value = this.txtInternet.Text;
                 Cmd.ExecuteNonQuery();
+            }
+            catch
+            {
+                if (bNeu)
+                    this.F_ID = 0;
+                throw;
             }
             finally
             {
