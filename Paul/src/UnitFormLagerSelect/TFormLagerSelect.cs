@@ -582,6 +582,12 @@ namespace UnitFormLagerSelect
 			// Buttons do nothing when no row is selected, e.g. on an empty grid.
 			if ((this.gvLager.GetSelectedRows() != null ? this.gvLager.GetSelectedRows().Length : 0) > 0)
 			{
+				// A group row stands for its location but has no ID, so its first data row is
+				// focused first, as for products.
+				if (this.gvLager.IsGroupRow(this.gvLager.FocusedRowHandle))
+				{
+					UnitCommon.Units.UnitCommon.MoveToFirstChild(this.gvLager, this.gvLager.FocusedRowHandle);
+				}
 				TFormLagerEdit FormLagerEdit = new TFormLagerEdit();
 				try
 				{
@@ -604,6 +610,11 @@ namespace UnitFormLagerSelect
 			{
 				// The default button is No, so Enter does not delete. Anything other than No goes
 				// ahead.
+				// Same group-row handling as for editing.
+				if (this.gvLager.IsGroupRow(this.gvLager.FocusedRowHandle))
+				{
+					UnitCommon.Units.UnitCommon.MoveToFirstChild(this.gvLager, this.gvLager.FocusedRowHandle);
+				}
 				if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.No)
 				{
 					FbCommand comDelete = new FbCommand();
@@ -612,9 +623,7 @@ namespace UnitFormLagerSelect
 						comDelete.Connection = this.fbCon;
 						comDelete.CommandText = "DELETE FROM Lager WHERE ID = @ID";
 						comDelete.Prepare();
-						// Deletes by the ID of the focused row. When a group row is focused, no
-						// move to a child row happens first, unlike the Mittel and Buchungen
-						// handlers.
+						// Deletes by the ID of the focused row, a data row after the move above.
 						comDelete.Parameters.Add("@ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.GetCurrentCellValueINT(this.gvLager, "ID");
 						// ExecuteReader is used for a statement that returns no rows; the reader
 						// is closed at once so the connection is free for the refresh.
