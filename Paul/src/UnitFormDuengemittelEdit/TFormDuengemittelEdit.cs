@@ -893,7 +893,7 @@ namespace UnitFormDuengemittelEdit
 				{
 					com.CommandText = "INSERT INTO Duengemittel (ID, NR, BEZEICHNUNG, EINHEITID, AKTIV, MOBIL, DUENGEMITTELARTID)" +
 					"VALUES (GEN_ID(ID_Duengemittel, 1), @NR, @BEZEICHNUNG, @EINHEITID, @AKTIV, @MO" +
-					"BIL, @DUENGEMITTELARTID)";
+					"BIL, @DUENGEMITTELARTID) RETURNING ID";
 					com.Prepare();
 				}
 				else
@@ -929,24 +929,19 @@ namespace UnitFormDuengemittelEdit
 					com.Parameters.Add("@MOBIL", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt).Value = ((byte)(0));
 				}
 				com.Parameters.Add("@DUENGEMITTELARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer).Value = cboDuengemittelart.EditValue;
-				// The statement returns no rows; the reader is closed at once so the same command
-				// can be reused for the generator query.
-				com.ExecuteReader().Close();
-				// A new row takes its key from generator ID_Duengemittel; reading the generator
-				// with increment 0 returns its current value, so iID becomes the new key. If
-				// another session advances the generator between the insert and this read, the
-				// value read belongs to that session.
+				// The insert returns the key it took from generator ID_Duengemittel, so iID becomes
+				// the new row's key even when another session inserts at the same time; the update
+				// returns no row.
+				rs = com.ExecuteReader();
 				if (iID == 0)
 				{
-					com.CommandText = "SELECT GEN_ID(ID_DUENGEMITTEL, 0) AS ID FROM RDB$DATABASE";
-					rs = com.ExecuteReader();
 					while (rs.Read())
 					{
 						iID = rs.GetInt32(0);
 					}
-					rs.Close();
-					rs.Dispose();
 				}
+				rs.Close();
+				rs.Dispose();
 			}
 		}
 		
