@@ -158,8 +158,9 @@ namespace Paul.Tests
             }
         }
 
-        // "Kopieren" opens the PSM under the next free number without its Kulturart; saved under another Kulturart the copy
-        // stands in that Kulturart's list beside the original. Löschen takes one indication row; the PSM itself goes
+        // "Kopieren" opens the PSM under the next free number without its Kulturart; saved under another Kulturart (and the
+        // source's name) the copy is a PSM of its own, the original keeps its number, and the copy stands in that
+        // Kulturart's list beside the original. Löschen takes one indication row; the PSM itself goes
         // with its last one.
         [Fact]
         public void PSMKopierenUndLoeschenJeIndikation()
@@ -185,6 +186,8 @@ namespace Paul.Tests
                     Wert(d, "cboAnbauart", 1); Wert(d, "cboKulturart", 5);
                     Klick(d, "btnSpeichern");
                 });
+                Assert.Equal(3, Convert.ToInt32(db.Wert("SELECT NR FROM PSM WHERE ID = 3")));
+                Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM")));
                 Wert(f, "leKulturart", 5);
                 Assert.Equal(0, Zeile(gv, "PSMBEZEICHNUNG", "Delan"));
                 Assert.Equal("Schorf", gv.GetRowCellValue(0, "INDIKATIONBEZEICHNUNG"));

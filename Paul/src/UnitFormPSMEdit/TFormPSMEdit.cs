@@ -2155,8 +2155,8 @@ namespace UnitFormPSMEdit
 				
 				// For a new product, an existing PSM row with the same name and the same VORSAAT
 				// flag is reused. Saving the same name twice therefore updates that row instead of
-				// creating a second one.
-				if (this.iPSMID == 0)
+				// creating a second one. A copy is always inserted, even under its source's name.
+				if (this.iPSMID == 0 && !this.F_ShowAsCopy)
 				{
 					fbCommand.CommandText = "SELECT ID FROM PSM WHERE BEZEICHNUNG = @BEZEICHNUNG AND VORSAAT = @VORSAAT;";
 					fbCommand.Parameters.Clear();
