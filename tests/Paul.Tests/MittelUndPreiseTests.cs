@@ -112,7 +112,7 @@ namespace Paul.Tests
 
         // Pflanzenschutzmittel: Neu saves it with Anbauart, Kulturart, Indikation and Wirkstoffbereich; the list shows it
         // under its Kulturart; a Wirkstoff added on Bearbeiten's Wirkstoffe page shows there, the same one again is refused;
-        // Bearbeiten renames it; Extras > deaktivieren marks the listed PSM inactive; Löschen removes it.
+        // Bearbeiten renames it and moves its row to another Indikation; Extras > deaktivieren marks the listed PSM inactive; Löschen removes it.
         [Fact]
         public void Pflanzenschutzmittel()
         {
@@ -121,6 +121,7 @@ namespace Paul.Tests
             {
                 db.Wert("INSERT INTO KULTURARTEN (ID, NR, BEZEICHNUNG) VALUES (4, 1, 'Apfel')");
                 db.Wert("INSERT INTO INDIKATIONEN (ID, NR, BEZEICHNUNG) VALUES (5, 1, 'Schorf')");
+                db.Wert("INSERT INTO INDIKATIONEN (ID, NR, BEZEICHNUNG) VALUES (8, 2, 'Mehltau')");
                 db.Wert("INSERT INTO WIRKSTOFFBEREICHE (ID, NR, BEZEICHNUNG) VALUES (6, 1, 'Fungizid')");
                 db.Wert("INSERT INTO EINHEITEN (ID, EINHEIT, BEZEICHNUNG) VALUES (7, 'g/kg', 'Gramm je Kilogramm')");
                 f.Show();
@@ -148,8 +149,10 @@ namespace Paul.Tests
                         m => { Assert.Equal("Fehler", m.Text); m.DialogResult = DialogResult.OK; });
                     Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_WIRKSTOFFE")));
                 }
-                Bar(f, "btnBearbeiten", d => { Text(d, "txtBezeichnung", "Delan WG"); Klick(d, "btnSpeichern"); });
+                Bar(f, "btnBearbeiten", d => { Text(d, "txtBezeichnung", "Delan WG"); Wert(d, "cboIndikation", 8); Klick(d, "btnSpeichern"); });
                 Assert.Equal(0, Zeile(gv, "PSMBEZEICHNUNG", "Delan WG"));
+                Assert.Equal(8, Convert.ToInt32(db.Wert("SELECT INDIKATIONID FROM PSM_AA_KA_INDIKATIONEN")));
+                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
                 Bar(f, "btnExtras_deaktivieren", d => d.DialogResult = DialogResult.Yes);
                 Assert.Equal(0, Convert.ToInt32(gv.GetRowCellValue(Zeile(gv, "PSMBEZEICHNUNG", "Delan WG"), "PSMAKTIV")));
                 Bar(f, "btnLoeschen", d => d.DialogResult = DialogResult.Yes);
