@@ -2176,10 +2176,9 @@ namespace UnitFormPSMEdit
 				
 				if (this.iPSMID == 0)
 				{
-					// The id comes from the ID_PSM generator inside the INSERT. It is read back
-					// afterwards with GEN_ID(ID_PSM, 0), which returns the generator's current
-					// value without incrementing it.
-					fbCommand.CommandText = "INSERT INTO PSM (ID, BEZEICHNUNG, AKTIV, MOBIL, PREIS, ARTIKELNUMMER, WIRKSTOFFBEREICHID, NR, VORSAAT)" + "VALUES(GEN_ID(ID_PSM, 1), @BEZEICHNUNG, @AKTIV, @MOBIL, @PREIS, @ARTIKELNUMMER, @WIRKSTOFFBEREICHID, @NR, @VORSAAT)";
+					// The id comes from the ID_PSM generator inside the INSERT. RETURNING ID hands
+					// back the value this INSERT took, whatever other sessions draw meanwhile.
+					fbCommand.CommandText = "INSERT INTO PSM (ID, BEZEICHNUNG, AKTIV, MOBIL, PREIS, ARTIKELNUMMER, WIRKSTOFFBEREICHID, NR, VORSAAT)" + "VALUES(GEN_ID(ID_PSM, 1), @BEZEICHNUNG, @AKTIV, @MOBIL, @PREIS, @ARTIKELNUMMER, @WIRKSTOFFBEREICHID, @NR, @VORSAAT)" + " RETURNING ID";
 					fbCommand.Parameters.Clear();
 				}
 				else
@@ -2212,20 +2211,14 @@ namespace UnitFormPSMEdit
 				fbCommand.Parameters.Add("@NR", FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.ConvertInt(this.txtNummer.Text);
 				fbCommand.Parameters.Add("@VORSAAT", FbDbType.Integer).Value = UnitCommon.Units.UnitCommon.IIF(this.chkVorSaat.Checked, 1, 0);
 				
-				fbCommand.ExecuteNonQuery();
+				// The INSERT returns the new row's id, the UPDATE returns null.
+				object oNeueID = fbCommand.ExecuteScalar();
 				
-				// Still 0 here only after an INSERT. The current generator value is taken as the
-				// new row's id.
+				// Still 0 here only after an INSERT. The id it returned is taken as the new
+				// row's id.
 				if (this.iPSMID == 0)
 				{
-					fbCommand.CommandText = "SELECT GEN_ID(ID_PSM, 0) FROM RDB$DATABASE";
-					fbCommand.Parameters.Clear();
-					fbDatareader = fbCommand.ExecuteReader();
-					while (fbDatareader.Read())
-					{
-						this.iPSMID = fbDatareader.GetInt32(0);
-					}
-					fbDatareader.Close();
+					this.iPSMID = UnitCommon.Units.UnitCommon.ConvertInt(oNeueID);
 				}
 				
 				// Returns the product id. Callers treat 0 as failure.
