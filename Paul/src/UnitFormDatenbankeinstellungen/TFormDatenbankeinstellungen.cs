@@ -301,9 +301,9 @@ namespace UnitFormDatenbankeinstellungen
       if (sfd.ShowDialog(this) == DialogResult.OK)
       {
         String pSaveas = sfd.FileName;
-        // File.Copy without an overwrite flag throws if the chosen file already exists, or if
-        // empty.fdb is not in the startup folder; the text boxes then stay unchanged.
-        System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\empty.fdb", pSaveas);
+        // A chosen file that exists is overwritten, as the dialog's prompt confirmed; File.Copy throws
+        // if empty.fdb is not in the startup folder, and the text boxes then stay unchanged.
+        System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\empty.fdb", pSaveas, true);
         // These values only fill the text boxes; nothing reaches the settings file until Speichern
         // is clicked.
         txtServer.Text = "localhost";
