@@ -355,7 +355,8 @@ namespace Paul.Tests
         }
 
         // Berichte > Ernte, opened as TFormMain's menu handler opens it (the demo locks the menu): 500 kg harvested on the
-        // Satz of the 2.5 ha plot stand in the "Ernte" table handed to TFormReportViewer as 500 and 200 per ha.
+        // Satz of the 2.5 ha plot stand in the "Ernte" table handed to TFormReportViewer as 500 and 200 per ha; with
+        // another crop selected the table is empty.
         [Fact]
         public void ErnteAuswertungJeHektar()
         {
@@ -374,6 +375,14 @@ namespace Paul.Tests
                     Dialog(v => { ernte = ((TFormReportViewer)v).DataSource.Tables["Ernte"].Rows[0]; Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
                     Assert.Equal(500m, ernte["Menge"]);
                     Assert.Equal(200m, ernte["MengeHA"]);
+                    db.Wert("INSERT INTO KULTURARTEN (ID, AKTIV, ANBAUART, BEZEICHNUNG, NR) VALUES (2, 1, 1, 'Gerste', 2)");
+                    Rufe(f, "RefreshKulturarten");
+                    GridView kulturarten = Feld<GridView>(f, "gvKulturarten");
+                    kulturarten.ClearSelection();
+                    kulturarten.SelectRow(1);
+                    DataTable tabelle = null;
+                    Dialog(v => { tabelle = ((TFormReportViewer)v).DataSource.Tables["Ernte"]; Klick(v, "btnSchliessen"); }, () => Klick(f, "btnVorschau"));
+                    Assert.Empty(tabelle.Rows);
                 }
             }
         }

@@ -884,10 +884,11 @@ namespace unitFormAuswertungErnte
             Table.Columns.Add("Menge", typeof(decimal));
             Table.Columns.Add("MengeHA", typeof(decimal));
             
-            // The plot filter is built by inserting the IDs of the selected grid rows straight
-            // into the SQL text. Only bookings with SEL_ERNTE = 1 whose linked planting booking
-            // has SEL_PFLANZUNG = 1 and is valid on the booking's date are returned. Both date
-            // bounds are inclusive.
+            // The plot and crop filters are built by inserting the IDs of the selected grid rows
+            // straight into the SQL text; without any crop, all crops are reported. Only bookings
+            // with SEL_ERNTE = 1 whose linked planting booking has SEL_PFLANZUNG = 1 and is valid
+            // on the booking's date are returned. Both date bounds are inclusive.
+            string sKulturarten = UnitCommon.Units.UnitCommon.GetSelectedStringList(gvKulturarten, "ID");
             string SQL = "SELECT " + 
                          "  B.ID,  " +
                          "  B.DATUM,  " +
@@ -906,6 +907,7 @@ namespace unitFormAuswertungErnte
                          "      B.SEL_ERNTE = 1 AND " +
                          "      BP.PARZELLEID IN (" + UnitCommon.Units.UnitCommon.GetSelectedStringList(gvParzellen, "ID") + ") AND " +
                          "      B_PFLANZ.SEL_PFLANZUNG = 1 " +
+                         (sKulturarten == "NULL" ? "" : "AND KS.KULTURARTID IN (" + sKulturarten + ") ") +
                          "ORDER BY B.ID";
             FbCommand cmAuswertung = new FbCommand(SQL, this.fbCon);
             FbDataReader Reader_Auswertung = null;
