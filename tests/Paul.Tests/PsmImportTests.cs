@@ -28,7 +28,7 @@ namespace Paul.Tests
             {
                 foreach (string wartezeit in new[] { "14", "21" })
                 {
-                    z[28] = wartezeit;
+                    z[28] = z[18] = wartezeit;
                     using (TFormPSMImport f = new TFormPSMImport())
                     {
                         f.fbCon = db.Con;
@@ -46,7 +46,7 @@ namespace Paul.Tests
                 // the refused line's message stands in the log, written in Windows-1252
                 Assert.Contains("'31.13.2031' ist kein gültiges Datum", File.ReadAllText(UnitCommon.Units.UnitCommon.GetApplicationDataPath() + "PSMImport.log", Encoding.GetEncoding(1252)));
                 Assert.Equal("Testmittel 50 WG|1|Fungizid", db.Wert("SELECT P.BEZEICHNUNG || '|' || P.AKTIV || '|' || W.BEZEICHNUNG FROM PSM P JOIN WIRKSTOFFBEREICHE W ON W.ID = P.WIRKSTOFFBEREICHID"));
-                Assert.Equal("Captan|500.0000|g/kg", db.Wert("SELECT W.WIRKSTOFF || '|' || W.MENGE || '|' || E.BEZEICHNUNG FROM PSM_WIRKSTOFFE W JOIN EINHEITEN E ON E.ID = W.MENGEEINHEITID"));
+                Assert.Equal("Captan|500.0000|g/kg|21.0000", db.Wert("SELECT W.WIRKSTOFF || '|' || W.MENGE || '|' || E.BEZEICHNUNG || '|' || W.ZULAESSIGEHOECHSTMENGE FROM PSM_WIRKSTOFFE W JOIN EINHEITEN E ON E.ID = W.MENGEEINHEITID"));
                 Assert.Equal(4, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
                 Assert.Equal(2, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN X JOIN INDIKATIONEN I ON I.ID = X.INDIKATIONID " +
                     "WHERE X.ANBAUARTID = 3 AND I.BEZEICHNUNG IN ('Echter Mehltau', 'Septoria-Blattduerre')")));

@@ -440,7 +440,7 @@ namespace UnitFormPSMImport
 			//
 			//comPSM_WirkstoffeUpdate
 			//
-			this.comPSM_WirkstoffeUpdate.CommandText = "UPDATE PSM_WIRKSTOFFE SET Wirkstoff = @WIRKSTOFF, Menge = @Menge, MengeEinheitID = @MengeEinheitID, ZulaessigeHoechstMengeEinheitID = @ZulaessigeHoechstMengeEinheitID WHERE PSMID = @PSMID and WirkstoffID = @WirkstoffID";
+			this.comPSM_WirkstoffeUpdate.CommandText = "UPDATE PSM_WIRKSTOFFE SET Wirkstoff = @WIRKSTOFF, Menge = @Menge, MengeEinheitID = @MengeEinheitID, ZulaessigeHoechstMenge = @ZulaessigeHoechstMenge, ZulaessigeHoechstMengeEinheitID = @ZulaessigeHoechstMengeEinheitID WHERE PSMID = @PSMID and WirkstoffID = @WirkstoffID";
 			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@PSMID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@WIRKSTOFFID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer));
 			this.comPSM_WirkstoffeUpdate.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@Wirkstoff", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar));
