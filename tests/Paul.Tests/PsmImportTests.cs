@@ -7,6 +7,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using UnitFormPSMImport;
 using Xunit;
 using static Paul.Tests.Ui;
@@ -42,9 +43,21 @@ namespace Paul.Tests
                         }, () => f.ShowDialog());
                     }
                 }
+                // in one form a file imported, then changed: cancelling the dialog imports nothing, not even the file chosen before
+                using (TFormPSMImport f = new TFormPSMImport())
+                {
+                    f.fbCon = db.Con;
+                    f.Show();
+                    Dialoge(() => Klick(f, "btnImport"), o => { o.ActiveControl.Text = datei; o.AcceptButton.PerformClick(); }, m => m.Close());
+                    File.WriteAllText(datei, File.ReadAllText(datei, Encoding.GetEncoding(1252)).Replace("Testmittel", "Anderes Mittel"), Encoding.GetEncoding(1252));
+                    // Mono shows the file dialog again with the OK it was closed with
+                    Feld<Form>(Feld<OpenFileDialog>(f, "ofd"), "form").DialogResult = DialogResult.None;
+                    Dialoge(() => Klick(f, "btnImport"), o => o.CancelButton.PerformClick(), m => m.Close());
+                }
                 File.Delete(datei);
                 // the refused line's message stands in the log, written in Windows-1252
                 Assert.Contains("'31.13.2031' ist kein gültiges Datum", File.ReadAllText(UnitCommon.Units.UnitCommon.GetApplicationDataPath() + "PSMImport.log", Encoding.GetEncoding(1252)));
+                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM")));
                 Assert.Equal("Testmittel 50 WG|1|Fungizid", db.Wert("SELECT P.BEZEICHNUNG || '|' || P.AKTIV || '|' || W.BEZEICHNUNG FROM PSM P JOIN WIRKSTOFFBEREICHE W ON W.ID = P.WIRKSTOFFBEREICHID"));
                 Assert.Equal("Captan|500.0000|g/kg|21.0000", db.Wert("SELECT W.WIRKSTOFF || '|' || W.MENGE || '|' || E.BEZEICHNUNG || '|' || W.ZULAESSIGEHOECHSTMENGE FROM PSM_WIRKSTOFFE W JOIN EINHEITEN E ON E.ID = W.MENGEEINHEITID"));
                 Assert.Equal(4, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));

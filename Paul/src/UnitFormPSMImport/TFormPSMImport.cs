@@ -724,10 +724,9 @@ namespace UnitFormPSMImport
 		
 		private void btnImport_Click(System.Object sender, System.EventArgs e)
 		{
-			// The message box is shown even when the dialog is cancelled. The FileName left over
-			// from an earlier selection would trigger a re-import.
-			this.ofd.ShowDialog();
-			if ( ! string.IsNullOrEmpty(this.ofd.FileName))
+			// The message box is shown even when the dialog is cancelled. Only a confirmed dialog
+			// imports, so a FileName left over from an earlier selection is not imported again.
+			if (this.ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK && ! string.IsNullOrEmpty(this.ofd.FileName))
 			{
 				this.sFile = this.ofd.FileName;
 				this.Import();
