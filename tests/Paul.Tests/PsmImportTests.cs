@@ -71,5 +71,25 @@ namespace Paul.Tests
                     "AND X.AUFWANDMENGE = 1.5 AND X.ZULASSUNGBIS = '2031-12-31'")));
             }
         }
+
+        [Fact]
+        public void DlrZeileOhneWirkstoffbereichWirdImportiert()
+        {
+            // the DLR list (Gemüsebau over the internet): fields split by '~', each wrapped in one character, row 0 a
+            // header, 44 columns; here column 7, the Wirkstoffbereich, is empty
+            string datei = Path.Combine(Path.GetTempPath(), "dlr-" + Guid.NewGuid().ToString("N") + ".txt");
+            string[] z = Enumerable.Repeat("", 44).ToArray();
+            z[1] = "Obstbau"; z[2] = "Apfel"; z[4] = "Schorf"; z[8] = "DLR-Mittel";
+            File.WriteAllLines(datei, new[] { "Kopfzeile", string.Join("~", z.Select(s => "\"" + s + "\"")) });
+            using (TestDatenbank db = new TestDatenbank())
+            using (TFormPSMImport f = new TFormPSMImport())
+            {
+                f.fbCon = db.Con;
+                Rufe(f, "ImportDLR", datei, "DLR");
+                File.Delete(datei);
+                Assert.Equal("DLR-Mittel|0", db.Wert("SELECT BEZEICHNUNG || '|' || WIRKSTOFFBEREICHID FROM PSM"));
+                Assert.Equal(1, Convert.ToInt32(db.Wert("SELECT COUNT(*) FROM PSM_AA_KA_INDIKATIONEN")));
+            }
+        }
     }
 }

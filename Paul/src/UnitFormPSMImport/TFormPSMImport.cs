@@ -1127,8 +1127,8 @@ namespace UnitFormPSMImport
 			indikationen = this.GetIndikationenDLR(tsLine, Zeile, pit);
 			wirkstoffbereiche = this.GetWirkstoffbereicheDLR(tsLine, Zeile, pit);
 			// Only the first Wirkstoffbereich is used for the product and for every PAKI. An empty
-			// column 7 yields a zero-length array, so indexing [0] throws.
-			iPSM = pit.GetPSM(((TStrings) tsLine).get_Strings(8), true, wirkstoffbereiche[0]);
+			// column 7 yields a zero-length array, and then 0 (no Wirkstoffbereich) is used.
+			iPSM = pit.GetPSM(((TStrings) tsLine).get_Strings(8), true, wirkstoffbereiche.Length > 0 ? wirkstoffbereiche[0] : 0);
 			
 			// One PAKI record is created per combination of culture and indication. For example, 3
 			// cultures and 2 indications give 6 GetPAKI calls. A null or empty array makes the
@@ -1139,7 +1139,7 @@ namespace UnitFormPSMImport
 				
 				for (j = 0, _to0 = (indikationen != null ? indikationen.Length : 0) - 1; j <= _to0; j++)
 				{
-					this.CreatePAKIDLR(iPSM, anbauart, kulturarten[i], KulturartID, indikationen[j], wirkstoffbereiche[0], tsLine, Zeile, pit, Quelle);
+					this.CreatePAKIDLR(iPSM, anbauart, kulturarten[i], KulturartID, indikationen[j], wirkstoffbereiche.Length > 0 ? wirkstoffbereiche[0] : 0, tsLine, Zeile, pit, Quelle);
 				}
 			}
 		}
