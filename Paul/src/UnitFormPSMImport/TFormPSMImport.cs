@@ -1012,12 +1012,18 @@ namespace UnitFormPSMImport
 			
 			this.AddMessage("  Verbinde mit Server...", true);
 			f.Connect();
-			this.AddMessage("  Lade Datei...", true);
-			// Get is called with overwrite true and resume false, so an existing local file is
-			// replaced.
-			f.Get(FilePath, DestFilePath, true, false);
-			this.AddMessage("  Trenne Verbindung...", true);
-			f.Disconnect();
+			try
+			{
+				this.AddMessage("  Lade Datei...", true);
+				// Get is called with overwrite true and resume false, so an existing local file is
+				// replaced.
+				f.Get(FilePath, DestFilePath, true, false);
+			}
+			finally
+			{
+				this.AddMessage("  Trenne Verbindung...", true);
+				f.Disconnect();
+			}
 		}
 
 		internal void DownloadFromDLR(IdFTP.TIdFTP f, string FilePath, string DestFilePath)
@@ -1029,10 +1035,16 @@ namespace UnitFormPSMImport
 			
 			this.AddMessage("  Verbinde mit Server...", true);
 			f.Connect();
-			this.AddMessage("  Lade Datei...", true);
-			f.Get(FilePath, DestFilePath, true, false);
-			this.AddMessage("  Trenne Verbindung...", true);
-			f.Disconnect();
+			try
+			{
+				this.AddMessage("  Lade Datei...", true);
+				f.Get(FilePath, DestFilePath, true, false);
+			}
+			finally
+			{
+				this.AddMessage("  Trenne Verbindung...", true);
+				f.Disconnect();
+			}
 		}
 
 		internal void ImportDLR(string Filename, string Quelle)
@@ -1332,10 +1344,16 @@ namespace UnitFormPSMImport
 			
 			this.AddMessage("  Verbinde mit Server...", true);
 			f.Connect();
-			this.AddMessage("  Lade Datei...", true);
-			f.Get(FilePath, DestFilePath, true, false);
-			this.AddMessage("  Trenne Verbindung...", true);
-			f.Disconnect();
+			try
+			{
+				this.AddMessage("  Lade Datei...", true);
+				f.Get(FilePath, DestFilePath, true, false);
+			}
+			finally
+			{
+				this.AddMessage("  Trenne Verbindung...", true);
+				f.Disconnect();
+			}
 		}
 
 		public TFormPSMImport() : base()
