@@ -608,13 +608,13 @@ namespace UnitFormLagerSelect
 		{
 			if ((this.gvLager.GetSelectedRows() != null ? this.gvLager.GetSelectedRows().Length : 0) > 0)
 			{
-				// The default button is No, so Enter does not delete. Anything other than No goes
-				// ahead.
 				// Same group-row handling as for editing.
 				if (this.gvLager.IsGroupRow(this.gvLager.FocusedRowHandle))
 				{
 					UnitCommon.Units.UnitCommon.MoveToFirstChild(this.gvLager, this.gvLager.FocusedRowHandle);
 				}
+				// The default button is No, so Enter does not delete. Anything other than No goes
+				// ahead.
 				if (System.Windows.Forms.MessageBox.Show(this, "Möchten Sie diesen Datensatz wirklich löschen?", "Löschen", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.No)
 				{
 					FbCommand comDelete = new FbCommand();
